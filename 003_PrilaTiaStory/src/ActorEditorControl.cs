@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace PrilaTia.Story
+{
+	/// <summary>
+	/// No members; this only serves as a marker component.
+	/// </summary>
+	class ActorEditorControl : MonoBehaviour
+	{
+	}
+}

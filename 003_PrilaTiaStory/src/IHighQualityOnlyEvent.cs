@@ -1,0 +1,7 @@
+namespace PrilaTia.Story
+{
+    public interface IHighQualityOnlyEvent
+    {
+        bool ForceEnable { get; }
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Numbering starts at 1, so the default value 0 is no named curve. Values are stored as integers,
+/// so reordering changes saved choices.
+/// </summary>
+public enum EasingFunctionType
+{
+    Linear = 1,
+    EaseOutQuad ,
+    EaseInQuad,
+    EaseInOutQuad,
+    EaseOutInQuad,
+    EaseOutExpo,
+    EaseInExpo,
+    EaseInOutExpo,
+    EaseOutInExpo,
+    EaseOutCubic,
+    EaseInCubic,
+    EaseInOutCubic,
+    EaseOutInCubic,
+    EaseOutQuart,
+    EaseInQuart,
+    EaseInOutQuart,
+    EaseOutInQuart,
+    EaseOutQuint,
+    EaseInQuint,
+    EaseInOutQuint,
+    EaseOutInQuint,
+    EaseOutCirc,
+    EaseInCirc,
+    EaseInOutCirc,
+    EaseOutInCirc,
+    EaseOutSine,
+    EaseInSine,
+    EaseInOutSine,
+    EaseOutInSine,
+    EaseOutElastic,
+    EaseInElastic,
+    EaseInOutElastic,
+    EaseOutInElastic,
+    EaseOutBounce,
+    EaseInBounce,
+    EaseInOutBounce,
+    EaseOutInBounce,
+    EaseOutBack,
+    EaseInBack,
+    EaseInOutBack,
+    EaseOutInBack
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+
+namespace PelvaVio
+{
+    class AudioUtil
+    {
+        public AudioUtil()
+        {
+        }
+
+        /// <summary>
+        /// Produces a mono 44.1 kHz clip with one sample per 4 input bytes.
+        /// </summary>
+        public static AudioClip CreateAudioFromBytes(byte[] data)
+        {
+            float[] tdt = ConvertByteToFloat(data);
+
+            AudioClip MyAC = AudioClip.Create("Sound", tdt.Length, 1, 44100, false, false);
+
+            MyAC.SetData(tdt, 0);
+            return MyAC;
+        }
+
+        private static float[] ConvertByteToFloat(byte[] array)
+        {
+            float[] floatArr = new float[array.Length / 4];
+
+            for (int i = 0; i < floatArr.Length; i++)
+            {
+                // On little-endian hosts each 4-byte group of the caller's array is reversed in
+                // place. The input is therefore read as big-endian floats and stays reordered
+                // afterwards.
+                if (System.BitConverter.IsLittleEndian)
+                    System.Array.Reverse(array, i * 4, 4);
+                floatArr[i] = System.BitConverter.ToSingle(array, i * 4) / 0x80000000;
+            }
+            return floatArr;
+        }
+    }
+}

@@ -1,0 +1,56 @@
+namespace msg
+{
+    [global::System.Serializable, global::ProtoBuf.ProtoContract(Name=@"CSGetAddPointInfo")]
+    public partial class CSGetAddPointInfo : Utils.msg_base
+    {
+
+        /// <summary>
+        /// Request carrying just the pet serial; sent with petSN unset, the field is left off the
+        /// wire, not sent as zero.
+        /// </summary>
+        public CSGetAddPointInfo()
+        {
+        }
+
+        /// <summary>
+        /// Copies petSN only when target has it set.
+        /// </summary>
+        public void UpdateCSGetAddPointInfo(CSGetAddPointInfo target)
+        {
+            if(target.petSNSpecified)
+            {
+                this._petSN = (global::System.Nullable<int>)target.petSN;
+            }
+
+
+        }
+        private global::System.Nullable<int> _petSN;
+        [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"petSN", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
+        public int petSN
+        {
+            get {  global::System.Nullable<int> tmp=_petSN; return (tmp == null) ? (int)0 : tmp.Value;  }
+            set { _petSN = (global::System.Nullable<int>)value; }
+        }
+        public int getPetSN() { global::System.Nullable<int> tmp=_petSN; return (tmp == null) ? (int)0 : tmp.Value;  }
+        public void setPetSN(int value) { _petSN = (global::System.Nullable<int>)value; }
+
+        [global::System.Xml.Serialization.XmlIgnore]
+        [global::System.ComponentModel.Browsable(false)]
+        public bool petSNSpecified
+        {
+            get { return _petSN != null; }
+            set { if(value == (_petSN==null)) _petSN = value ? (int?)this.petSN : (int?)null; }
+        }
+        private bool ShouldSerializepetSN() { return petSNSpecified; }
+        private void ResetpetSN() { petSNSpecified = false; }
+
+        /// <summary>
+        /// Message id 2735 must match the server's id for this request.
+        /// </summary>
+        public override int _msgid()
+        {
+            return 2735;
+        }
+    
+    }
+}

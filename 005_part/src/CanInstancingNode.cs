@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Empty marker component; only its presence on an object carries meaning.
+/// </summary>
+public class CanInstancingNode : MonoBehaviour
+{
+}

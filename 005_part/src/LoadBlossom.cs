@@ -1,0 +1,45 @@
+using UnityEngine;
+
+public class LoadBlossom : MonoBehaviour
+{
+    bool Open=false;
+
+    float mCurTime=0;
+    float mTarTime =0;
+    Vector3 mTarScale;
+
+    public float time=1;
+ 
+    // Update is called once per frame
+    void Update()
+    {
+        if(Open)
+        {
+            mCurTime += Time.deltaTime;
+            // Scale grows linearly from 0 to the scale captured on enable; with time = 1, after
+            // 0.5 s it is half size.
+            float p=Mathf.Clamp01(mCurTime/mTarTime);
+            this.transform.localScale = mTarScale*p;
+            if (mCurTime > mTarTime)
+            {
+                Open = false;
+            }
+        }
+    }
+    void OnEnable()
+    {
+        mCurTime = 0;
+        mTarTime = time;
+        // The scale captured here must be the full size; enabling mid-grow would capture a partial
+        // scale as the new target.
+        mTarScale = this.transform.localScale;
+        Open = true;
+    }
+    void OnDisable()
+    {
+        mCurTime = 0;
+        mTarTime = time;
+        mTarScale = this.transform.localScale;
+        Open = true;
+    }
+}
