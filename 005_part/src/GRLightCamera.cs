@@ -87,9 +87,9 @@ public class GRLightCamera : MonoBehaviour {
 			material.SetVector("_SunColor",_sunColor);
 		}
 	}
-	private static TerrainXQualityLevel globalQuality=TerrainXQualityLevel.Fast;
+	private static GodRayQuality globalQuality=GodRayQuality.Fast;
 	private static DepthTextureMode depth=DepthTextureMode.None;
-	public static TerrainXQualityLevel Quality{
+	public static GodRayQuality Quality{
 		set{
 			globalQuality=value;
 			ReSetQuality();
@@ -106,11 +106,11 @@ public class GRLightCamera : MonoBehaviour {
 	/// Falls back to Close whenever no depth texture mode is set, whatever quality was asked for.
 	/// </summary>
 	private static void ReSetQuality(){
-		if(depth==DepthTextureMode.None || globalQuality==TerrainXQualityLevel.Close){
-			mQuality=TerrainXQualityLevel.Close;
+		if(depth==DepthTextureMode.None || globalQuality==GodRayQuality.Close){
+			mQuality=GodRayQuality.Close;
 			return;
 		}
-		mQuality=TerrainXQualityLevel.Fast;
+		mQuality=GodRayQuality.Fast;
 	}
 	private Camera _cam;
 	private Camera Cam{
@@ -124,7 +124,7 @@ public class GRLightCamera : MonoBehaviour {
 	}
 	private Material curMaterial;
 	Vector3 center;
-	private static TerrainXQualityLevel mQuality = TerrainXQualityLevel.Fast;
+	private static GodRayQuality mQuality = GodRayQuality.Fast;
 	private Vector3 sunDir;
 	private Shader _curShader;
 	private Shader CurShader{
@@ -214,7 +214,7 @@ public class GRLightCamera : MonoBehaviour {
 			RenderTexture tmpBuffer1=RenderTexture.GetTemporary(Screen.width/4,Screen.height/4,0);
 			
 			// Pass 1 or 2 chooses the quality mode for building the quarter size buffer.
-			mBlit(sourceTexture,lrColorB,material,mQuality==TerrainXQualityLevel.Fast?1:2);
+			mBlit(sourceTexture,lrColorB,material,mQuality==GodRayQuality.Fast?1:2);
 			
 			mBlit(lrColorB,lrDepthBuffer, null, -1 );
 			

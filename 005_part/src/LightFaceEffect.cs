@@ -191,7 +191,7 @@ public class LightFaceEffect : MonoBehaviour
         }
     }
 
-    private static TerrainXQualityLevel _lastQualitySetting = TerrainXQualityLevel.NoneQuality;
+    private static TerrainXQualityLevel _lastQualitySetting = TerrainXQualityLevel.None;
     public static TerrainXQualityLevel LastQualitySetting
     {
         get { return _lastQualitySetting; }
@@ -1279,7 +1279,7 @@ public class LightFaceEffect : MonoBehaviour
             // The first time a quality tier is applied, the last setting is still NoneQuality. In
             // that case tb.OnQualityChange is not called here, because Start already calls it
             // itself.
-            show = _lastQualitySetting != TerrainXQualityLevel.NoneQuality;
+            show = _lastQualitySetting != TerrainXQualityLevel.None;
             _lastQualitySetting = mTerrainXQuality;
             mConst.TerrainXQulity = mTerrainXQuality;
             mConst.CheckPostEffectRender();

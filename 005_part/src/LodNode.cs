@@ -263,14 +263,14 @@ class LodNode
 		TerrainXQualityLevel quality        = LightFaceEffect.GetQuality();
 		// Middle and High hide nodes above LOD_1; VeryHigh shows up to LOD_2 and hides the rest;
 		// other levels except VeryLow show nodes above LOD_1.
-		if (TerrainXQualityLevel.Middle == quality || TerrainXQualityLevel.High ==  quality)
+		if (TerrainXQualityLevel.Mid == quality || TerrainXQualityLevel.High ==  quality)
 		{
 			if ((int)lod > 1)
 			{
 				loadNodeTrans.gameObject.SetActive(false);
 			}
 		}
-		else if (TerrainXQualityLevel.VeryHigh == quality)
+		else if (TerrainXQualityLevel.Wonderful == quality)
 		{
 			if ((int)lod > 2)
 			{
@@ -281,7 +281,7 @@ class LodNode
 				loadNodeTrans.gameObject.SetActive(true);
 			}
 		}
-		else if (TerrainXQualityLevel.VeryLow != quality)
+		else if (TerrainXQualityLevel.Low != quality)
 		{
 			if ((int)lod > 1)
 			{

@@ -185,15 +185,15 @@ public class TerrainBehaviour : MonoBehaviour
 	{
 		TerrainXQualityLevel quality = LightFaceEffect.GetQuality();
 		// LOWEST leaves the previous LOD unchanged.
-		if (quality == TerrainXQualityLevel.VERYHIGH || quality == TerrainXQualityLevel.HIGH)
+		if (quality == TerrainXQualityLevel.Wonderful || quality == TerrainXQualityLevel.High)
 		{
 			_currentVisibleLod = ELod.LOD_1;
 		}
-		else if (quality == TerrainXQualityLevel.MEDIUM)
+		else if (quality == TerrainXQualityLevel.Mid)
 		{
 			_currentVisibleLod = ELod.LOD_2;
 		}
-		else if (quality != TerrainXQualityLevel.LOWEST)
+		else if (quality != TerrainXQualityLevel.Low)
 		{
 			_currentVisibleLod = ELod.LOD_3;
 		}
