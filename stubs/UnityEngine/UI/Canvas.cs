@@ -18,7 +18,6 @@ namespace UnityEngine
 		public enum Edge { Left = 0, Right = 1, Top = 2, Bottom = 3 }
 		public delegate void ReapplyDrivenProperties(RectTransform driven);
 		public static event ReapplyDrivenProperties reapplyDrivenProperties;
-		internal static void SendReapplyDrivenProperties(RectTransform driven) { reapplyDrivenProperties?.Invoke(driven); }
 
 		Vector2 m_AnchorMin = new Vector2(0.5f, 0.5f), m_AnchorMax = new Vector2(0.5f, 0.5f), m_SizeDelta = new Vector2(100f, 100f), m_Pivot = new Vector2(0.5f, 0.5f);
 
@@ -48,10 +47,10 @@ namespace UnityEngine
 			get { Vector2 a = anchoredPosition; return new Vector3(a.x, a.y, localPosition.z); }
 			set { anchoredPosition = value; Vector3 l = localPosition; l.z = value.z; localPosition = l; }
 		}
-		public Vector2 anchorMin { get { return m_AnchorMin; } set { Change(() => m_AnchorMin = value); } }
-		public Vector2 anchorMax { get { return m_AnchorMax; } set { Change(() => m_AnchorMax = value); } }
-		public Vector2 sizeDelta { get { return m_SizeDelta; } set { Change(() => m_SizeDelta = value); } }
-		public Vector2 pivot { get { return m_Pivot; } set { Change(() => m_Pivot = value); } }
+		public Vector2 anchorMin { get { return m_AnchorMin; } set { KeepAnchored(() => m_AnchorMin = value); } }
+		public Vector2 anchorMax { get { return m_AnchorMax; } set { KeepAnchored(() => m_AnchorMax = value); } }
+		public Vector2 sizeDelta { get { return m_SizeDelta; } set { KeepAnchored(() => m_SizeDelta = value); } }
+		public Vector2 pivot { get { return m_Pivot; } set { KeepAnchored(() => m_Pivot = value); } }
 		public Vector2 offsetMin
 		{
 			get { return anchoredPosition - Vector2.Scale(m_SizeDelta, m_Pivot); }
@@ -63,8 +62,11 @@ namespace UnityEngine
 			set { Vector2 o = value - offsetMax; sizeDelta = m_SizeDelta + o; anchoredPosition += Vector2.Scale(o, m_Pivot); }
 		}
 
-		/// <summary>Applies a change to the rectangle, keeping anchored positions below and telling UI components whose size changed.</summary>
-		void Change(Action change)
+		/// <summary>
+		/// Applies a change (to the rectangle, or of parent), keeping the anchored positions of this object and its
+		/// descendants, and tells the UI components whose size changed.
+		/// </summary>
+		internal void KeepAnchored(Action change)
 		{
 			var kept = new List<(RectTransform t, Vector2 pos, Vector2 size)>();
 			foreach (Transform t in SelfAndDescendants())
@@ -93,12 +95,12 @@ namespace UnityEngine
 			Vector2 min = m_AnchorMin, max = m_AnchorMax, sd = m_SizeDelta;
 			min[axis] = max[axis] = end ? 1f : 0f;
 			sd[axis] = size;
-			Change(() => { m_AnchorMin = min; m_AnchorMax = max; m_SizeDelta = sd; });
+			KeepAnchored(() => { m_AnchorMin = min; m_AnchorMax = max; m_SizeDelta = sd; });
 			Vector2 a = anchoredPosition;
 			a[axis] = end ? -inset - size * (1f - m_Pivot[axis]) : inset + size * m_Pivot[axis];
 			anchoredPosition = a;
 		}
-		public void GetLocalCorners(Vector3[] fourCornersArray)
+		void GetLocalCorners(Vector3[] fourCornersArray)
 		{
 			Rect r = rect;
 			fourCornersArray[0] = new Vector3(r.xMin, r.yMin, 0f);
@@ -111,7 +113,6 @@ namespace UnityEngine
 			GetLocalCorners(fourCornersArray);
 			for (int i = 0; i < 4; i++) fourCornersArray[i] = TransformPoint(fourCornersArray[i]);
 		}
-		public void ForceUpdateRectTransforms() { }
 	}
 
 	/// <summary>
@@ -132,12 +133,9 @@ namespace UnityEngine
 		public float scaleFactor { get { return m_ScaleFactor; } set { m_ScaleFactor = value > 0f ? value : 1f; Drive(); } }
 		public float referencePixelsPerUnit { get; set; } = 100f;
 		public float planeDistance { get; set; } = 100f;
-		public bool pixelPerfect { get; set; }
 		public bool overrideSorting { get; set; }
-		public bool overridePixelPerfect { get; set; }
 		public int sortingOrder { get; set; }
 		public int sortingLayerID { get; set; }
-		public string sortingLayerName { get; set; } = "Default";
 		public int targetDisplay { get; set; }
 		public AdditionalCanvasShaderChannels additionalShaderChannels { get; set; }
 
@@ -205,13 +203,11 @@ namespace UnityEngine
 			UI.Graphic.RebuildDirty();
 			willRenderCanvases?.Invoke();
 		}
-		public static Material GetDefaultCanvasMaterial() { return s_DefaultMaterial ?? (s_DefaultMaterial = new Material(Shader.Find("UI/Default"))); }
-		static Material s_DefaultMaterial;
 	}
 
-	public interface ICanvasRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
-
 	[Flags] public enum AdditionalCanvasShaderChannels { None = 0, TexCoord1 = 1, TexCoord2 = 2, TexCoord3 = 4, Normal = 8, Tangent = 16 }
+
+	public interface ICanvasRaycastFilter { bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera); }
 
 	public sealed partial class CanvasGroup : Behaviour, ICanvasRaycastFilter
 	{
@@ -245,10 +241,6 @@ namespace UnityEngine
 		Color m_Color = Color.white;
 		float m_Alpha = 1f;
 		public bool cull { get; set; }
-		public bool cullTransparentMesh { get; set; }
-		public bool hasMoved { get { return false; } }
-		public int materialCount { get; set; }
-		public int absoluteDepth { get; internal set; } = -1;
 		public Rect clipRect { get; private set; }
 		public bool hasRectClipping { get; private set; }
 		public void SetColor(Color color) { m_Color = color; }
@@ -257,15 +249,11 @@ namespace UnityEngine
 		public float GetAlpha() { return m_Alpha; }
 		public void EnableRectClipping(Rect rect) { clipRect = rect; hasRectClipping = true; }
 		public void DisableRectClipping() { hasRectClipping = false; }
-		public void SetMaterial(Material material, int index) { }
-		public void SetTexture(Texture texture) { }
-		public void SetMesh(Mesh mesh) { }
-		public void Clear() { }
 	}
 
 	public static partial class RectTransformUtility
 	{
-		public static Ray ScreenPointToRay(Camera cam, Vector2 screenPos)
+		static Ray ScreenPointToRay(Camera cam, Vector2 screenPos)
 		{
 			if (cam != null) return cam.ScreenPointToRay(screenPos);
 			return new Ray(new Vector3(screenPos.x, screenPos.y, -100f), Vector3.forward);
@@ -305,22 +293,15 @@ namespace UnityEngine
 		public Texture2D texture { get; private set; }
 		public Rect rect { get; private set; }
 		public Rect textureRect { get { return rect; } }
-		public Vector2 textureRectOffset { get { return Vector2.zero; } }
 		/// <summary>The pivot in pixels from the rect's bottom-left corner.</summary>
 		public Vector2 pivot { get; private set; }
 		public float pixelsPerUnit { get; private set; } = 100f;
-		public Vector4 border { get; private set; }
-		public bool packed { get { return false; } }
-		public Bounds bounds { get { return new Bounds((Vector3)((rect.size * 0.5f - pivot) / pixelsPerUnit), (Vector3)(rect.size / pixelsPerUnit)); } }
 
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return Create(texture, rect, pivot, 100f, 0, SpriteMeshType.Tight, Vector4.zero); }
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit) { return Create(texture, rect, pivot, pixelsPerUnit, 0, SpriteMeshType.Tight, Vector4.zero); }
-		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit, uint extrude, SpriteMeshType meshType, Vector4 border)
+		public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit = 100f)
 		{
-			return new Sprite { texture = texture, rect = rect, pivot = Vector2.Scale(pivot, rect.size), pixelsPerUnit = pixelsPerUnit, border = border, name = texture != null ? texture.name : "" };
+			return new Sprite { texture = texture, rect = rect, pivot = Vector2.Scale(pivot, rect.size), pixelsPerUnit = pixelsPerUnit, name = texture != null ? texture.name : "" };
 		}
 	}
-	public enum SpriteMeshType { FullRect = 0, Tight = 1 }
 
 	public enum FontStyle { Normal = 0, Bold = 1, Italic = 2, BoldAndItalic = 3 }
 	public enum TextAnchor { UpperLeft = 0, UpperCenter = 1, UpperRight = 2, MiddleLeft = 3, MiddleCenter = 4, MiddleRight = 5, LowerLeft = 6, LowerCenter = 7, LowerRight = 8 }
@@ -332,64 +313,30 @@ namespace UnityEngine
 	{
 		public Font() { }
 		public Font(string name) { this.name = name; }
-		public bool dynamic { get { return true; } }
 		public int fontSize { get; set; } = 16;
-		public int lineHeight { get { return Mathf.CeilToInt(fontSize * TextGenerator.LineHeightFactor); } }
 		public Material material { get; set; }
-		public string[] fontNames { get; set; } = new string[0];
-		public static Font CreateDynamicFontFromOSFont(string fontname, int size) { return new Font(fontname) { fontSize = size }; }
-		public void RequestCharactersInTexture(string characters, int size = 0, FontStyle style = FontStyle.Normal) { }
 	}
 
 	public partial struct TextGenerationSettings
 	{
 		public Font font;
-		public Color color;
 		public int fontSize;
 		public float lineSpacing;
 		public bool richText;
 		public float scaleFactor;
-		public FontStyle fontStyle;
-		public TextAnchor textAnchor;
-		public bool alignByGeometry;
-		public bool resizeTextForBestFit;
-		public int resizeTextMinSize;
-		public int resizeTextMaxSize;
-		public bool updateBounds;
-		public VerticalWrapMode verticalOverflow;
 		public HorizontalWrapMode horizontalOverflow;
 		public Vector2 generationExtents;
-		public Vector2 pivot;
-		public bool generateOutOfBounds;
-	}
-
-	public partial struct UILineInfo
-	{
-		public int startCharIdx;
-		public int height;
-		public float topY;
-		public float leading;
 	}
 
 	/// <summary>
 	/// Text layout by estimate, in pixels (sizes times scaleFactor): a character as wide as half the font size, a
 	/// full-width one (CJK, kana, hangul, full-width forms) as wide as the size; lines as high as 1.15 times the
-	/// size times lineSpacing; wrapping at word ends (or anywhere for full-width text) when horizontalOverflow is
+	/// size, spaced by lineSpacing; wrapping at spaces (or anywhere for full-width text) when horizontalOverflow is
 	/// Wrap and the extents have a width. Rich-text tags take no room when richText is set.
 	/// </summary>
 	public sealed partial class TextGenerator
 	{
-		internal const float LineHeightFactor = 1.15f;
-		readonly List<UILineInfo> m_Lines = new List<UILineInfo>();
-		public TextGenerator() { }
-		public TextGenerator(int initialCapacity) { }
-
-		public int lineCount { get { return m_Lines.Count; } }
-		public IList<UILineInfo> lines { get { return m_Lines; } }
-		public int characterCount { get; private set; }
-		public int characterCountVisible { get { return characterCount; } }
-		public Rect rectExtents { get; private set; }
-		public int fontSizeUsedForBestFit { get; private set; }
+		const float LineHeightFactor = 1.15f;
 
 		public float GetPreferredWidth(string str, TextGenerationSettings settings)
 		{
@@ -402,45 +349,29 @@ namespace UnityEngine
 			Layout(str, settings, out float h);
 			return h;
 		}
-		public bool Populate(string str, TextGenerationSettings settings)
-		{
-			float w = Layout(str, settings, out float h);
-			rectExtents = new Rect(0f, -h, w, h);
-			return true;
-		}
-		public void Invalidate() { m_Lines.Clear(); characterCount = 0; }
 
-		internal static bool IsWide(char c)
+		static bool IsWide(char c)
 		{
 			return c >= 0x1100 && (c <= 0x115F || c >= 0x2E80 && c <= 0xA4CF || c >= 0xAC00 && c <= 0xD7A3 || c >= 0xF900 && c <= 0xFAFF || c >= 0xFE30 && c <= 0xFE4F || c >= 0xFF00 && c <= 0xFF60 || c >= 0xFFE0 && c <= 0xFFE6);
 		}
-		internal static string StripTags(string s)
-		{
-			return System.Text.RegularExpressions.Regex.Replace(s, @"</?(b|i|size|color|material|quad)(=[^>]*)?>", "");
-		}
 
 		/// <summary>Lays the text out; returns the widest line and gives the total height, both in pixels.</summary>
-		float Layout(string str, TextGenerationSettings s, out float height)
+		static float Layout(string str, TextGenerationSettings s, out float height)
 		{
-			m_Lines.Clear();
 			str = str ?? "";
-			if (s.richText) str = StripTags(str);
+			if (s.richText) str = System.Text.RegularExpressions.Regex.Replace(str, @"</?(b|i|size|color|material|quad)(=[^>]*)?>", "");
 			float scale = s.scaleFactor > 0f ? s.scaleFactor : 1f;
 			int size = s.fontSize > 0 ? s.fontSize : (s.font != null ? s.font.fontSize : 14);
-			if (s.resizeTextForBestFit && s.resizeTextMaxSize > 0) size = s.resizeTextMaxSize;
-			fontSizeUsedForBestFit = size;
 			float px = size * scale, lineH = px * LineHeightFactor, spacing = s.lineSpacing == 0f ? 1f : s.lineSpacing;
 			float limit = s.horizontalOverflow == HorizontalWrapMode.Wrap && s.generationExtents.x > 0f ? s.generationExtents.x * scale : float.MaxValue;
 			float widest = 0f, x = 0f, wordW = 0f;
-			int lineStart = 0, wordStart = 0;
-			characterCount = str.Length;
+			int lines = 0, lineStart = 0, wordStart = 0;
 			for (int i = 0; i <= str.Length; i++)
 			{
-				bool end = i == str.Length;
-				char c = end ? '\n' : str[i];
+				char c = i == str.Length ? '\n' : str[i];
 				if (c == '\n')
 				{
-					NewLine(lineStart, lineH, spacing);
+					lines++;
 					widest = Mathf.Max(widest, x);
 					x = 0f; wordW = 0f; lineStart = wordStart = i + 1;
 					continue;
@@ -451,7 +382,7 @@ namespace UnityEngine
 				{
 					bool move = c != ' ' && !wide && wordStart > lineStart;
 					widest = Mathf.Max(widest, move ? x - wordW : x);
-					NewLine(lineStart, lineH, spacing);
+					lines++;
 					if (c == ' ') { lineStart = wordStart = i + 1; x = 0f; wordW = 0f; continue; }
 					if (move) { lineStart = wordStart; x = wordW; }
 					else { lineStart = wordStart = i; x = 0f; wordW = 0f; }
@@ -459,13 +390,8 @@ namespace UnityEngine
 				x += cw;
 				if (c == ' ' || wide) { wordStart = i + 1; wordW = 0f; } else wordW += cw;
 			}
-			height = m_Lines.Count == 0 ? 0f : lineH + (m_Lines.Count - 1) * lineH * spacing;
+			height = lineH + (lines - 1) * lineH * spacing;
 			return widest;
-		}
-		void NewLine(int start, float lineH, float spacing)
-		{
-			float top = m_Lines.Count == 0 ? 0f : -(lineH + (m_Lines.Count - 1) * lineH * spacing);
-			m_Lines.Add(new UILineInfo { startCharIdx = start, height = Mathf.CeilToInt(lineH), topY = top, leading = lineH * (spacing - 1f) });
 		}
 	}
 }

@@ -31,14 +31,11 @@ namespace UnityEngine.UI
 	}
 
 	/// <summary>Interactable state and its colour tint on the target graphic; selection through the event system.</summary>
-	[SelectionBase, DisallowMultipleComponent]
+	[DisallowMultipleComponent]
 	public partial class Selectable : UIBehaviour, IPointerDownHandler, IPointerUpHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
 	{
 		public enum Transition { None = 0, ColorTint = 1, SpriteSwap = 2, Animation = 3 }
-		protected enum SelectionState { Normal = 0, Highlighted = 1, Pressed = 2, Disabled = 3 }
-		static readonly List<Selectable> s_List = new List<Selectable>();
-		public static List<Selectable> allSelectables { get { return s_List; } }
-
+		enum SelectionState { Normal = 0, Highlighted = 1, Pressed = 2, Disabled = 3 }
 		[SerializeField] Transition m_Transition = Transition.ColorTint;
 		[SerializeField] ColorBlock m_Colors = ColorBlock.defaultColorBlock;
 		[SerializeField] bool m_Interactable = true;
@@ -49,6 +46,7 @@ namespace UnityEngine.UI
 		public ColorBlock colors { get { return m_Colors; } set { m_Colors = value; OnSetProperty(); } }
 		public Graphic targetGraphic { get { return m_TargetGraphic; } set { m_TargetGraphic = value; OnSetProperty(); } }
 		public Image image { get { return m_TargetGraphic as Image; } set { m_TargetGraphic = value; } }
+		public AnimationTriggers animationTriggers { get; set; } = new AnimationTriggers();
 		public bool interactable
 		{
 			get { return m_Interactable; }
@@ -60,13 +58,12 @@ namespace UnityEngine.UI
 				OnSetProperty();
 			}
 		}
-		protected bool IsPressed() { return IsActive() && m_PointerInside && m_PointerDown; }
 		public virtual bool IsInteractable()
 		{
 			CanvasGroup.Combined(transform, out _, out bool groups, out _);
 			return groups && m_Interactable;
 		}
-		protected SelectionState currentSelectionState
+		SelectionState currentSelectionState
 		{
 			get
 			{
@@ -78,10 +75,10 @@ namespace UnityEngine.UI
 		}
 
 		protected override void Awake() { if (m_TargetGraphic == null) m_TargetGraphic = GetComponent<Graphic>(); }
-		protected override void OnEnable() { base.OnEnable(); s_List.Add(this); DoStateTransition(currentSelectionState, true); }
-		protected override void OnDisable() { s_List.Remove(this); m_PointerInside = m_PointerDown = m_HasSelection = false; DoStateTransition(currentSelectionState, true); base.OnDisable(); }
+		protected override void OnEnable() { base.OnEnable(); DoStateTransition(currentSelectionState, true); }
+		protected override void OnDisable() { m_PointerInside = m_PointerDown = m_HasSelection = false; DoStateTransition(currentSelectionState, true); base.OnDisable(); }
 		void OnSetProperty() { if (isActiveAndEnabled) DoStateTransition(currentSelectionState, false); }
-		protected virtual void DoStateTransition(SelectionState state, bool instant)
+		void DoStateTransition(SelectionState state, bool instant)
 		{
 			if (m_Transition != Transition.ColorTint || m_TargetGraphic == null) return;
 			Color c = state == SelectionState.Disabled ? m_Colors.disabledColor : state == SelectionState.Pressed ? m_Colors.pressedColor : state == SelectionState.Highlighted ? m_Colors.highlightedColor : m_Colors.normalColor;
@@ -113,25 +110,27 @@ namespace UnityEngine.UI
 		public virtual void OnDeselect(BaseEventData eventData) { m_HasSelection = false; Evaluate(); }
 	}
 
-	[AttributeUsage(AttributeTargets.Class)] public sealed class SelectionBaseAttribute : Attribute { }
+	[Serializable]
+	public partial class AnimationTriggers
+	{
+		public string normalTrigger { get; set; } = "Normal";
+		public string disabledTrigger { get; set; } = "Disabled";
+	}
 
 	[AddComponentMenu("UI/Button", 30)]
-	public partial class Button : Selectable, IPointerClickHandler, ISubmitHandler
+	public partial class Button : Selectable, IPointerClickHandler
 	{
 		[Serializable] public class ButtonClickedEvent : UnityEvent { }
 		[SerializeField] ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
 		public ButtonClickedEvent onClick { get { return m_OnClick; } set { m_OnClick = value; } }
 		void Press() { if (IsActive() && IsInteractable()) m_OnClick.Invoke(); }
 		public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) Press(); }
-		public virtual void OnSubmit(BaseEventData eventData) { Press(); }
 	}
 
 	[AddComponentMenu("UI/Toggle", 31), RequireComponent(typeof(RectTransform))]
-	public partial class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
+	public partial class Toggle : Selectable, IPointerClickHandler
 	{
-		public enum ToggleTransition { None = 0, Fade = 1 }
 		[Serializable] public class ToggleEvent : UnityEvent<bool> { }
-		public ToggleTransition toggleTransition = ToggleTransition.Fade;
 		public Graphic graphic;
 		[SerializeField] ToggleGroup m_Group;
 		public ToggleEvent onValueChanged = new ToggleEvent();
@@ -160,13 +159,12 @@ namespace UnityEngine.UI
 				m_IsOn = true;
 				m_Group.NotifyToggleOn(this);
 			}
-			PlayEffect(toggleTransition == ToggleTransition.None);
+			PlayEffect(false);
 			if (sendCallback) onValueChanged.Invoke(m_IsOn);
 		}
 		void PlayEffect(bool instant) { if (graphic != null) graphic.CrossFadeAlpha(m_IsOn ? 1f : 0f, instant ? 0f : 0.1f, true); }
 		void InternalToggle() { if (IsActive() && IsInteractable()) isOn = !isOn; }
 		public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) InternalToggle(); }
-		public virtual void OnSubmit(BaseEventData eventData) { InternalToggle(); }
 	}
 
 	[AddComponentMenu("UI/Toggle Group", 32), DisallowMultipleComponent]
@@ -175,15 +173,14 @@ namespace UnityEngine.UI
 		[SerializeField] bool m_AllowSwitchOff;
 		readonly List<Toggle> m_Toggles = new List<Toggle>();
 		public bool allowSwitchOff { get { return m_AllowSwitchOff; } set { m_AllowSwitchOff = value; } }
-		public void NotifyToggleOn(Toggle toggle)
+		internal void NotifyToggleOn(Toggle toggle)
 		{
 			if (toggle == null || !m_Toggles.Contains(toggle)) throw new ArgumentException(string.Format("Toggle {0} is not part of ToggleGroup {1}", toggle, this));
 			foreach (Toggle t in m_Toggles.ToArray()) if (t != toggle) t.isOn = false;
 		}
-		public void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
-		public void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
+		internal void UnregisterToggle(Toggle toggle) { m_Toggles.Remove(toggle); }
+		internal void RegisterToggle(Toggle toggle) { if (!m_Toggles.Contains(toggle)) m_Toggles.Add(toggle); }
 		public bool AnyTogglesOn() { return m_Toggles.Find(t => t.isOn) != null; }
-		public IEnumerable<Toggle> ActiveToggles() { return m_Toggles.Where(t => t.isOn); }
 		public void SetAllTogglesOff()
 		{
 			bool old = m_AllowSwitchOff;
@@ -193,88 +190,40 @@ namespace UnityEngine.UI
 		}
 	}
 
-	/// <summary>A value between minValue and maxValue (whole numbers if asked) that moves its fill and handle rects; dragging sets it.</summary>
+	/// <summary>A value between minValue and maxValue (whole numbers if asked); a change raises onValueChanged.</summary>
 	[AddComponentMenu("UI/Slider", 33), RequireComponent(typeof(RectTransform))]
-	public partial class Slider : Selectable, IDragHandler, IInitializePotentialDragHandler
+	public partial class Slider : Selectable
 	{
 		public enum Direction { LeftToRight = 0, RightToLeft = 1, BottomToTop = 2, TopToBottom = 3 }
 		[Serializable] public class SliderEvent : UnityEvent<float> { }
-		[SerializeField] RectTransform m_FillRect, m_HandleRect;
 		[SerializeField] Direction m_Direction = Direction.LeftToRight;
 		[SerializeField] float m_MinValue = 0f, m_MaxValue = 1f;
 		[SerializeField] bool m_WholeNumbers;
-		[SerializeField] protected float m_Value;
+		[SerializeField] float m_Value;
 		[SerializeField] SliderEvent m_OnValueChanged = new SliderEvent();
 
-		public RectTransform fillRect { get { return m_FillRect; } set { m_FillRect = value; UpdateVisuals(); } }
-		public RectTransform handleRect { get { return m_HandleRect; } set { m_HandleRect = value; UpdateVisuals(); } }
-		public Direction direction { get { return m_Direction; } set { m_Direction = value; UpdateVisuals(); } }
-		public float minValue { get { return m_MinValue; } set { m_MinValue = value; Set(m_Value); UpdateVisuals(); } }
-		public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; Set(m_Value); UpdateVisuals(); } }
-		public bool wholeNumbers { get { return m_WholeNumbers; } set { m_WholeNumbers = value; Set(m_Value); UpdateVisuals(); } }
+		public Direction direction { get { return m_Direction; } set { m_Direction = value; } }
+		public float minValue { get { return m_MinValue; } set { m_MinValue = value; Set(m_Value); } }
+		public float maxValue { get { return m_MaxValue; } set { m_MaxValue = value; Set(m_Value); } }
+		public bool wholeNumbers { get { return m_WholeNumbers; } set { m_WholeNumbers = value; Set(m_Value); } }
 		public virtual float value { get { return m_WholeNumbers ? Mathf.Round(m_Value) : m_Value; } set { Set(value); } }
-		public float normalizedValue
-		{
-			get { return Mathf.Approximately(m_MinValue, m_MaxValue) ? 0f : Mathf.InverseLerp(m_MinValue, m_MaxValue, value); }
-			set { this.value = Mathf.Lerp(m_MinValue, m_MaxValue, value); }
-		}
 		public SliderEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
-		float ClampValue(float input) { float v = Mathf.Clamp(input, m_MinValue, m_MaxValue); return m_WholeNumbers ? Mathf.Round(v) : v; }
-		protected virtual void Set(float input) { Set(input, true); }
-		protected virtual void Set(float input, bool sendCallback)
+		void Set(float input)
 		{
-			float v = ClampValue(input);
+			float v = Mathf.Clamp(input, m_MinValue, m_MaxValue);
+			if (m_WholeNumbers) v = Mathf.Round(v);
 			if (m_Value == v) return;
 			m_Value = v;
-			UpdateVisuals();
-			if (sendCallback) m_OnValueChanged.Invoke(v);
+			m_OnValueChanged.Invoke(v);
 		}
-		protected override void OnEnable() { base.OnEnable(); Set(m_Value, false); UpdateVisuals(); }
-
-		int axis { get { return m_Direction == Direction.LeftToRight || m_Direction == Direction.RightToLeft ? 0 : 1; } }
-		bool reverseValue { get { return m_Direction == Direction.RightToLeft || m_Direction == Direction.TopToBottom; } }
-		void UpdateVisuals()
-		{
-			Vector2 min = Vector2.zero, max = Vector2.one;
-			float n = normalizedValue;
-			if (m_FillRect != null)
-			{
-				if (reverseValue) min[axis] = 1f - n; else max[axis] = n;
-				m_FillRect.anchorMin = min; m_FillRect.anchorMax = max;
-			}
-			if (m_HandleRect != null)
-			{
-				min = Vector2.zero; max = Vector2.one;
-				min[axis] = max[axis] = reverseValue ? 1f - n : n;
-				m_HandleRect.anchorMin = min; m_HandleRect.anchorMax = max;
-			}
-		}
-		void UpdateDrag(PointerEventData eventData, Camera cam)
-		{
-			RectTransform clickRect = m_HandleRect != null && m_HandleRect.parent is RectTransform hp ? hp : m_FillRect != null && m_FillRect.parent is RectTransform fp ? fp : null;
-			if (clickRect == null || clickRect.rect.size[axis] <= 0f) return;
-			if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(clickRect, eventData.position, cam, out Vector2 local)) return;
-			local -= clickRect.rect.position;
-			float v = Mathf.Clamp01(local[axis] / clickRect.rect.size[axis]);
-			normalizedValue = reverseValue ? 1f - v : v;
-		}
-		bool MayDrag(PointerEventData e) { return IsActive() && IsInteractable() && e.button == PointerEventData.InputButton.Left; }
-		public override void OnPointerDown(PointerEventData eventData)
-		{
-			if (!MayDrag(eventData)) return;
-			base.OnPointerDown(eventData);
-			UpdateDrag(eventData, eventData.pressEventCamera);
-		}
-		public virtual void OnDrag(PointerEventData eventData) { if (MayDrag(eventData)) UpdateDrag(eventData, eventData.pressEventCamera); }
-		public virtual void OnInitializePotentialDrag(PointerEventData eventData) { eventData.useDragThreshold = false; }
 	}
 
 	/// <summary>
 	/// Scrolling of content inside a viewport as Unity does it: drag (with elastic over-stretch), inertia and elastic
 	/// return in LateUpdate, normalized positions from the content's bounds in the viewport, onValueChanged when they move.
 	/// </summary>
-	[AddComponentMenu("UI/Scroll Rect", 37), SelectionBase, ExecuteInEditMode, DisallowMultipleComponent, RequireComponent(typeof(RectTransform))]
+	[AddComponentMenu("UI/Scroll Rect", 37), ExecuteInEditMode, DisallowMultipleComponent, RequireComponent(typeof(RectTransform))]
 	public partial class ScrollRect : UIBehaviour, IInitializePotentialDragHandler, IBeginDragHandler, IEndDragHandler, IDragHandler, IScrollHandler
 	{
 		public enum MovementType { Unrestricted = 0, Elastic = 1, Clamped = 2 }
@@ -292,21 +241,16 @@ namespace UnityEngine.UI
 		public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
 		public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
 		public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
-		public MovementType movementType { get { return m_MovementType; } set { m_MovementType = value; } }
-		public float elasticity { get { return m_Elasticity; } set { m_Elasticity = value; } }
-		public bool inertia { get { return m_Inertia; } set { m_Inertia = value; } }
 		public float decelerationRate { get { return m_DecelerationRate; } set { m_DecelerationRate = value; } }
-		public float scrollSensitivity { get { return m_ScrollSensitivity; } set { m_ScrollSensitivity = value; } }
 		public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 		public Vector2 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
-		protected RectTransform viewRect { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
+		RectTransform viewRect { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
 
 		public Vector2 normalizedPosition
 		{
-			get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
+			get { return new Vector2(GetNormalized(0), GetNormalized(1)); }
 			set { SetNormalizedPosition(value.x, 0); SetNormalizedPosition(value.y, 1); }
 		}
-		public float horizontalNormalizedPosition { get { return GetNormalized(0); } set { SetNormalizedPosition(value, 0); } }
 		public float verticalNormalizedPosition { get { return GetNormalized(1); } set { SetNormalizedPosition(value, 1); } }
 		float GetNormalized(int axis)
 		{
@@ -315,7 +259,7 @@ namespace UnityEngine.UI
 				return m_ViewBounds.min[axis] > m_ContentBounds.min[axis] ? 1f : 0f;
 			return (m_ViewBounds.min[axis] - m_ContentBounds.min[axis]) / (m_ContentBounds.size[axis] - m_ViewBounds.size[axis]);
 		}
-		protected virtual void SetNormalizedPosition(float value, int axis)
+		void SetNormalizedPosition(float value, int axis)
 		{
 			if (m_Content == null) return;
 			UpdateBounds();
@@ -375,7 +319,7 @@ namespace UnityEngine.UI
 			SetContentAnchoredPosition(position);
 			UpdateBounds();
 		}
-		protected virtual void SetContentAnchoredPosition(Vector2 position)
+		void SetContentAnchoredPosition(Vector2 position)
 		{
 			if (!m_Horizontal) position.x = m_Content.anchoredPosition.x;
 			if (!m_Vertical) position.y = m_Content.anchoredPosition.y;
@@ -433,7 +377,7 @@ namespace UnityEngine.UI
 			return (1f - (1f / ((Mathf.Abs(overStretching) * 0.55f / viewSize) + 1f))) * viewSize * Mathf.Sign(overStretching);
 		}
 		/// <summary>The view's rect and the content's rect in view space; content smaller than the view is grown to it around its pivot.</summary>
-		protected void UpdateBounds()
+		void UpdateBounds()
 		{
 			RectTransform view = viewRect;
 			m_ViewBounds = view == null ? new Bounds() : new Bounds(view.rect.center, view.rect.size);
@@ -472,17 +416,16 @@ namespace UnityEngine.UI
 		}
 	}
 
-	/// <summary>An editable text: setting text (cut to characterLimit) shows it and raises onValueChanged; ending the edit raises onEndEdit.</summary>
+	/// <summary>An editable text: setting text (one line unless multi-line, cut to characterLimit) shows it and raises onValueChanged; ending the edit raises onEndEdit.</summary>
 	[AddComponentMenu("UI/Input Field", 31)]
-	public partial class InputField : Selectable, IPointerClickHandler, ISubmitHandler
+	public partial class InputField : Selectable, IPointerClickHandler
 	{
-		public enum ContentType { Standard = 0, Autocorrected = 1, IntegerNumber = 2, DecimalNumber = 3, Alphanumeric = 4, Name = 5, EmailAddress = 6, Password = 7, Pin = 8, Custom = 9 }
 		public enum LineType { SingleLine = 0, MultiLineSubmit = 1, MultiLineNewline = 2 }
 		[Serializable] public class SubmitEvent : UnityEvent<string> { }
 		[Serializable] public class OnChangeEvent : UnityEvent<string> { }
-		[SerializeField] protected Text m_TextComponent;
-		[SerializeField] protected Graphic m_Placeholder;
-		[SerializeField] protected string m_Text = string.Empty;
+		[SerializeField] Text m_TextComponent;
+		[SerializeField] Graphic m_Placeholder;
+		[SerializeField] string m_Text = string.Empty;
 		[SerializeField] SubmitEvent m_OnEndEdit = new SubmitEvent();
 		[SerializeField] OnChangeEvent m_OnValueChanged = new OnChangeEvent();
 		bool m_Focused;
@@ -492,18 +435,16 @@ namespace UnityEngine.UI
 		public SubmitEvent onEndEdit { get { return m_OnEndEdit; } set { m_OnEndEdit = value; } }
 		public OnChangeEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 		public int characterLimit { get; set; }
-		public ContentType contentType { get; set; }
 		public LineType lineType { get; set; }
 		public bool readOnly { get; set; }
 		public bool isFocused { get { return m_Focused; } }
-		public bool multiLine { get { return lineType != LineType.SingleLine; } }
 		public string text
 		{
 			get { return m_Text; }
 			set
 			{
 				value = value ?? "";
-				if (!multiLine) value = value.Replace("\n", "").Replace("\r", "");
+				if (lineType == LineType.SingleLine) value = value.Replace("\n", "").Replace("\r", "");
 				if (characterLimit > 0 && value.Length > characterLimit) value = value.Substring(0, characterLimit);
 				if (m_Text == value) return;
 				m_Text = value;
@@ -513,7 +454,7 @@ namespace UnityEngine.UI
 		}
 		void UpdateLabel()
 		{
-			if (m_TextComponent != null) m_TextComponent.text = contentType == ContentType.Password || contentType == ContentType.Pin ? new string('*', m_Text.Length) : m_Text;
+			if (m_TextComponent != null) m_TextComponent.text = m_Text;
 			if (m_Placeholder != null) m_Placeholder.enabled = string.IsNullOrEmpty(m_Text);
 		}
 		protected override void OnEnable() { base.OnEnable(); UpdateLabel(); }
@@ -526,7 +467,6 @@ namespace UnityEngine.UI
 			m_OnEndEdit.Invoke(m_Text);
 		}
 		public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) ActivateInputField(); }
-		public virtual void OnSubmit(BaseEventData eventData) { if (m_Focused) DeactivateInputField(); else ActivateInputField(); }
 		public override void OnDeselect(BaseEventData eventData) { DeactivateInputField(); base.OnDeselect(eventData); }
 	}
 
@@ -536,31 +476,23 @@ namespace UnityEngine.UI
 	{
 		[Serializable] public class OptionData
 		{
-			public OptionData() { }
 			public OptionData(string text) { this.text = text; }
 			public OptionData(Sprite image) { this.image = image; }
-			public OptionData(string text, Sprite image) { this.text = text; this.image = image; }
 			public string text { get; set; }
 			public Sprite image { get; set; }
 		}
-		[Serializable] public class OptionDataList
-		{
-			public List<OptionData> options { get; set; } = new List<OptionData>();
-		}
 		[Serializable] public class DropdownEvent : UnityEvent<int> { }
 		[SerializeField] RectTransform m_Template;
-		[SerializeField] Text m_CaptionText, m_ItemText;
-		[SerializeField] Image m_CaptionImage, m_ItemImage;
+		[SerializeField] Text m_CaptionText;
+		[SerializeField] Image m_CaptionImage;
 		[SerializeField] int m_Value;
-		[SerializeField] OptionDataList m_Options = new OptionDataList();
+		[SerializeField] List<OptionData> m_Options = new List<OptionData>();
 		[SerializeField] DropdownEvent m_OnValueChanged = new DropdownEvent();
 
 		public RectTransform template { get { return m_Template; } set { m_Template = value; } }
 		public Text captionText { get { return m_CaptionText; } set { m_CaptionText = value; RefreshShownValue(); } }
 		public Image captionImage { get { return m_CaptionImage; } set { m_CaptionImage = value; RefreshShownValue(); } }
-		public Text itemText { get { return m_ItemText; } set { m_ItemText = value; } }
-		public Image itemImage { get { return m_ItemImage; } set { m_ItemImage = value; } }
-		public List<OptionData> options { get { return m_Options.options; } set { m_Options.options = value; RefreshShownValue(); } }
+		public List<OptionData> options { get { return m_Options; } set { m_Options = value; RefreshShownValue(); } }
 		public DropdownEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 		public int value
 		{
@@ -576,14 +508,18 @@ namespace UnityEngine.UI
 		}
 		public void RefreshShownValue()
 		{
-			OptionData data = m_Value >= 0 && m_Value < options.Count ? options[m_Value] : new OptionData();
+			OptionData data = m_Value >= 0 && m_Value < options.Count ? options[m_Value] : new OptionData((string)null);
 			if (m_CaptionText != null) m_CaptionText.text = data.text ?? "";
 			if (m_CaptionImage != null) { m_CaptionImage.sprite = data.image; m_CaptionImage.enabled = data.image != null; }
 		}
-		public void AddOptions(List<OptionData> options) { this.options.AddRange(options); RefreshShownValue(); }
 		public void AddOptions(List<string> options) { foreach (string s in options) this.options.Add(new OptionData(s)); RefreshShownValue(); }
-		public void AddOptions(List<Sprite> options) { foreach (Sprite s in options) this.options.Add(new OptionData(s)); RefreshShownValue(); }
 		public void ClearOptions() { options.Clear(); m_Value = 0; RefreshShownValue(); }
+		protected internal override Object CloneForInstantiate()
+		{
+			var copy = (Dropdown)base.CloneForInstantiate();
+			copy.m_Options = new List<OptionData>(m_Options);
+			return copy;
+		}
 		protected override void OnEnable() { base.OnEnable(); RefreshShownValue(); }
 	}
 }

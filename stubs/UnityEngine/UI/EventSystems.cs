@@ -1,7 +1,9 @@
 // Unity stand-in: UnityEngine.EventSystems (UIBehaviour, EventSystem, pointer events, raycasters, handler interfaces, ExecuteEvents).
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine.EventSystems
 {
@@ -35,6 +37,27 @@ namespace UnityEngine.EventSystems
 		protected virtual void OnTransformParentChanged() { }
 		protected virtual void OnCanvasGroupChanged() { }
 		protected virtual void OnCanvasHierarchyChanged() { }
+
+		/// <summary>
+		/// Instantiate's copy gets its own events (without runtime listeners, as in Unity), its own padding and empty
+		/// runtime collections, instead of sharing them with the original.
+		/// </summary>
+		protected internal override Object CloneForInstantiate()
+		{
+			Object copy = base.CloneForInstantiate();
+			for (Type t = GetType(); t != typeof(UIBehaviour); t = t.BaseType)
+			{
+				if (t.Assembly != typeof(UIBehaviour).Assembly) continue;
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				{
+					object v = f.GetValue(this);
+					if (v is RectOffset r) f.SetValue(copy, new RectOffset(r.left, r.right, r.top, r.bottom));
+					else if (v is PointerEventData) f.SetValue(copy, null);
+					else if (v is Events.UnityEventBase || v is ICollection && !(v is Array)) f.SetValue(copy, Activator.CreateInstance(v.GetType()));
+				}
+			}
+			return copy;
+		}
 	}
 
 	public partial class BaseEventData
@@ -44,7 +67,7 @@ namespace UnityEngine.EventSystems
 		public BaseEventData(EventSystem eventSystem) { m_EventSystem = eventSystem; }
 		public bool used { get { return m_Used; } }
 		public void Use() { m_Used = true; }
-		public void Reset() { m_Used = false; }
+		internal void Reset() { m_Used = false; }
 	}
 
 	public partial class PointerEventData : BaseEventData
@@ -164,14 +187,19 @@ namespace UnityEngine.EventSystems
 			bool up = touch ? Input.GetTouch(0).phase == TouchPhase.Ended || Input.GetTouch(0).phase == TouchPhase.Canceled : Input.GetMouseButtonUp(0);
 			if (m_Pointer == null) { m_Pointer = new PointerEventData(this); m_Pointer.position = pos; }
 			var p = m_Pointer;
-			p.Reset();
-			p.delta = pos - p.position;
-			p.position = pos;
-			p.scrollDelta = touch ? Vector2.zero : Input.mouseScrollDelta;
-			RaycastAll(p, m_Hits);
-			p.pointerCurrentRaycast = m_Hits.Count > 0 ? m_Hits[0] : default(RaycastResult);
-			m_Hits.Clear();
-			Process(p, down, up);
+			// Nothing to send while the pointer rests and nothing is held.
+			bool idle = !down && !up && !touch && pos == p.position && Input.mouseScrollDelta == Vector2.zero && p.pointerDrag == null && p.pointerPress == null;
+			if (!idle)
+			{
+				p.Reset();
+				p.delta = pos - p.position;
+				p.position = pos;
+				p.scrollDelta = touch ? Vector2.zero : Input.mouseScrollDelta;
+				RaycastAll(p, m_Hits);
+				p.pointerCurrentRaycast = m_Hits.Count > 0 ? m_Hits[0] : default(RaycastResult);
+				m_Hits.Clear();
+				Process(p, down, up);
+			}
 			if (m_CurrentSelected != null) ExecuteEvents.Execute(m_CurrentSelected, new BaseEventData(this), ExecuteEvents.updateSelectedHandler);
 		}
 
@@ -195,14 +223,14 @@ namespace UnityEngine.EventSystems
 				if (p.pointerDrag != null) ExecuteEvents.Execute(p.pointerDrag, p, ExecuteEvents.initializePotentialDragHandler);
 			}
 			if (!released) HandleEnterExit(p, hit);
-			if (p.pointerDrag != null && p.pointerPress != null || p.dragging)
+			if (p.pointerDrag != null && p.IsPointerMoving())
 			{
-				if (!p.dragging && p.pointerDrag != null && (!p.useDragThreshold || (p.pressPosition - p.position).sqrMagnitude >= pixelDragThreshold * pixelDragThreshold))
+				if (!p.dragging && (!p.useDragThreshold || (p.pressPosition - p.position).sqrMagnitude >= pixelDragThreshold * pixelDragThreshold))
 				{
 					ExecuteEvents.Execute(p.pointerDrag, p, ExecuteEvents.beginDragHandler);
 					p.dragging = true;
 				}
-				if (p.dragging && p.pointerDrag != null && p.IsPointerMoving())
+				if (p.dragging)
 				{
 					if (p.pointerPress != p.pointerDrag) { ExecuteEvents.Execute(p.pointerPress, p, ExecuteEvents.pointerUpHandler); p.eligibleForClick = false; p.pointerPress = null; }
 					ExecuteEvents.Execute(p.pointerDrag, p, ExecuteEvents.dragHandler);

@@ -6,46 +6,24 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-	public enum CanvasUpdate { Prelayout = 0, Layout = 1, PostLayout = 2, PreRender = 3, LatePreRender = 4, MaxUpdateValue = 5 }
-	public interface ICanvasElement
-	{
-		void Rebuild(CanvasUpdate executing);
-		Transform transform { get; }
-		void LayoutComplete();
-		void GraphicUpdateComplete();
-		bool IsDestroyed();
-	}
 	public interface IMeshModifier { void ModifyMesh(Mesh mesh); void ModifyMesh(VertexHelper verts); }
-	public interface IMaterialModifier { Material GetModifiedMaterial(Material baseMaterial); }
-	public interface IMaskable { void RecalculateMasking(); }
-	public interface IClippable
-	{
-		GameObject gameObject { get; }
-		void RecalculateClipping();
-		RectTransform rectTransform { get; }
-		void Cull(Rect clipRect, bool validRect);
-		void SetClipRect(Rect value, bool validRect);
-	}
-	public interface IClipper { void PerformClipping(); }
+	public interface IClippable { void Cull(Rect clipRect, bool validRect); void SetClipRect(Rect value, bool validRect); }
 
 	/// <summary>
 	/// Base of everything drawn on a canvas: colour, material, raycast target and the hit test. The mesh is built on
 	/// canvas update after SetVerticesDirty (UpdateGeometry: OnFillVBO, else OnPopulateMesh, then the IMeshModifier components) and kept as data.
 	/// </summary>
 	[RequireComponent(typeof(RectTransform)), RequireComponent(typeof(CanvasRenderer))]
-	public abstract partial class Graphic : UIBehaviour, ICanvasElement
+	public abstract partial class Graphic : UIBehaviour
 	{
-		protected static Material s_DefaultUI;
-		protected static Texture2D s_WhiteTexture;
-		public static Material defaultGraphicMaterial { get { return s_DefaultUI ?? (s_DefaultUI = Canvas.GetDefaultCanvasMaterial()); } }
+		static Material s_DefaultUI;
 
 		[SerializeField] protected Material m_Material;
 		[SerializeField] Color m_Color = Color.white;
 		[SerializeField] bool m_RaycastTarget = true;
 		[NonSerialized] internal int m_Depth = -1;
 		[NonSerialized] CanvasRenderer m_CanvasRenderer;
-		[NonSerialized] protected Mesh s_Mesh;
-		[NonSerialized] protected static VertexHelper s_VertexHelper = new VertexHelper();
+		[NonSerialized] static readonly VertexHelper s_VertexHelper = new VertexHelper();
 		[NonSerialized] internal readonly List<UIVertex> m_Vertices = new List<UIVertex>();
 		static readonly HashSet<Graphic> s_Dirty = new HashSet<Graphic>();
 		/// <summary>Rebuilds the meshes of the active graphics marked dirty (from the canvas update).</summary>
@@ -53,7 +31,7 @@ namespace UnityEngine.UI
 		{
 			var dirty = new List<Graphic>(s_Dirty);
 			s_Dirty.Clear();
-			foreach (Graphic g in dirty) if (g != null && g.IsActive()) g.Rebuild(CanvasUpdate.PreRender);
+			foreach (Graphic g in dirty) if (g != null && g.IsActive()) g.UpdateGeometry();
 		}
 
 		public virtual Color color { get { return m_Color; } set { if (m_Color == value) return; m_Color = value; SetVerticesDirty(); } }
@@ -78,26 +56,16 @@ namespace UnityEngine.UI
 				return m_CanvasRenderer;
 			}
 		}
-		public virtual Material defaultMaterial { get { return defaultGraphicMaterial; } }
-		public virtual Material material { get { return m_Material != null ? m_Material : defaultMaterial; } set { if (m_Material == value) return; m_Material = value; SetMaterialDirty(); } }
-		public virtual Material materialForRendering
+		public virtual Material material
 		{
-			get
-			{
-				Material m = material;
-				foreach (IMaterialModifier mod in GetComponents<IMaterialModifier>()) m = mod.GetModifiedMaterial(m);
-				return m;
-			}
+			get { return m_Material != null ? m_Material : s_DefaultUI ?? (s_DefaultUI = new Material(Shader.Find("UI/Default"))); }
+			set { m_Material = value; }
 		}
-		public virtual Texture mainTexture { get { return s_WhiteTexture; } }
+		public virtual Texture mainTexture { get { return null; } }
 
-		public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); SetMaterialDirty(); }
+		public virtual void SetAllDirty() { SetLayoutDirty(); SetVerticesDirty(); }
 		public virtual void SetLayoutDirty() { if (IsActive()) LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
 		public virtual void SetVerticesDirty() { s_Dirty.Add(this); }
-		public virtual void SetMaterialDirty() { }
-		public virtual void Rebuild(CanvasUpdate update) { if (update == CanvasUpdate.PreRender) UpdateGeometry(); }
-		public virtual void LayoutComplete() { }
-		public virtual void GraphicUpdateComplete() { }
 
 		/// <summary>Builds the mesh into m_Vertices (quads as 4 vertices each from OnFillVBO, else the helper's triangles).</summary>
 		protected virtual void UpdateGeometry()
@@ -114,7 +82,6 @@ namespace UnityEngine.UI
 			m_Vertices.Clear();
 			s_VertexHelper.GetUIVertexStream(m_Vertices);
 		}
-		protected virtual void UpdateMaterial() { }
 		protected virtual void OnFillVBO(List<UIVertex> vbo) { }
 		/// <summary>The default mesh: one quad over the pixel-adjusted rect in the graphic's colour.</summary>
 		protected virtual void OnPopulateMesh(VertexHelper vh)
@@ -132,8 +99,6 @@ namespace UnityEngine.UI
 
 		public virtual void SetNativeSize() { }
 		public Rect GetPixelAdjustedRect() { return rectTransform.rect; }
-		public Vector2 PixelAdjustPoint(Vector2 point) { return point; }
-		public virtual void OnCullingChanged() { }
 
 		/// <summary>Unity's hit test after the rectangle test: raycast filters, then canvas groups up the hierarchy.</summary>
 		public virtual bool Raycast(Vector2 sp, Camera eventCamera)
@@ -166,76 +131,50 @@ namespace UnityEngine.UI
 		/// <summary>Fades the CanvasRenderer's alpha (at once, as there is no rendering to animate).</summary>
 		public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { canvasRenderer.SetAlpha(alpha); }
 		public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) { canvasRenderer.SetColor(targetColor); }
-		public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha, bool useRGB) { canvasRenderer.SetColor(targetColor); }
 
 		protected override void OnEnable() { base.OnEnable(); SetAllDirty(); }
 		protected override void OnDisable() { LayoutRebuilder.MarkLayoutForRebuild(rectTransform); base.OnDisable(); }
-		protected override void OnRectTransformDimensionsChange() { }
 		protected override void OnTransformParentChanged() { SetAllDirty(); }
-		protected override void OnCanvasHierarchyChanged() { }
-		protected override void OnDidApplyAnimationProperties() { SetAllDirty(); }
 	}
 
 	/// <summary>A graphic that masks and clips: the clip rectangle set by a RectMask2D is kept on its CanvasRenderer.</summary>
-	public abstract partial class MaskableGraphic : Graphic, IClippable, IMaskable, IMaterialModifier
+	public abstract partial class MaskableGraphic : Graphic, IClippable
 	{
 		[Serializable] public class CullStateChangedEvent : UnityEvent<bool> { }
 		[SerializeField] bool m_Maskable = true;
 		[SerializeField] CullStateChangedEvent m_OnCullStateChanged = new CullStateChangedEvent();
-		[NonSerialized] protected bool m_ShouldRecalculateStencil = true;
-		[NonSerialized] protected Material m_MaskMaterial;
 		public CullStateChangedEvent onCullStateChanged { get { return m_OnCullStateChanged; } set { m_OnCullStateChanged = value; } }
 		public bool maskable { get { return m_Maskable; } set { m_Maskable = value; } }
-		public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
 		public virtual void Cull(Rect clipRect, bool validRect)
 		{
 			bool cull = !validRect || !clipRect.Overlaps(CanvasRect());
 			if (canvasRenderer.cull == cull) return;
 			canvasRenderer.cull = cull;
 			m_OnCullStateChanged.Invoke(cull);
-			OnCullingChanged();
 		}
 		public virtual void SetClipRect(Rect clipRect, bool validRect)
 		{
 			if (validRect) canvasRenderer.EnableRectClipping(clipRect); else canvasRenderer.DisableRectClipping();
 		}
-		public virtual void RecalculateClipping() { }
-		public virtual void RecalculateMasking() { m_ShouldRecalculateStencil = true; }
 		Rect CanvasRect() { return RectMask2D.RectInCanvas(rectTransform, canvas); }
 	}
 
 	[AddComponentMenu("UI/Image", 11)]
 	public partial class Image : MaskableGraphic, ICanvasRaycastFilter, ILayoutElement
 	{
-		public enum Type { Simple = 0, Sliced = 1, Tiled = 2, Filled = 3 }
-		public enum FillMethod { Horizontal = 0, Vertical = 1, Radial90 = 2, Radial180 = 3, Radial360 = 4 }
-		public enum OriginHorizontal { Left = 0, Right = 1 }
-		public enum OriginVertical { Bottom = 0, Top = 1 }
-		public enum Origin90 { BottomLeft = 0, TopLeft = 1, TopRight = 2, BottomRight = 3 }
-		public enum Origin180 { Bottom = 0, Left = 1, Top = 2, Right = 3 }
-		public enum Origin360 { Bottom = 0, Right = 1, Top = 2, Left = 3 }
 
 		[SerializeField] Sprite m_Sprite;
-		[NonSerialized] Sprite m_OverrideSprite;
 		[SerializeField] float m_FillAmount = 1f;
 		public Sprite sprite { get { return m_Sprite; } set { if (m_Sprite == value) return; m_Sprite = value; SetAllDirty(); } }
-		public Sprite overrideSprite { get { return m_OverrideSprite != null ? m_OverrideSprite : m_Sprite; } set { m_OverrideSprite = value; SetAllDirty(); } }
-		public Type type { get; set; }
 		public bool preserveAspect { get; set; }
-		public bool fillCenter { get; set; } = true;
-		public FillMethod fillMethod { get; set; } = FillMethod.Radial360;
 		public float fillAmount { get { return m_FillAmount; } set { m_FillAmount = Mathf.Clamp01(value); SetVerticesDirty(); } }
-		public bool fillClockwise { get; set; } = true;
-		public int fillOrigin { get; set; }
 		public float alphaHitTestMinimumThreshold { get; set; }
-		public float eventAlphaThreshold { get { return 1f - alphaHitTestMinimumThreshold; } set { alphaHitTestMinimumThreshold = 1f - value; } }
-		public bool hasBorder { get { Sprite s = overrideSprite; return s != null && s.border.sqrMagnitude > 0f; } }
-		public float pixelsPerUnit { get { float sp = overrideSprite != null ? overrideSprite.pixelsPerUnit : 100f; Canvas c = canvas; return sp / (c != null ? c.referencePixelsPerUnit : 100f); } }
-		public override Texture mainTexture { get { Sprite s = overrideSprite; return s != null ? s.texture : (m_Material != null && m_Material.mainTexture != null ? m_Material.mainTexture : s_WhiteTexture); } }
+		public float pixelsPerUnit { get { float sp = m_Sprite != null ? m_Sprite.pixelsPerUnit : 100f; Canvas c = canvas; return sp / (c != null ? c.referencePixelsPerUnit : 100f); } }
+		public override Texture mainTexture { get { Sprite s = m_Sprite; return s != null ? s.texture : (m_Material != null ? m_Material.mainTexture : null); } }
 
 		public override void SetNativeSize()
 		{
-			Sprite s = overrideSprite;
+			Sprite s = m_Sprite;
 			if (s == null) return;
 			Vector2 size = s.rect.size / pixelsPerUnit;
 			rectTransform.anchorMax = rectTransform.anchorMin;
@@ -245,10 +184,10 @@ namespace UnityEngine.UI
 		public virtual void CalculateLayoutInputHorizontal() { }
 		public virtual void CalculateLayoutInputVertical() { }
 		public virtual float minWidth { get { return 0f; } }
-		public virtual float preferredWidth { get { return overrideSprite == null ? 0f : overrideSprite.rect.size.x / pixelsPerUnit; } }
+		public virtual float preferredWidth { get { return m_Sprite == null ? 0f : m_Sprite.rect.size.x / pixelsPerUnit; } }
 		public virtual float flexibleWidth { get { return -1f; } }
 		public virtual float minHeight { get { return 0f; } }
-		public virtual float preferredHeight { get { return overrideSprite == null ? 0f : overrideSprite.rect.size.y / pixelsPerUnit; } }
+		public virtual float preferredHeight { get { return m_Sprite == null ? 0f : m_Sprite.rect.size.y / pixelsPerUnit; } }
 		public virtual float flexibleHeight { get { return -1f; } }
 		public virtual int layoutPriority { get { return 0; } }
 
@@ -257,7 +196,7 @@ namespace UnityEngine.UI
 		{
 			if (alphaHitTestMinimumThreshold <= 0f) return true;
 			if (alphaHitTestMinimumThreshold > 1f) return false;
-			Sprite s = overrideSprite;
+			Sprite s = m_Sprite;
 			if (s == null || s.texture == null) return true;
 			if (!RectTransformUtility.ScreenPointToLocalPointInRectangle(rectTransform, screenPoint, eventCamera, out Vector2 local)) return false;
 			Rect r = GetPixelAdjustedRect();
@@ -275,7 +214,7 @@ namespace UnityEngine.UI
 		[SerializeField] Rect m_UVRect = new Rect(0f, 0f, 1f, 1f);
 		public Texture texture { get { return m_Texture; } set { if (m_Texture == value) return; m_Texture = value; SetAllDirty(); } }
 		public Rect uvRect { get { return m_UVRect; } set { m_UVRect = value; SetVerticesDirty(); } }
-		public override Texture mainTexture { get { return m_Texture != null ? m_Texture : (m_Material != null && m_Material.mainTexture != null ? m_Material.mainTexture : s_WhiteTexture); } }
+		public override Texture mainTexture { get { return m_Texture != null ? m_Texture : (m_Material != null ? m_Material.mainTexture : null); } }
 		public override void SetNativeSize()
 		{
 			Texture t = mainTexture;
@@ -292,10 +231,8 @@ namespace UnityEngine.UI
 		[SerializeField] protected string m_Text = string.Empty;
 		[SerializeField] Font m_Font;
 		[SerializeField] int m_FontSize = 14;
-		TextGenerator m_TextCache, m_TextCacheForLayout;
 
-		public TextGenerator cachedTextGenerator { get { return m_TextCache ?? (m_TextCache = new TextGenerator()); } }
-		public TextGenerator cachedTextGeneratorForLayout { get { return m_TextCacheForLayout ?? (m_TextCacheForLayout = new TextGenerator()); } }
+		static readonly TextGenerator s_Generator = new TextGenerator();
 		public virtual string text
 		{
 			get { return m_Text; }
@@ -307,10 +244,6 @@ namespace UnityEngine.UI
 		public float lineSpacing { get; set; } = 1f;
 		public bool supportRichText { get; set; } = true;
 		public TextAnchor alignment { get; set; } = TextAnchor.UpperLeft;
-		public bool alignByGeometry { get; set; }
-		public bool resizeTextForBestFit { get; set; }
-		public int resizeTextMinSize { get; set; } = 10;
-		public int resizeTextMaxSize { get; set; } = 40;
 		public HorizontalWrapMode horizontalOverflow { get; set; } = HorizontalWrapMode.Wrap;
 		public VerticalWrapMode verticalOverflow { get; set; } = VerticalWrapMode.Truncate;
 		public override Texture mainTexture { get { return m_Font != null && m_Font.material != null && m_Font.material.mainTexture != null ? m_Font.material.mainTexture : (m_Material != null ? m_Material.mainTexture : null); } }
@@ -326,25 +259,11 @@ namespace UnityEngine.UI
 
 		public TextGenerationSettings GetGenerationSettings(Vector2 extents)
 		{
-			var s = new TextGenerationSettings();
-			s.generationExtents = extents;
-			s.font = m_Font;
-			s.fontSize = m_FontSize;
-			s.resizeTextMinSize = resizeTextMinSize;
-			s.resizeTextMaxSize = resizeTextMaxSize;
-			s.textAnchor = alignment;
-			s.alignByGeometry = alignByGeometry;
-			s.scaleFactor = pixelsPerUnit;
-			s.color = color;
-			s.pivot = rectTransform != null ? rectTransform.pivot : new Vector2(0.5f, 0.5f);
-			s.richText = supportRichText;
-			s.lineSpacing = lineSpacing;
-			s.fontStyle = fontStyle;
-			s.resizeTextForBestFit = resizeTextForBestFit;
-			s.updateBounds = false;
-			s.horizontalOverflow = horizontalOverflow;
-			s.verticalOverflow = verticalOverflow;
-			return s;
+			return new TextGenerationSettings
+			{
+				generationExtents = extents, font = m_Font, fontSize = m_FontSize, scaleFactor = pixelsPerUnit, richText = supportRichText,
+				lineSpacing = lineSpacing, horizontalOverflow = horizontalOverflow
+			};
 		}
 		public static Vector2 GetTextAnchorPivot(TextAnchor anchor)
 		{
@@ -354,36 +273,25 @@ namespace UnityEngine.UI
 		public virtual void CalculateLayoutInputHorizontal() { }
 		public virtual void CalculateLayoutInputVertical() { }
 		public virtual float minWidth { get { return 0f; } }
-		public virtual float preferredWidth { get { return cachedTextGeneratorForLayout.GetPreferredWidth(m_Text, GetGenerationSettings(Vector2.zero)) / pixelsPerUnit; } }
+		public virtual float preferredWidth { get { return s_Generator.GetPreferredWidth(m_Text, GetGenerationSettings(Vector2.zero)) / pixelsPerUnit; } }
 		public virtual float flexibleWidth { get { return -1f; } }
 		public virtual float minHeight { get { return 0f; } }
-		public virtual float preferredHeight { get { return cachedTextGeneratorForLayout.GetPreferredHeight(m_Text, GetGenerationSettings(new Vector2(GetPixelAdjustedRect().size.x, 0f))) / pixelsPerUnit; } }
+		public virtual float preferredHeight { get { return s_Generator.GetPreferredHeight(m_Text, GetGenerationSettings(new Vector2(GetPixelAdjustedRect().size.x, 0f))) / pixelsPerUnit; } }
 		public virtual float flexibleHeight { get { return -1f; } }
 		public virtual int layoutPriority { get { return 0; } }
-		public void FontTextureChanged() { SetAllDirty(); }
-		public override void SetNativeSize() { }
-		protected override void OnPopulateMesh(VertexHelper toFill)
-		{
-			toFill.Clear();
-			if (m_Font == null) return;
-			cachedTextGenerator.Populate(m_Text, GetGenerationSettings(rectTransform.rect.size));
-		}
 	}
 
 	/// <summary>Vertices and triangles being built for a graphic.</summary>
-	public partial class VertexHelper : IDisposable
+	public partial class VertexHelper
 	{
 		readonly List<UIVertex> m_Verts = new List<UIVertex>();
 		readonly List<int> m_Indices = new List<int>();
 		public VertexHelper() { }
-		public VertexHelper(Mesh m) { }
 		public int currentVertCount { get { return m_Verts.Count; } }
 		public int currentIndexCount { get { return m_Indices.Count; } }
 		public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
-		public void Dispose() { Clear(); }
 		public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_Verts[i]; }
 		public void SetUIVertex(UIVertex vertex, int i) { m_Verts[i] = vertex; }
-		public void FillMesh(Mesh mesh) { }
 		public void AddVert(Vector3 position, Color32 color, Vector2 uv0, Vector2 uv1, Vector3 normal, Vector4 tangent)
 		{
 			m_Verts.Add(new UIVertex { position = position, color = color, uv0 = uv0, uv1 = uv1, normal = normal, tangent = tangent });
@@ -397,11 +305,6 @@ namespace UnityEngine.UI
 			for (int i = 0; i < 4; i++) AddVert(verts[i]);
 			AddTriangle(start, start + 1, start + 2);
 			AddTriangle(start + 2, start + 3, start);
-		}
-		public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
-		{
-			if (verts != null) m_Verts.AddRange(verts);
-			if (indices != null) m_Indices.AddRange(indices);
 		}
 		public void AddUIVertexTriangleStream(List<UIVertex> verts)
 		{
@@ -425,8 +328,6 @@ namespace UnityEngine.UI
 		public Color32 color;
 		public Vector2 uv0;
 		public Vector2 uv1;
-		public Vector2 uv2;
-		public Vector2 uv3;
 		public static UIVertex simpleVert = new UIVertex { position = Vector3.zero, normal = Vector3.back, tangent = new Vector4(1f, 0f, 0f, -1f), color = new Color32(255, 255, 255, 255) };
 	}
 
@@ -501,19 +402,15 @@ namespace UnityEngine.UI
 
 	/// <summary>Stencil mask: hits only inside its rectangle.</summary>
 	[AddComponentMenu("UI/Mask", 13), RequireComponent(typeof(RectTransform))]
-	public partial class Mask : UIBehaviour, ICanvasRaycastFilter, IMaterialModifier
+	public partial class Mask : UIBehaviour, ICanvasRaycastFilter
 	{
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
-		public bool showMaskGraphic { get; set; } = true;
-		public Graphic graphic { get { return GetComponent<Graphic>(); } }
-		public virtual bool MaskEnabled() { return IsActive() && graphic != null; }
 		public virtual bool IsRaycastLocationValid(Vector2 sp, Camera eventCamera) { return !isActiveAndEnabled || RectTransformUtility.RectangleContainsScreenPoint(rectTransform, sp, eventCamera); }
-		public virtual Material GetModifiedMaterial(Material baseMaterial) { return baseMaterial; }
 	}
 
 	/// <summary>Rectangle clipper: each canvas update it gives its clippables the intersection of its rect and those of the RectMask2Ds above it.</summary>
 	[AddComponentMenu("UI/Rect Mask 2D", 13), ExecuteInEditMode, DisallowMultipleComponent, RequireComponent(typeof(RectTransform))]
-	public partial class RectMask2D : UIBehaviour, IClipper, ICanvasRaycastFilter
+	public partial class RectMask2D : UIBehaviour, ICanvasRaycastFilter
 	{
 		internal static readonly List<RectMask2D> s_Clippers = new List<RectMask2D>();
 		[NonSerialized] readonly HashSet<IClippable> m_Targets = new HashSet<IClippable>();
@@ -629,7 +526,6 @@ namespace UnityEngine.UI
 		public enum BlockingObjects { None = 0, TwoD = 1, ThreeD = 2, All = 3 }
 		[SerializeField] bool m_IgnoreReversedGraphics = true;
 		[SerializeField] BlockingObjects m_BlockingObjects = BlockingObjects.None;
-		[SerializeField] protected LayerMask m_BlockingMask = -1;
 		public bool ignoreReversedGraphics { get { return m_IgnoreReversedGraphics; } set { m_IgnoreReversedGraphics = value; } }
 		public BlockingObjects blockingObjects { get { return m_BlockingObjects; } set { m_BlockingObjects = value; } }
 		Canvas canvas { get { return GetComponent<Canvas>(); } }

@@ -1,4 +1,4 @@
-// Unity stand-in: UnityEngine.UI layout (layout groups, ContentSizeFitter, LayoutElement, LayoutUtility, LayoutRebuilder, CanvasScaler).
+// Unity stand-in: UnityEngine.UI layout (horizontal and vertical layout groups, ContentSizeFitter, LayoutElement, LayoutUtility, LayoutRebuilder, CanvasScaler).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -39,16 +39,16 @@ namespace UnityEngine.UI
 	/// <summary>Layout sizes of a rect: per property, the value of the highest-priority enabled layout element that sets it (0 and below count as unset).</summary>
 	public static partial class LayoutUtility
 	{
-		public static float GetMinSize(RectTransform rect, int axis) { return axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect); }
+		internal static float GetMinSize(RectTransform rect, int axis) { return axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect); }
 		public static float GetPreferredSize(RectTransform rect, int axis) { return axis == 0 ? GetPreferredWidth(rect) : GetPreferredHeight(rect); }
-		public static float GetFlexibleSize(RectTransform rect, int axis) { return axis == 0 ? GetFlexibleWidth(rect) : GetFlexibleHeight(rect); }
-		public static float GetMinWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.minWidth, 0f); }
-		public static float GetPreferredWidth(RectTransform rect) { return Mathf.Max(GetLayoutProperty(rect, e => e.minWidth, 0f), GetLayoutProperty(rect, e => e.preferredWidth, 0f)); }
-		public static float GetFlexibleWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleWidth, 0f); }
-		public static float GetMinHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.minHeight, 0f); }
-		public static float GetPreferredHeight(RectTransform rect) { return Mathf.Max(GetLayoutProperty(rect, e => e.minHeight, 0f), GetLayoutProperty(rect, e => e.preferredHeight, 0f)); }
-		public static float GetFlexibleHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleHeight, 0f); }
-		public static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property, float defaultValue)
+		internal static float GetFlexibleSize(RectTransform rect, int axis) { return axis == 0 ? GetFlexibleWidth(rect) : GetFlexibleHeight(rect); }
+		static float GetMinWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.minWidth, 0f); }
+		static float GetPreferredWidth(RectTransform rect) { return Mathf.Max(GetLayoutProperty(rect, e => e.minWidth, 0f), GetLayoutProperty(rect, e => e.preferredWidth, 0f)); }
+		static float GetFlexibleWidth(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleWidth, 0f); }
+		static float GetMinHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.minHeight, 0f); }
+		static float GetPreferredHeight(RectTransform rect) { return Mathf.Max(GetLayoutProperty(rect, e => e.minHeight, 0f), GetLayoutProperty(rect, e => e.preferredHeight, 0f)); }
+		static float GetFlexibleHeight(RectTransform rect) { return GetLayoutProperty(rect, e => e.flexibleHeight, 0f); }
+		static float GetLayoutProperty(RectTransform rect, Func<ILayoutElement, float> property, float defaultValue)
 		{
 			if (rect == null) return 0f;
 			float min = defaultValue;
@@ -77,7 +77,7 @@ namespace UnityEngine.UI
 		static bool ValidLayoutGroup(RectTransform parent) { return parent != null && parent.GetComponents<Component>().Any(c => c is ILayoutGroup && Enabled(c)); }
 		static bool ValidController(RectTransform t) { return t != null && t.GetComponents<Component>().Any(c => c is ILayoutController && Enabled(c)); }
 
-		public static void MarkLayoutForRebuild(RectTransform rect)
+		internal static void MarkLayoutForRebuild(RectTransform rect)
 		{
 			if (rect == null || rect.gameObject == null) return;
 			RectTransform root = rect;
@@ -145,7 +145,7 @@ namespace UnityEngine.UI
 		public virtual int layoutPriority { get { return 1; } }
 		protected override void OnEnable() { base.OnEnable(); SetDirty(); }
 		protected override void OnDisable() { SetDirty(); base.OnDisable(); }
-		protected void SetDirty() { if (IsActive()) LayoutRebuilder.MarkLayoutForRebuild(transform as RectTransform); }
+		void SetDirty() { if (IsActive()) LayoutRebuilder.MarkLayoutForRebuild(transform as RectTransform); }
 	}
 
 	/// <summary>Base of the layout groups: padding, child alignment, the children taking part, and the totals they need.</summary>
@@ -153,16 +153,16 @@ namespace UnityEngine.UI
 	public abstract partial class LayoutGroup : UIBehaviour, ILayoutElement, ILayoutGroup
 	{
 		static readonly List<LayoutGroup> s_Groups = new List<LayoutGroup>();
-		[SerializeField] protected RectOffset m_Padding = new RectOffset();
-		[SerializeField] protected TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
+		[SerializeField] RectOffset m_Padding = new RectOffset();
+		[SerializeField] TextAnchor m_ChildAlignment = TextAnchor.UpperLeft;
 		[NonSerialized] readonly List<RectTransform> m_RectChildren = new List<RectTransform>();
 		Vector2 m_TotalMinSize, m_TotalPreferredSize, m_TotalFlexibleSize;
 		int m_ChildrenKey;
 
 		public RectOffset padding { get { return m_Padding; } set { m_Padding = value; SetDirty(); } }
 		public TextAnchor childAlignment { get { return m_ChildAlignment; } set { m_ChildAlignment = value; SetDirty(); } }
-		protected RectTransform rectTransform { get { return transform as RectTransform; } }
-		protected List<RectTransform> rectChildren { get { return m_RectChildren; } }
+		internal RectTransform rectTransform { get { return transform as RectTransform; } }
+		internal List<RectTransform> rectChildren { get { return m_RectChildren; } }
 
 		public virtual void CalculateLayoutInputHorizontal()
 		{
@@ -186,28 +186,27 @@ namespace UnityEngine.UI
 		public abstract void SetLayoutHorizontal();
 		public abstract void SetLayoutVertical();
 
-		protected float GetTotalMinSize(int axis) { return m_TotalMinSize[axis]; }
-		protected float GetTotalPreferredSize(int axis) { return m_TotalPreferredSize[axis]; }
-		protected float GetTotalFlexibleSize(int axis) { return m_TotalFlexibleSize[axis]; }
-		protected float GetStartOffset(int axis, float requiredSpaceWithoutPadding)
+		internal float GetTotalMinSize(int axis) { return m_TotalMinSize[axis]; }
+		internal float GetTotalPreferredSize(int axis) { return m_TotalPreferredSize[axis]; }
+		internal float GetTotalFlexibleSize(int axis) { return m_TotalFlexibleSize[axis]; }
+		internal float GetStartOffset(int axis, float requiredSpaceWithoutPadding)
 		{
 			float required = requiredSpaceWithoutPadding + (axis == 0 ? padding.horizontal : padding.vertical);
 			float surplus = rectTransform.rect.size[axis] - required;
 			return (axis == 0 ? padding.left : padding.top) + surplus * GetAlignmentOnAxis(axis);
 		}
-		protected float GetAlignmentOnAxis(int axis) { return axis == 0 ? ((int)childAlignment % 3) * 0.5f : ((int)childAlignment / 3) * 0.5f; }
-		protected void SetLayoutInputForAxis(float totalMin, float totalPreferred, float totalFlexible, int axis)
+		internal float GetAlignmentOnAxis(int axis) { return axis == 0 ? ((int)childAlignment % 3) * 0.5f : ((int)childAlignment / 3) * 0.5f; }
+		internal void SetLayoutInputForAxis(float totalMin, float totalPreferred, float totalFlexible, int axis)
 		{
 			m_TotalMinSize[axis] = totalMin; m_TotalPreferredSize[axis] = totalPreferred; m_TotalFlexibleSize[axis] = totalFlexible;
 		}
-		protected void SetChildAlongAxis(RectTransform rect, int axis, float pos) { if (rect != null) rect.SetInsetAndSizeFromParentEdge(axis == 0 ? RectTransform.Edge.Left : RectTransform.Edge.Top, pos, rect.sizeDelta[axis]); }
-		protected void SetChildAlongAxis(RectTransform rect, int axis, float pos, float size) { if (rect != null) rect.SetInsetAndSizeFromParentEdge(axis == 0 ? RectTransform.Edge.Left : RectTransform.Edge.Top, pos, size); }
+		internal void SetChildAlongAxis(RectTransform rect, int axis, float pos) { if (rect != null) rect.SetInsetAndSizeFromParentEdge(axis == 0 ? RectTransform.Edge.Left : RectTransform.Edge.Top, pos, rect.sizeDelta[axis]); }
+		internal void SetChildAlongAxis(RectTransform rect, int axis, float pos, float size) { if (rect != null) rect.SetInsetAndSizeFromParentEdge(axis == 0 ? RectTransform.Edge.Left : RectTransform.Edge.Top, pos, size); }
 
 		protected override void OnEnable() { base.OnEnable(); s_Groups.Add(this); SetDirty(); }
 		protected override void OnDisable() { s_Groups.Remove(this); LayoutRebuilder.MarkLayoutForRebuild(rectTransform); base.OnDisable(); }
 		protected override void OnRectTransformDimensionsChange() { base.OnRectTransformDimensionsChange(); SetDirty(); }
-		protected virtual void OnTransformChildrenChanged() { SetDirty(); }
-		protected void SetDirty() { if (IsActive() && !LayoutRebuilder.s_Rebuilding) LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
+		internal void SetDirty() { if (IsActive() && !LayoutRebuilder.s_Rebuilding) LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
 
 		/// <summary>Marks the groups whose set of active children changed since the last look (the stand-in has no children-changed message).</summary>
 		internal static void CheckChildren()
@@ -224,8 +223,8 @@ namespace UnityEngine.UI
 
 	public abstract partial class HorizontalOrVerticalLayoutGroup : LayoutGroup
 	{
-		[SerializeField] protected float m_Spacing;
-		[SerializeField] protected bool m_ChildForceExpandWidth = true, m_ChildForceExpandHeight = true, m_ChildControlWidth = true, m_ChildControlHeight = true;
+		[SerializeField] float m_Spacing;
+		[SerializeField] bool m_ChildForceExpandWidth = true, m_ChildForceExpandHeight = true, m_ChildControlWidth = true, m_ChildControlHeight = true;
 		public float spacing { get { return m_Spacing; } set { m_Spacing = value; SetDirty(); } }
 		public bool childForceExpandWidth { get { return m_ChildForceExpandWidth; } set { m_ChildForceExpandWidth = value; SetDirty(); } }
 		public bool childForceExpandHeight { get { return m_ChildForceExpandHeight; } set { m_ChildForceExpandHeight = value; SetDirty(); } }
@@ -238,7 +237,7 @@ namespace UnityEngine.UI
 			else { min = LayoutUtility.GetMinSize(child, axis); preferred = LayoutUtility.GetPreferredSize(child, axis); flexible = LayoutUtility.GetFlexibleSize(child, axis); }
 			if (forceExpand) flexible = Mathf.Max(flexible, 1f);
 		}
-		protected void CalcAlongAxis(int axis, bool isVertical)
+		internal void CalcAlongAxis(int axis, bool isVertical)
 		{
 			float padding = axis == 0 ? this.padding.horizontal : this.padding.vertical;
 			bool control = axis == 0 ? m_ChildControlWidth : m_ChildControlHeight, expand = axis == 0 ? m_ChildForceExpandWidth : m_ChildForceExpandHeight;
@@ -259,7 +258,7 @@ namespace UnityEngine.UI
 			totalPreferred = Mathf.Max(totalMin, totalPreferred);
 			SetLayoutInputForAxis(totalMin, totalPreferred, totalFlexible, axis);
 		}
-		protected void SetChildrenAlongAxis(int axis, bool isVertical)
+		internal void SetChildrenAlongAxis(int axis, bool isVertical)
 		{
 			float size = rectTransform.rect.size[axis];
 			bool control = axis == 0 ? m_ChildControlWidth : m_ChildControlHeight, expand = axis == 0 ? m_ChildForceExpandWidth : m_ChildForceExpandHeight;
@@ -315,88 +314,12 @@ namespace UnityEngine.UI
 		public override void SetLayoutVertical() { SetChildrenAlongAxis(1, true); }
 	}
 
-	/// <summary>Cells of cellSize in rows or columns from a start corner, optionally with a fixed column or row count.</summary>
-	[AddComponentMenu("Layout/Grid Layout Group", 152)]
-	public partial class GridLayoutGroup : LayoutGroup
-	{
-		public enum Corner { UpperLeft = 0, UpperRight = 1, LowerLeft = 2, LowerRight = 3 }
-		public enum Axis { Horizontal = 0, Vertical = 1 }
-		public enum Constraint { Flexible = 0, FixedColumnCount = 1, FixedRowCount = 2 }
-		[SerializeField] protected Corner m_StartCorner = Corner.UpperLeft;
-		[SerializeField] protected Axis m_StartAxis = Axis.Horizontal;
-		[SerializeField] protected Vector2 m_CellSize = new Vector2(100f, 100f), m_Spacing = Vector2.zero;
-		[SerializeField] protected Constraint m_Constraint = Constraint.Flexible;
-		[SerializeField] protected int m_ConstraintCount = 2;
-		public Corner startCorner { get { return m_StartCorner; } set { m_StartCorner = value; SetDirty(); } }
-		public Axis startAxis { get { return m_StartAxis; } set { m_StartAxis = value; SetDirty(); } }
-		public Vector2 cellSize { get { return m_CellSize; } set { m_CellSize = value; SetDirty(); } }
-		public Vector2 spacing { get { return m_Spacing; } set { m_Spacing = value; SetDirty(); } }
-		public Constraint constraint { get { return m_Constraint; } set { m_Constraint = value; SetDirty(); } }
-		public int constraintCount { get { return m_ConstraintCount; } set { m_ConstraintCount = Mathf.Max(1, value); SetDirty(); } }
-
-		public override void CalculateLayoutInputHorizontal()
-		{
-			base.CalculateLayoutInputHorizontal();
-			int n = rectChildren.Count, minColumns, preferredColumns;
-			if (m_Constraint == Constraint.FixedColumnCount) minColumns = preferredColumns = m_ConstraintCount;
-			else if (m_Constraint == Constraint.FixedRowCount) minColumns = preferredColumns = Mathf.CeilToInt(n / (float)m_ConstraintCount - 0.001f);
-			else { minColumns = 1; preferredColumns = Mathf.CeilToInt(Mathf.Sqrt(n)); }
-			SetLayoutInputForAxis(padding.horizontal + (cellSize.x + spacing.x) * minColumns - spacing.x, padding.horizontal + (cellSize.x + spacing.x) * preferredColumns - spacing.x, -1f, 0);
-		}
-		public override void CalculateLayoutInputVertical()
-		{
-			int n = rectChildren.Count, minRows;
-			if (m_Constraint == Constraint.FixedColumnCount) minRows = Mathf.CeilToInt(n / (float)m_ConstraintCount - 0.001f);
-			else if (m_Constraint == Constraint.FixedRowCount) minRows = m_ConstraintCount;
-			else
-			{
-				int cellCountX = Mathf.Max(1, Mathf.FloorToInt((rectTransform.rect.size.x - padding.horizontal + spacing.x + 0.001f) / (cellSize.x + spacing.x)));
-				minRows = Mathf.CeilToInt(n / (float)cellCountX);
-			}
-			float minSpace = padding.vertical + (cellSize.y + spacing.y) * minRows - spacing.y;
-			SetLayoutInputForAxis(minSpace, minSpace, -1f, 1);
-		}
-		public override void SetLayoutHorizontal() { SetCellsAlongAxis(0); }
-		public override void SetLayoutVertical() { SetCellsAlongAxis(1); }
-		void SetCellsAlongAxis(int axis)
-		{
-			int n = rectChildren.Count;
-			if (axis == 0)
-			{
-				foreach (RectTransform r in rectChildren) { r.anchorMin = Vector2.up; r.anchorMax = Vector2.up; r.sizeDelta = cellSize; }
-				return;
-			}
-			float width = rectTransform.rect.size.x, height = rectTransform.rect.size.y;
-			int cellCountX = 1, cellCountY = 1;
-			if (m_Constraint == Constraint.FixedColumnCount) { cellCountX = m_ConstraintCount; if (n > cellCountX) cellCountY = n / cellCountX + (n % cellCountX > 0 ? 1 : 0); }
-			else if (m_Constraint == Constraint.FixedRowCount) { cellCountY = m_ConstraintCount; if (n > cellCountY) cellCountX = n / cellCountY + (n % cellCountY > 0 ? 1 : 0); }
-			else
-			{
-				cellCountX = cellSize.x + spacing.x <= 0f ? int.MaxValue : Mathf.Max(1, Mathf.FloorToInt((width - padding.horizontal + spacing.x + 0.001f) / (cellSize.x + spacing.x)));
-				cellCountY = cellSize.y + spacing.y <= 0f ? int.MaxValue : Mathf.Max(1, Mathf.FloorToInt((height - padding.vertical + spacing.y + 0.001f) / (cellSize.y + spacing.y)));
-			}
-			int cornerX = (int)m_StartCorner % 2, cornerY = (int)m_StartCorner / 2, perMain, actualX, actualY;
-			if (m_StartAxis == Axis.Horizontal) { perMain = cellCountX; actualX = Mathf.Clamp(cellCountX, 1, n); actualY = Mathf.Clamp(cellCountY, 1, Mathf.CeilToInt(n / (float)perMain)); }
-			else { perMain = cellCountY; actualY = Mathf.Clamp(cellCountY, 1, n); actualX = Mathf.Clamp(cellCountX, 1, Mathf.CeilToInt(n / (float)perMain)); }
-			Vector2 required = new Vector2(actualX * cellSize.x + (actualX - 1) * spacing.x, actualY * cellSize.y + (actualY - 1) * spacing.y);
-			Vector2 start = new Vector2(GetStartOffset(0, required.x), GetStartOffset(1, required.y));
-			for (int i = 0; i < n; i++)
-			{
-				int x = m_StartAxis == Axis.Horizontal ? i % perMain : i / perMain, y = m_StartAxis == Axis.Horizontal ? i / perMain : i % perMain;
-				if (cornerX == 1) x = actualX - 1 - x;
-				if (cornerY == 1) y = actualY - 1 - y;
-				SetChildAlongAxis(rectChildren[i], 0, start.x + (cellSize.x + spacing.x) * x, cellSize.x);
-				SetChildAlongAxis(rectChildren[i], 1, start.y + (cellSize.y + spacing.y) * y, cellSize.y);
-			}
-		}
-	}
-
 	/// <summary>Sizes its own rect to its min or preferred layout size.</summary>
 	[AddComponentMenu("Layout/Content Size Fitter", 141), ExecuteInEditMode, RequireComponent(typeof(RectTransform))]
 	public partial class ContentSizeFitter : UIBehaviour, ILayoutSelfController
 	{
 		public enum FitMode { Unconstrained = 0, MinSize = 1, PreferredSize = 2 }
-		[SerializeField] protected FitMode m_HorizontalFit = FitMode.Unconstrained, m_VerticalFit = FitMode.Unconstrained;
+		[SerializeField] FitMode m_HorizontalFit = FitMode.Unconstrained, m_VerticalFit = FitMode.Unconstrained;
 		public FitMode horizontalFit { get { return m_HorizontalFit; } set { m_HorizontalFit = value; SetDirty(); } }
 		public FitMode verticalFit { get { return m_VerticalFit; } set { m_VerticalFit = value; SetDirty(); } }
 		RectTransform rectTransform { get { return transform as RectTransform; } }
@@ -412,7 +335,7 @@ namespace UnityEngine.UI
 		protected override void OnEnable() { base.OnEnable(); SetDirty(); }
 		protected override void OnDisable() { LayoutRebuilder.MarkLayoutForRebuild(rectTransform); base.OnDisable(); }
 		protected override void OnRectTransformDimensionsChange() { SetDirty(); }
-		protected void SetDirty() { if (IsActive() && !LayoutRebuilder.s_Rebuilding) LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
+		void SetDirty() { if (IsActive() && !LayoutRebuilder.s_Rebuilding) LayoutRebuilder.MarkLayoutForRebuild(rectTransform); }
 	}
 
 	/// <summary>Sets its root canvas's scaleFactor each Update: constant, or from the screen against the reference resolution.</summary>
@@ -422,10 +345,10 @@ namespace UnityEngine.UI
 		public enum ScaleMode { ConstantPixelSize = 0, ScaleWithScreenSize = 1, ConstantPhysicalSize = 2 }
 		public enum ScreenMatchMode { MatchWidthOrHeight = 0, Expand = 1, Shrink = 2 }
 		const float kLogBase = 2f;
-		[SerializeField] protected ScaleMode m_UiScaleMode = ScaleMode.ConstantPixelSize;
-		[SerializeField] protected float m_ReferencePixelsPerUnit = 100f, m_ScaleFactor = 1f, m_MatchWidthOrHeight = 0f;
-		[SerializeField] protected Vector2 m_ReferenceResolution = new Vector2(800f, 600f);
-		[SerializeField] protected ScreenMatchMode m_ScreenMatchMode = ScreenMatchMode.MatchWidthOrHeight;
+		[SerializeField] ScaleMode m_UiScaleMode = ScaleMode.ConstantPixelSize;
+		[SerializeField] float m_ReferencePixelsPerUnit = 100f, m_ScaleFactor = 1f, m_MatchWidthOrHeight = 0f;
+		[SerializeField] Vector2 m_ReferenceResolution = new Vector2(800f, 600f);
+		[SerializeField] ScreenMatchMode m_ScreenMatchMode = ScreenMatchMode.MatchWidthOrHeight;
 		[NonSerialized] Canvas m_Canvas;
 		[NonSerialized] float m_PrevScaleFactor = 1f, m_PrevReferencePixelsPerUnit = 100f;
 
@@ -439,13 +362,13 @@ namespace UnityEngine.UI
 		protected override void OnEnable() { base.OnEnable(); m_Canvas = GetComponent<Canvas>(); Handle(); }
 		protected override void OnDisable() { SetScaleFactor(1f); SetReferencePixelsPerUnit(100f); base.OnDisable(); }
 		protected virtual void Update() { Handle(); }
-		protected virtual void Handle()
+		void Handle()
 		{
 			if (m_Canvas == null || !m_Canvas.isRootCanvas || m_Canvas.renderMode == RenderMode.WorldSpace) return;
 			if (m_UiScaleMode == ScaleMode.ScaleWithScreenSize) HandleScaleWithScreenSize();
 			else HandleConstantPixelSize();
 		}
-		protected virtual void HandleConstantPixelSize() { SetScaleFactor(m_ScaleFactor); SetReferencePixelsPerUnit(m_ReferencePixelsPerUnit); }
+		void HandleConstantPixelSize() { SetScaleFactor(m_ScaleFactor); SetReferencePixelsPerUnit(m_ReferencePixelsPerUnit); }
 		protected virtual void HandleScaleWithScreenSize()
 		{
 			Vector2 screen = new Vector2(Screen.width, Screen.height);
@@ -460,13 +383,13 @@ namespace UnityEngine.UI
 			SetScaleFactor(scale);
 			SetReferencePixelsPerUnit(m_ReferencePixelsPerUnit);
 		}
-		protected void SetScaleFactor(float scaleFactor)
+		void SetScaleFactor(float scaleFactor)
 		{
 			if (scaleFactor == m_PrevScaleFactor || m_Canvas == null) return;
 			m_Canvas.scaleFactor = scaleFactor;
 			m_PrevScaleFactor = scaleFactor;
 		}
-		protected void SetReferencePixelsPerUnit(float referencePixelsPerUnit)
+		void SetReferencePixelsPerUnit(float referencePixelsPerUnit)
 		{
 			if (referencePixelsPerUnit == m_PrevReferencePixelsPerUnit || m_Canvas == null) return;
 			m_Canvas.referencePixelsPerUnit = referencePixelsPerUnit;
