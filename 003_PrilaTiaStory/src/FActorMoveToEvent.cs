@@ -8,7 +8,7 @@ namespace PrilaTia.Story
     /// 演员移动到指定位置
     /// </summary>
     [FEvent(typeof(StoryActor), "位置高级/移动至", 11)]
-    public partial class FActorMoveToEvent : FPreloadEvent, IActorEvent, ITranslationMoveable, IRotationMoveable
+    public partial class FActorMoveToEvent : FPreloadEvent, IActorEvent, ITranslationMoveable, IRotationMoveable, IVisualizedEvent
     {
         [SerializeField]
         private Vector3 _targetPosition;
@@ -170,7 +170,7 @@ namespace PrilaTia.Story
         protected override void OnFinish()
         {
             if (!string.IsNullOrEmpty(StandAnimation))
-                ActorOwner.CrossFade(StandAnimation, 0.2f);
+                ActorOwner.CrossFade(StandAnimation, 0.2f, 0);
         }
         protected override void OnStop()
         {

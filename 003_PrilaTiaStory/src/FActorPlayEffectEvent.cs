@@ -109,7 +109,7 @@ namespace PrilaTia.Story
 
             // In edit mode the effect may finish loading while the timeline is paused, so on load
             // it follows the current play state.
-            if(OwnerStory.Mode == StoryMode.Edit)
+            if(OwnerStory.Mode == EStoryMode.Edit)
             {
                 attachedEffect.OnLoadResource += () =>
                 {

@@ -4,7 +4,7 @@ using MUEngine;
 namespace PrilaTia.Story
 {
     [FEvent(typeof(StoryActor), typeof(FActorPositionTrack), "位置 (关键帧)", 6)]
-    public partial class FActorPositionEvent : FKeyFrameEvent<FKeyFrameTraceNode, FTraceNode>, IActorEvent, IUniformKeyFrameEvent, ITranslationMoveable, IRotationMoveable
+    public partial class FActorPositionEvent : FKeyFrameEvent<FKeyFrameTraceNode, FTraceNode>, IActorEvent, IUniformKeyFrameEvent, ITranslationMoveable, IRotationMoveable, IVisualizedEvent
     {
         [SerializeField]
         private bool _snapToGround;

@@ -33,13 +33,13 @@ namespace PrilaTia.Story {
 		protected override void OnStop() {
 			// In editor mode the shader is turned off even with no key frames, so editing never
 			// leaves it on.
-			if( KeyFrameCount > 0 || OwnerStory.Mode == StoryMode.Editor ) {
+			if( KeyFrameCount > 0 || OwnerStory.Mode == EStoryMode.Edit ) {
 				StoryEffectManager.Instance.HSV.DisableShader();
 			}
 		}
 
 		protected override void OnFinish() {
-			if( KeyFrameCount > 0 || OwnerStory.Mode == StoryMode.Editor ) {
+			if( KeyFrameCount > 0 || OwnerStory.Mode == EStoryMode.Edit ) {
 				StoryEffectManager.Instance.HSV.DisableShader();
 			}
 		}

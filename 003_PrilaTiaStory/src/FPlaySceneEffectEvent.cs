@@ -123,7 +123,7 @@ namespace PrilaTia.Story
             attachedEffect.Scale = new Vector3(Scale, Scale, Scale);
             // In preview the effect may finish loading while the sequence is paused, so its play
             // state is synced once the resource arrives.
-            if (OwnerStory.Mode == EStoryPlayMode.Preview)
+            if (OwnerStory.Mode == EStoryMode.Edit)
             {
                 attachedEffect.OnLoadResource += () =>
                 {

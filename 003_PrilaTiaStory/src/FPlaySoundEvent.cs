@@ -139,7 +139,7 @@ namespace PrilaTia.Story
 
             AudioClip clip = null;
             // 播放模式下才开启debug资源加载
-            if (this.OwnerStory.Mode == EStoryMode.Play)
+            if (this.OwnerStory.Mode == EStoryMode.Game)
             {
                 clip = StoryAudioManager.GetDebugAudioClip(this.FileName);
             }
@@ -150,7 +150,7 @@ namespace PrilaTia.Story
                 this.isDebugAsset = false;
 
                 // Master and other types differ only in the second AddMainSound flag.
-                if (this.AudioType == EAudioType.Master)
+                if (this.AudioType == EAudioType.Effect)
                 {
                     playingAudio = MUEngine.MURoot.MUAudioMgr.AddMainSound(this.FileName, false, false, MUEngine.AudioType.SFX_2D, false, false);
                 }
@@ -170,7 +170,7 @@ namespace PrilaTia.Story
             }
 
             // 如果故事未播放，则暂停音频
-            if (this.OwnerStory.Mode == EStoryMode.Play && Sequence.IsPlaying == false)
+            if (this.OwnerStory.Mode == EStoryMode.Game && Sequence.IsPlaying == false)
             {
                 this.playingAudio.Pause();
             }
@@ -203,13 +203,13 @@ namespace PrilaTia.Story
         // 当暂停时
         protected override void OnPause()
         {
-            if (playingAudio != null && this.OwnerStory.Mode == EStoryMode.Play)
+            if (playingAudio != null && this.OwnerStory.Mode == EStoryMode.Game)
                 playingAudio.Pause();
         }
         // 当恢复时
         protected override void OnResume()
         {
-            if (playingAudio != null && this.OwnerStory.Mode == EStoryMode.Play)
+            if (playingAudio != null && this.OwnerStory.Mode == EStoryMode.Game)
             {
                 playingAudio.UnPause();
 

@@ -28,7 +28,7 @@ public static class MUUtility
 		return text;
 	}
 
-	public static string GetNameWithExtension(string name, string extension)
+	public static string GetNameWithExtension(this string name, string extension)
 	{
 		if (string.IsNullOrEmpty(name))
 		{

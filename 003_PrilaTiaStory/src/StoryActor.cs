@@ -845,7 +845,7 @@ namespace PrilaTia.Story
             //6.载入演员的所有element
             LoadAllActorElements();
             //7.显示
-            if (OwnerStory.Mode == EStoryMode.Editor)
+            if (OwnerStory.Mode == EStoryMode.Edit)
             {
                 //编辑器加载时挂在剧情对象下
                 actorEntity.GameObject.transform.SetParent(transform);

@@ -189,7 +189,7 @@ namespace PrilaTia.Story
 
             // Cut scenes, and high-quality stories that force full LOD, disable chunking entirely;
             // other stories let chunking follow the camera instead of the hero.
-            if (story.Mode == EStoryMode.CutScene
+            if (story.Mode == EStoryMode.Edit
                 || (story.Config.ForceShowAllLOD && StoryModule.ClientProxy.IsHighQuality))
             {
                 // 动画模式，一律关掉地形切片
@@ -251,7 +251,7 @@ namespace PrilaTia.Story
                 return;
             }
 
-            if (story.Mode == EStoryMode.CutScene
+            if (story.Mode == EStoryMode.Edit
                 || (story.Config.ForceShowAllLOD && StoryModule.ClientProxy.IsHighQuality))
             {
                 MUInstance.TerrainBhr.enabled = true;

@@ -103,6 +103,7 @@ namespace PrilaTia.Story
         public static void Initialize(IStoryClientProxy clientProxy)
         {
             ClientProxy = clientProxy;
+            ClientProxy.RegisterUpdateAction(Update);
             StoryClassRegistor.Initialize();
         }
 
@@ -456,7 +457,7 @@ namespace PrilaTia.Story
             story.Finished -= StoryFinishedHandler;
 
             // The screenshot is taken before teardown, so the fade-out has the last frame to show.
-            if (story.Config.TransitionOutEffect == (int)ECameraCutToEffect.BeginActionCutIn && 
+            if (story.Config.TransitionOutEffect == (int)ECameraCutToEffect.Crossfade && 
                 story.Config.TransitionOutTime > 0)
             {
                 StoryUIManager.TransitionMask.CaptureScreenshot(() =>

@@ -10,7 +10,7 @@ using RedDotNS;
 using MUEngine;
 using HedgehogTeam.EasyTouch;
 using UnityEngine.UI;
-using ProfilerData;
+using ProfilerDataNS;
 using LightFace.Core;
 using PelvaVio.Events;
 
@@ -130,7 +130,7 @@ public class Main : MonoBehaviour
 
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // Returning to login runs reconnectGame, which resets all state through clearAll.
-        Functions.Net.ReturnToLogin += reconnectGame;
+        PelvaVio.Functions.Net.ReturnToLogin += reconnectGame;
 
         startInit();
 

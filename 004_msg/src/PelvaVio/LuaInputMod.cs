@@ -235,6 +235,7 @@ namespace PelvaVio
         }
         private void OnDoubleClick(Gesture gesture)
         {
+            LuaFunction onClickFunc = onDoubleClickFunc != null ? onDoubleClickFunc : this.onClickFunc; // a double tap goes to onDoubleClick when the table has one
             if (gesture == null)
             {
                 return;

@@ -63,7 +63,7 @@ namespace PelvaVio
                     innerCamera.LightFaceEffect.LutifyEnable = true;
                     // Turning Lutify on always loads the city-day preset, replacing any preset
                     // chosen before.
-                    innerCamera.LightFaceEffect.LoadLutifyPreset(LightFaceEffect.LutifyPresetID.LUTIFY_CITY_DAY);
+                    innerCamera.LightFaceEffect.LoadLutifyPreset(LightFaceEffect.LutifyPresetID.l_1800);
                 }
                 else
                 {

@@ -164,7 +164,7 @@ namespace PelvaVio
                         bool bAddToUnitShow = true;
                         switch (obj.eType)
                         {
-                            case MAP2D_UI_TYPE.BUTTON:
+                            case MAP2D_UI_TYPE.Button:
                                 {
                                     // With ShowAllUIButton set, buttons are built at once and
                                     // indexed by BindData, so per-tile display skips them; a

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using PelvaVio;
-using PelvaVio.Functions.Net;
+using static PelvaVio.Functions.Net;
 using UnityEngine;
 
 using Aliyun.OSS.Helper;

@@ -435,15 +435,17 @@ namespace PelvaVio
         }
         /// <summary>
         /// Explicit interface implementations win over public methods of the same signature for
-        /// calls made through ChatRoomListen. An SDK call through that interface lands in these
-        /// empty bodies, not in the public OnJoinRoom or OnLeaveRoom that forward to Lua.
+        /// calls made through ChatRoomListen, so the SDK's join and leave calls land here and are
+        /// passed on to the public OnJoinRoom and OnLeaveRoom that forward to Lua.
         /// </summary>
         void ChatRoomListen.OnJoinRoom(ErrorCode errorcode, string strChatRoomID)
         {
+            OnJoinRoom(errorcode, strChatRoomID);
         }
 
         void ChatRoomListen.OnLeaveRoom(ErrorCode errorcode, string strChatRoomID)
         {
+            OnLeaveRoom(errorcode, strChatRoomID);
         }
 
         void ChatRoomListen.OnLeaveAllRooms(ErrorCode errorcode)

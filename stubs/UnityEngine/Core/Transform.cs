@@ -56,7 +56,7 @@ namespace UnityEngine
 			Vector3 pos = position, scale = lossyScale;
 			Quaternion rot = rotation;
 			bool wasActive = gameObject.activeInHierarchy;
-			SetParentRaw(p);
+			if (!worldPositionStays && this is RectTransform rt) rt.KeepAnchored(() => SetParentRaw(p)); else SetParentRaw(p);
 			if (worldPositionStays)
 			{
 				position = pos;

@@ -118,7 +118,8 @@ namespace UnityEngine
 	/// <summary>
 	/// A canvas. A root canvas in screen space drives its RectTransform to cover the screen (size = screen / scaleFactor):
 	/// overlay canvases sit in pixel coordinates, camera canvases at planeDistance in front of their camera.
-	/// Once a frame (LateUpdate of the first canvas) the dirty layouts are rebuilt and willRenderCanvases is raised.
+	/// Once a frame (LateUpdate of the first canvas) dirty layouts are rebuilt, RectMask2Ds clip, dirty meshes are rebuilt
+	/// and willRenderCanvases is raised. (A MonoBehaviour here, so that the player loop gives it LateUpdate.)
 	/// </summary>
 	public sealed partial class Canvas : MonoBehaviour
 	{

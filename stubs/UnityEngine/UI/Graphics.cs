@@ -10,8 +10,9 @@ namespace UnityEngine.UI
 	public interface IClippable { void Cull(Rect clipRect, bool validRect); void SetClipRect(Rect value, bool validRect); }
 
 	/// <summary>
-	/// Base of everything drawn on a canvas: colour, material, raycast target and the hit test. The mesh is built on
-	/// canvas update after SetVerticesDirty (UpdateGeometry: OnFillVBO, else OnPopulateMesh, then the IMeshModifier components) and kept as data.
+	/// Base of everything drawn on a canvas: colour, material, raycast target and the hit test. After SetVerticesDirty
+	/// the next canvas update builds the mesh (OnFillVBO, else OnPopulateMesh, then the IMeshModifier components) and
+	/// keeps it as data.
 	/// </summary>
 	[RequireComponent(typeof(RectTransform)), RequireComponent(typeof(CanvasRenderer))]
 	public abstract partial class Graphic : UIBehaviour
@@ -162,7 +163,6 @@ namespace UnityEngine.UI
 	[AddComponentMenu("UI/Image", 11)]
 	public partial class Image : MaskableGraphic, ICanvasRaycastFilter, ILayoutElement
 	{
-
 		[SerializeField] Sprite m_Sprite;
 		[SerializeField] float m_FillAmount = 1f;
 		public Sprite sprite { get { return m_Sprite; } set { if (m_Sprite == value) return; m_Sprite = value; SetAllDirty(); } }
@@ -292,11 +292,10 @@ namespace UnityEngine.UI
 		public void Clear() { m_Verts.Clear(); m_Indices.Clear(); }
 		public void PopulateUIVertex(ref UIVertex vertex, int i) { vertex = m_Verts[i]; }
 		public void SetUIVertex(UIVertex vertex, int i) { m_Verts[i] = vertex; }
-		public void AddVert(Vector3 position, Color32 color, Vector2 uv0, Vector2 uv1, Vector3 normal, Vector4 tangent)
+		public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
 		{
-			m_Verts.Add(new UIVertex { position = position, color = color, uv0 = uv0, uv1 = uv1, normal = normal, tangent = tangent });
+			m_Verts.Add(new UIVertex { position = position, color = color, uv0 = uv0, normal = Vector3.back, tangent = new Vector4(1f, 0f, 0f, -1f) });
 		}
-		public void AddVert(Vector3 position, Color32 color, Vector2 uv0) { AddVert(position, color, uv0, Vector2.zero, Vector3.back, new Vector4(1f, 0f, 0f, -1f)); }
 		public void AddVert(UIVertex v) { m_Verts.Add(v); }
 		public void AddTriangle(int idx0, int idx1, int idx2) { m_Indices.Add(idx0); m_Indices.Add(idx1); m_Indices.Add(idx2); }
 		public void AddUIVertexQuad(UIVertex[] verts)
@@ -342,7 +341,7 @@ namespace UnityEngine.UI
 		protected override void OnDisable() { if (graphic != null) graphic.SetVerticesDirty(); }
 	}
 
-	/// <summary>Adds a copy of the mesh under it, moved by effectDistance in effectColor.</summary>
+	/// <summary>Adds a copy of the mesh under it, moved by effectDistance, in effectColor times the graphic's alpha.</summary>
 	[AddComponentMenu("UI/Effects/Shadow", 14)]
 	public partial class Shadow : BaseMeshEffect
 	{
@@ -350,7 +349,6 @@ namespace UnityEngine.UI
 		[SerializeField] Vector2 m_EffectDistance = new Vector2(1f, -1f);
 		public Color effectColor { get { return m_EffectColor; } set { m_EffectColor = value; if (graphic != null) graphic.SetVerticesDirty(); } }
 		public Vector2 effectDistance { get { return m_EffectDistance; } set { m_EffectDistance = value; if (graphic != null) graphic.SetVerticesDirty(); } }
-		public bool useGraphicAlpha { get; set; } = true;
 
 		protected void ApplyShadow(List<UIVertex> verts, Color32 color, int start, int end, float x, float y)
 		{
@@ -362,7 +360,7 @@ namespace UnityEngine.UI
 				v.x += x; v.y += y;
 				vt.position = v;
 				Color32 c = color;
-				if (useGraphicAlpha) c.a = (byte)((c.a * verts[i].color.a) / 255);
+				c.a = (byte)((c.a * verts[i].color.a) / 255);
 				vt.color = c;
 				verts[i] = vt;
 			}

@@ -36,7 +36,7 @@ namespace UnityEngine.UI
 	public interface ILayoutSelfController : ILayoutController { }
 	public interface ILayoutIgnorer { bool ignoreLayout { get; } }
 
-	/// <summary>Layout sizes of a rect: per property, the value of the highest-priority enabled layout element that sets it (0 and below count as unset).</summary>
+	/// <summary>Layout sizes of a rect: per property, the value of the highest-priority enabled layout element that sets it (values below 0 count as unset).</summary>
 	public static partial class LayoutUtility
 	{
 		internal static float GetMinSize(RectTransform rect, int axis) { return axis == 0 ? GetMinWidth(rect) : GetMinHeight(rect); }

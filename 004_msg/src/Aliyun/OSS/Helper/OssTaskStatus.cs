@@ -10,5 +10,6 @@ namespace Aliyun.OSS.Helper
         Callback,
         Done,
         Aborted,
+        WaitForRun = Init,
     }
 }

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+namespace CALTATRA {
+    /// <summary>Scales the object (localScale) from from to to.</summary>
+    public class TweenScale : UITweener {
+
+        public Vector3 from = Vector3.one;
+        public Vector3 to = Vector3.one;
+
+        public Vector3 value {
+            get { return transform.localScale; }
+            set { transform.localScale = value; }
+        }
+
+        protected override void OnUpdate(float factor, bool isFinished) {
+            value = from * (1f - factor) + to * factor;
+        }
+    }
+}
