@@ -1,21 +1,21 @@
-// The boot scene: what the game's scene holds before any script runs, built in code.
+// The boot scene: what the game's first scene holds before any script runs. Each root is a view in
+// content/Resources/Boot (loaded in name order) and is placed in the scene as Unity would load it.
+using System.IO;
+using System.Linq;
 using UnityEngine;
 
 public static class BootScene
 {
 	public static void Build()
 	{
-		var sun = new GameObject("sun", typeof(Light));
-		sun.GetComponent<Light>().type = LightType.Directional;
-		sun.transform.eulerAngles = new Vector3(50f, -30f, 0f);
-
-		var camera = new GameObject("Main Camera", typeof(Camera));
-		camera.tag = "MainCamera";
-		camera.transform.position = new Vector3(0f, 10f, -10f);
-		camera.AddComponent<LightFaceEffect>();
-
-		var terrain = new GameObject("terrain");
-		var terrainX = new GameObject("TerrainX", typeof(TerrainBehaviour));
-		terrainX.transform.SetParent(terrain.transform, false);
+		// The game assembly is loaded before the views name its components.
+		System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(Main).TypeHandle);
+		string folder = Path.Combine(Application.contentPath, "Resources", "Boot");
+		foreach (string file in Directory.GetFiles(folder, "*.prefab").OrderBy(f => f))
+		{
+			GameObject view = PrefabLoader.Load(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file));
+			GameObject root = Object.Instantiate(view);
+			root.name = view.name;
+		}
 	}
 }

@@ -786,7 +786,7 @@ namespace PrilaTia.Story
                 //高阴影要判断客户端画质高低
                 if (realShadow == EActorShadowLevel.High && !StoryModule.ClientProxy.IsHighQuality)
                     realShadow = EActorShadowLevel.Low;
-                actorEntity.SetShadowLevel(realShadow);
+                actorEntity.SetShadowLevel((MUEngine.ShadowLevel)realShadow);
             }
         }
 
@@ -797,7 +797,7 @@ namespace PrilaTia.Story
         {
             if (actorEntity == null)
                 return EActorShadowLevel.Default;
-            return actorEntity.GetShadowLevel();
+            return (EActorShadowLevel)actorEntity.GetShadowLevel();
         }
         #endregion
 

@@ -23,7 +23,10 @@ public static class LuaBinder
 		L.EndModule();
 		L.EndModule();
 		L.BeginModule("PelvaVio");
+		PelvaVio_ConfigLua2CSWrap.Register(L);
 		PelvaVio_GameActorModelWrap.Register(L);
+		PelvaVio_GameButtonWrap.Register(L);
+		PelvaVio_GameChatListWrap.Register(L);
 		PelvaVio_GameCheckBoxWrap.Register(L);
 		PelvaVio_GameCircleScrollItemWrap.Register(L);
 		PelvaVio_GameCircleScrollViewWrap.Register(L);
@@ -36,6 +39,7 @@ public static class LuaBinder
 		PelvaVio_GameGridV2Wrap.Register(L);
 		PelvaVio_GameImageWrap.Register(L);
 		PelvaVio_GameInputFieldWrap.Register(L);
+		PelvaVio_GameLabelWrap.Register(L);
 		PelvaVio_GamePanelWrap.Register(L);
 		PelvaVio_GamePartComponentWrap.Register(L);
 		PelvaVio_GameProgressBarWrap.Register(L);
@@ -45,6 +49,8 @@ public static class LuaBinder
 		PelvaVio_GameTextureWrap.Register(L);
 		PelvaVio_GameToggleButtonWrap.Register(L);
 		PelvaVio_GameTreeWrap.Register(L);
+		PelvaVio_GameUGUIGridWrap.Register(L);
+		PelvaVio_GameUIComponentWrap.Register(L);
 		PelvaVio_GameUIContainerWrap.Register(L);
 		PelvaVio_GameUIEffectWrap.Register(L);
 		PelvaVio_GameVideoUIWrap.Register(L);
@@ -61,7 +67,12 @@ public static class LuaBinder
 		PelvaVio_LuaAliyunWrap.Register(L);
 		PelvaVio_LuaEntityWrap.Register(L);
 		PelvaVio_LuaInputModWrap.Register(L);
+		PelvaVio_LuaMUActorEntityWrap.Register(L);
+		PelvaVio_LuaMUAudioMgrWrap.Register(L);
 		PelvaVio_LuaMUCameraWrap.Register(L);
+		PelvaVio_LuaMUEntityActWrap.Register(L);
+		PelvaVio_LuaMUQualityMgrWrap.Register(L);
+		PelvaVio_LuaMap2DInterfaceWrap.Register(L);
 		PelvaVio_LuaMsgHandlerWrap.Register(L);
 		PelvaVio_LuaPelvaVioSceneWrap.Register(L);
 		PelvaVio_LuaProjectResourceWrap.Register(L);
@@ -70,6 +81,7 @@ public static class LuaBinder
 		PelvaVio_LuaRootWrap.Register(L);
 		PelvaVio_LuaUtilWrap.Register(L);
 		PelvaVio_LuaYIMWrap.Register(L);
+		PelvaVio_NewGameChatListWrap.Register(L);
 		PelvaVio_ObstacleConfigWrap.Register(L);
 		PelvaVio_ObstacleLua2CSWrap.Register(L);
 		PelvaVio_PlatformSDKWrap.Register(L);

@@ -284,8 +284,9 @@ namespace HedgehogTeam.EasyTouch
 		{
 			if (allowUIDetection)
 			{
-				f.pickedUI = UIAt(f.pos);
-				f.overGui |= f.pickedUI != null;
+				GameObject ui = UIAt(f.pos);
+				if (f.pickedUI == null) f.pickedUI = ui;
+				f.overGui |= ui != null;
 			}
 			var g = new Gesture
 			{

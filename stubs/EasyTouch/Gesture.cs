@@ -18,7 +18,7 @@ namespace HedgehogTeam.EasyTouch
 		public EasyTouch.SwipeDirection swipe;
 		/// <summary>The object under the finger when it touched down (3D raycast from the touch cameras).</summary>
 		public GameObject pickedObject;
-		/// <summary>The front-most UI element under the finger (EventSystem raycast).</summary>
+		/// <summary>The front-most UI element under the finger (EventSystem raycast) when it touched down, or the first it met after.</summary>
 		public GameObject pickedUIElement;
 		/// <summary>True once the finger has been over a UI element during this touch.</summary>
 		public bool isOverGui;

@@ -15,7 +15,7 @@ namespace Servers
             {
                 if (!args[i].StartsWith("--"))
                 {
-                    Console.Error.WriteLine("usage: Servers [--game-port N] [--oss-port N] [--oss-root DIR] [--green-port N] [--aliyun-id ID] [--aliyun-secret S] ...");
+                    Console.Error.WriteLine("usage: Servers [--game-port N] [--oss-port N] [--oss-root DIR] [--green-port N] [--image-port N] [--image-root DIR] [--aliyun-id ID] [--aliyun-secret S] ...");
                     return 2;
                 }
                 opts[args[i].Substring(2)] = args[i + 1];
@@ -33,6 +33,9 @@ namespace Servers
             oss.Start(opts.TryGetValue("oss-port", out port) ? int.Parse(port) : OssServer.DefaultPort);
             GreenServer green = new GreenServer(id, secret);
             green.Start(opts.TryGetValue("green-port", out port) ? int.Parse(port) : GreenServer.DefaultPort);
+            string imageRoot;
+            ImageServer images = new ImageServer(opts.TryGetValue("image-root", out imageRoot) ? imageRoot : ImageServer.DefaultRoot());
+            images.Start(opts.TryGetValue("image-port", out port) ? int.Parse(port) : ImageServer.DefaultPort);
 
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
@@ -41,6 +44,7 @@ namespace Servers
             game.Stop();
             oss.Stop();
             green.Stop();
+            images.Stop();
             return 0;
         }
     }

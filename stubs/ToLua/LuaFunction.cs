@@ -108,6 +108,14 @@ namespace LuaInterface
 			EndPCall();
 		}
 
+		public void Call<T1>(T1 arg1)
+		{
+			BeginPCall();
+			Push(arg1);
+			PCall();
+			EndPCall();
+		}
+
 		public R Invoke<T1, R>(T1 arg1)
 		{
 			BeginPCall();

@@ -30,11 +30,12 @@ namespace CALTATRA {
         public FixRectMask2D Mask { get; set; }
 
         private readonly List<HrefInfo> mHrefs = new List<HrefInfo>();
-        private string mOriginal = string.Empty;
+        private string mOriginal;
         private bool mClickedLink;
         private float mStartPixelsPerUnit;
 
-        public string OriginalText { get { return mOriginal; } }
+        /// <summary>The text as set, with its link markup (the shown text when none was set through text).</summary>
+        public string OriginalText { get { return mOriginal ?? base.text; } }
 
         /// <summary>The canvas scale at Start (the current one before Start).</summary>
         public float pixelsPerUnit_when_start { get { return mStartPixelsPerUnit > 0f ? mStartPixelsPerUnit : pixelsPerUnit; } }

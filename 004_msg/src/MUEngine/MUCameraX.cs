@@ -397,6 +397,7 @@ namespace MUEngine
         internal void LateUpdate()
         {
             Camera cam = Camera;
+            CameraControlX.HasChangePosition = false;
             if (cam == null)
                 return;
             bool done;
@@ -445,9 +446,21 @@ namespace MUEngine
                 enableBlend = Mathf.Min(1f, enableBlend + enableBlendSpeed * Time.deltaTime);
                 pos = Vector3.Lerp(cam.transform.position, pos, enableBlend);
             }
+            Vector3 was = cam.transform.position;
+            Quaternion turned = cam.transform.rotation;
             cam.transform.position = pos;
             if ((look - pos).sqrMagnitude > 1e-8f)
                 cam.transform.rotation = Quaternion.LookRotation(look - pos, lookAtTarget == null && lookAtPoint.HasValue ? lookAtUp : Vector3.up);
+            CameraControlX.HasChangePosition = cam.transform.position != was || cam.transform.rotation != turned;
         }
+    }
+
+    /// <summary>
+    /// The game camera's state that the labels over actors read.
+    /// </summary>
+    public static class CameraControlX
+    {
+        /// <summary>True when the game camera moved or turned in the last frame.</summary>
+        public static bool HasChangePosition { get; internal set; }
     }
 }

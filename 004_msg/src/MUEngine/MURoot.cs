@@ -200,7 +200,7 @@ namespace MUEngine
                 ContentVersion v = Parse(File.Exists(file) ? File.ReadAllText(file) : "");
                 string patched = Path.Combine(ProjectResource.PatchPath, "version.txt");
                 if (File.Exists(patched))
-                    v.res = Math.Max(v.res, Parse(File.ReadAllText(patched)).res);
+                    v.res = System.Math.Max(v.res, Parse(File.ReadAllText(patched)).res);
                 return v;
             }
 
@@ -208,7 +208,7 @@ namespace MUEngine
             public static bool Older(string a, string b)
             {
                 string[] x = (a ?? "0").Split('.'), y = (b ?? "0").Split('.');
-                for (int i = 0; i < Math.Max(x.Length, y.Length); i++)
+                for (int i = 0; i < System.Math.Max(x.Length, y.Length); i++)
                 {
                     int p = 0, q = 0;
                     if (i < x.Length) int.TryParse(x[i], out p);

@@ -111,8 +111,8 @@ namespace MUEngine
         int progressType;
 
         public int LoadMaxTime { set { loadMaxTime = value; } }
-        public int MaxLoaderCount { set { maxLoaderCount = Math.Max(1, value); } }
-        public int ScenePoolCount { set { scenePoolCount = Math.Max(0, value); TrimScenePool(); } }
+        public int MaxLoaderCount { set { maxLoaderCount = System.Math.Max(1, value); } }
+        public int ScenePoolCount { set { scenePoolCount = System.Math.Max(0, value); TrimScenePool(); } }
 
         #region files
 
@@ -199,7 +199,7 @@ namespace MUEngine
             if (queue.Count == 0)
                 return;
             var watch = Stopwatch.StartNew();
-            int budget = lowAsyncPriority ? Math.Max(1, maxLoaderCount / 2) : maxLoaderCount;
+            int budget = lowAsyncPriority ? System.Math.Max(1, maxLoaderCount / 2) : maxLoaderCount;
             for (int n = 0; n < budget && queue.Count > 0; n++)
             {
                 Request best = queue[0];
@@ -576,7 +576,7 @@ namespace MUEngine
 
         void TrimScenePool()
         {
-            while (scenePool.Count > Math.Max(scenePoolCount, 1))
+            while (scenePool.Count > System.Math.Max(scenePoolCount, 1))
                 RemoveAsset(scenePool.Dequeue(), false);
         }
 
@@ -615,7 +615,7 @@ namespace MUEngine
                 return;
             foreach (var kv in sizes)
                 if (progressItems.ContainsKey(kv.Key))
-                    progressItems[kv.Key] = Math.Max(1, kv.Value);
+                    progressItems[kv.Key] = System.Math.Max(1, kv.Value);
             progressTotal = progressItems.Values.Sum();
         }
 

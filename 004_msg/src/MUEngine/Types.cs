@@ -206,6 +206,19 @@ namespace MUEngine
 
     public static class GameObjectUtil
     {
+        /// <summary>The box around the object's renderers (its position when it has none).</summary>
+        public static Bounds GetGameObjectBounds(this GameObject obj)
+        {
+            var b = new Bounds(obj.transform.position, Vector3.zero);
+            bool any = false;
+            foreach (Renderer r in obj.GetComponentsInChildren<Renderer>())
+            {
+                if (any) b.Encapsulate(r.bounds); else b = r.bounds;
+                any = true;
+            }
+            return b;
+        }
+
         /// <summary>
         /// Puts the object and all its children on the layer. Without enforceSet, children that are
         /// on a layer of their own (not the object's old layer) keep it.

@@ -8,6 +8,7 @@ using NSLocale = System.Globalization;
 using MUEngine;
 using Utils;
 using PelvaVio.TableLoaction;
+using Object = System.Object;
 namespace PelvaVio
 {
     internal class LocaleMod : PrilaTia

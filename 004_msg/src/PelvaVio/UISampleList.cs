@@ -48,7 +48,7 @@ namespace PelvaVio
             base.OnInit();
             mContainerTrans = gameObject.GetComponent<RectTransform>();
 
-            UIListBehaviour listBehaviour = GetComponent<UIListBehaviour>();
+            UIListComponent listBehaviour = GetComponent<UIListComponent>();
             mIsVertList = listBehaviour.IsVert;
             // Overwritten below by the first template's size, so that size is what layout uses.
             mItemSize = listBehaviour.ItemSize;

@@ -60,7 +60,7 @@ namespace PelvaVio
         {
             base.OnInit();
             mContainerTrans = gameObject.GetComponent<RectTransform>();
-            var ctrl = GetComponent<UIListBehaviour>();
+            var ctrl = GetComponent<UIListComponent>();
             mIsVertList = ctrl.IsVert;
             mItemSize = ctrl.ItemSize;
             // get template root

@@ -101,7 +101,7 @@ namespace Utils
             Vector3[] vector3s = new Vector3[pos.Length];
             for (int i = 0; i < pos.Length; i++)
             {
-                vector3s[i] = pos[i].ToVector3();
+                vector3s[i] = PelvaVio.VectorUtil.StringToVector3(pos[i]);
             }
             return vector3s;
         }

@@ -152,8 +152,10 @@ namespace UnityEngine.Networking
 				if (!Uri.TryCreate(url, UriKind.Absolute, out uri)) { Fail("Cannot resolve destination host"); return; }
 				if (uri.IsFile)
 				{
-					if (!File.Exists(uri.LocalPath)) { Fail("Cannot connect to destination host"); return; }
-					byte[] file = await File.ReadAllBytesAsync(uri.LocalPath, cts.Token);
+					// "file:///" + an absolute path: the path is what follows "file://", as Unity reads it.
+					string path = url.StartsWith("file://") && File.Exists(url.Substring(7)) ? url.Substring(7) : uri.LocalPath;
+					if (!File.Exists(path)) { Fail("Cannot connect to destination host"); return; }
+					byte[] file = await File.ReadAllBytesAsync(path, cts.Token);
 					downloadTotal = file.LongLength;
 					downloaded = file.LongLength;
 					responseHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);

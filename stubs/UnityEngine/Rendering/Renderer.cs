@@ -11,6 +11,7 @@ namespace UnityEngine
 		bool[] m_Instanced = new bool[0];
 
 		public bool enabled { get; set; } = true;
+		public int sortingOrder { get; set; }
 
 		/// <summary>A copy shares the materials (as shared ones).</summary>
 		protected internal override Object CloneForInstantiate()

@@ -39,7 +39,7 @@ namespace PelvaVio.Story
             // Holds -1 when no story is playing.
             get
             {
-                return StoryModule.PlayingStorySN;
+                return StoryModule.PlayingStory != null ? StoryModule.PlayingStorySN : -1;
             }
         }
 

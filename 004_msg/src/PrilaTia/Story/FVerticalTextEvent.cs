@@ -83,12 +83,12 @@ namespace PrilaTia.Story
             // mode applies.
             if (GetFadePercent(timeSinceTrigger, out fadePercent) == true)
             {
-                fadeInAlpha = FadeInMode == ETextFadeMode.AlphaOnly || FadeInMode == ETextFadeMode.AlphaAndSize;
+                fadeInAlpha = FadeInMode == ETextFadeMode.Alpha || FadeInMode == ETextFadeMode.AlphaAndSize;
                 fadeInSize = FadeInMode == ETextFadeMode.Size || FadeInMode == ETextFadeMode.AlphaAndSize;
             }
             else
             {
-                fadeInAlpha = FadeOutMode == ETextFadeMode.AlphaOnly || FadeOutMode == ETextFadeMode.AlphaAndSize;
+                fadeInAlpha = FadeOutMode == ETextFadeMode.Alpha || FadeOutMode == ETextFadeMode.AlphaAndSize;
                 fadeInSize = FadeOutMode == ETextFadeMode.Size || FadeOutMode == ETextFadeMode.AlphaAndSize;
             }
 

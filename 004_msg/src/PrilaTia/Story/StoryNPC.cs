@@ -28,7 +28,7 @@ namespace PrilaTia.Story
                 if (this.OwnerStory == null)
                     return false;
 
-                if (this.OwnerStory.Mode == EStoryMode.Event && 
+                if (this.OwnerStory.Mode == EStoryMode.Game && 
                     NpcID > 0)
                 {
                     return true;

@@ -67,7 +67,7 @@ namespace PrilaTia.Story
         /// </summary>
         protected virtual bool IsUsingSceneActor
         {
-            get { return this.OwnerStory.Mode == EStoryMode.Event; }
+            get { return this.OwnerStory.Mode == EStoryMode.Game; }
         }
 
         /// <summary>
