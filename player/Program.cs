@@ -12,6 +12,8 @@ public static class Program
 		Dictionary<string, string> settings = Settings.Parse(args);
 		Settings.Apply(settings);
 		BootScene.Build();
+		// A Lua script of the user's, run once Lua has started (--lua FILE).
+		if (settings.TryGetValue("lua", out var lua)) LuaClient.Instance.RunFile(lua);
 		int frames = int.Parse(Settings.Get(settings, "frames", "300"));
 		int ran = EngineLoop.Run(frames, Settings.Get(settings, "realtime", "false") == "true");
 		Console.WriteLine("player: ran " + ran + " frames");
@@ -52,11 +54,12 @@ public static class Settings
 		if (s.TryGetValue("frame-time", out var ft)) EngineLoop.FrameTime = float.Parse(ft, System.Globalization.CultureInfo.InvariantCulture);
 	}
 
-	static string FindContent()
+	/// <summary>The content/ beside player/: above the program, or where this file was built from.</summary>
+	static string FindContent([System.Runtime.CompilerServices.CallerFilePath] string source = "")
 	{
 		for (var d = new DirectoryInfo(AppContext.BaseDirectory); d != null; d = d.Parent)
 			if (Directory.Exists(Path.Combine(d.FullName, "content")) && Directory.Exists(Path.Combine(d.FullName, "player")))
 				return Path.Combine(d.FullName, "content");
-		return "content";
+		return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(source)), "content");
 	}
 }
