@@ -88,6 +88,9 @@ public class PostEffectManager : MonoBehaviour
         // screen-sized temporary.
         tempRTI = mTargetPool.Get();
         mCmd.GetTemporaryRT(tempRTI, Screen.width, Screen.height);
-        mCmd.Blit(mRenderContext.source, tempRTI, buildInBlitMaterial, 0);
+        mCmd.Blit(mRenderContext.destion, tempRTI, buildInBlitMaterial, 0);
+        // The effects read this copy and draw into the camera target. Before, the copy was never
+        // read: source stayed the camera target, which the uber pass sampled while drawing into it.
+        mRenderContext.source = tempRTI;
     }
 }

@@ -38,7 +38,8 @@ public class VignettePulse : MonoBehaviour
 		m_GrayScale.blend.value = f;
     }
     
-    void Destroy()
+    // OnDestroy (was Destroy, which Unity never calls, so the volume and its effects outlived this component).
+    void OnDestroy()
     {
         // You'll need to destroy the profile yourself as it won't be attached to
         // any game object :

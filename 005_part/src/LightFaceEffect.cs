@@ -15,7 +15,9 @@ public class LightFaceEffect : MonoBehaviour
     {
         set
         {
-                    
+            // The setter was empty, so _weatherManager stayed null and the quality tiers never
+            // turned the weather manager back on.
+            _weatherManager = value;
         }
     }
 

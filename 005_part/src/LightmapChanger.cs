@@ -137,15 +137,15 @@ public class LightmapChanger : MonoBehaviour
         {
             if (one.nightLightmapIndex < 0)
                 return;
-            // This writes "_Lightmap1" with a lower-case m, while SetDayOrNight writes
-            // "_LightMap1"; shader property names are case-sensitive.
-            material.SetTexture("_Lightmap1", nightLightmaps[index2]);
+            // "_LightMap1" as SetDayOrNight writes it (was "_Lightmap1": property names are
+            // case-sensitive, so the chunk's lightmap never reached the shader).
+            material.SetTexture("_LightMap1", nightLightmaps[index2]);
         }
         else
         {
             if (one.dayLightmapIndex < 0)
                 return;
-            material.SetTexture("_Lightmap1", dayLightmaps[index1]);
+            material.SetTexture("_LightMap1", dayLightmaps[index1]); // was "_Lightmap1", as above
         }
 
         // Renderer lightmap data is always set from the day values, even at night; a missing day

@@ -16,7 +16,10 @@ function M:OnLoadStarted(id) log("OnLoadStarted " .. id) end
 function M:OnPrePlayStarted(cfg) log("OnPrePlayStarted " .. cfg.ID) end
 function M:OnPlayStarted(cfg) log("OnPlayStarted " .. cfg.ID) end
 function M:OnPrePlayFinished(cfg) log("OnPrePlayFinished " .. cfg.ID) end
-function M:OnPlayFinished(cfg) log("OnPlayFinished " .. cfg.ID .. (cfg.IsSkipped and " skipped" or "")) end
+function M:OnPlayFinished(cfg)
+	M.Finished = cfg
+	log("OnPlayFinished " .. cfg.ID .. (cfg.IsSkipped and " skipped" or "") .. (cfg.IsAborted and " aborted" or ""))
+end
 
 function M:GetConfigByName(name) return M.Configs and M.Configs[name] end
 function M:GetHeroActorEntity() return M.Hero end
@@ -67,15 +70,18 @@ function M:GetPortraitInfo(sn)
 	return info
 end
 
-function M.PlaySample()
+-- plays the story file <name>.story.json as story id
+function M.Play(name, id)
 	local cfg = PrilaTia.Story.SDStoryConfig.New()
-	cfg.ID = 1001
-	cfg.Name = "sample"
+	cfg.ID = id
+	cfg.Name = name
 	cfg.TransitionInEffect = 0
 	cfg.TransitionOutEffect = 0
 	M.Config = cfg
 	PelvaVio.Story.StoryLua2CS.PlayStory(cfg)
 end
+
+function M.PlaySample() M.Play("sample", 1001) end
 
 function M.Skip()
 	PelvaVio.Story.StoryLua2CS.SkipCurrentStory()

@@ -15,7 +15,7 @@ namespace Servers
             {
                 if (!args[i].StartsWith("--"))
                 {
-                    Console.Error.WriteLine("usage: Servers [--game-port N] [--oss-port N] [--oss-root DIR] [--green-port N] [--image-port N] [--image-root DIR] [--aliyun-id ID] [--aliyun-secret S] ...");
+                    Console.Error.WriteLine("usage: Servers [--game-port N] [--oss-port N] [--oss-root DIR] [--green-port N] [--image-port N] [--image-root DIR] [--web-port N] [--web-root DIR] [--aliyun-id ID] [--aliyun-secret S] ...");
                     return 2;
                 }
                 opts[args[i].Substring(2)] = args[i + 1];
@@ -36,6 +36,9 @@ namespace Servers
             string imageRoot;
             ImageServer images = new ImageServer(opts.TryGetValue("image-root", out imageRoot) ? imageRoot : ImageServer.DefaultRoot());
             images.Start(opts.TryGetValue("image-port", out port) ? int.Parse(port) : ImageServer.DefaultPort);
+            string webRoot;
+            WebServer web = new WebServer(opts.TryGetValue("web-root", out webRoot) ? webRoot : WebServer.DefaultRoot());
+            web.Start(opts.TryGetValue("web-port", out port) ? int.Parse(port) : WebServer.DefaultPort);
 
             ManualResetEvent stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
@@ -45,6 +48,7 @@ namespace Servers
             oss.Stop();
             green.Stop();
             images.Stop();
+            web.Stop();
             return 0;
         }
     }

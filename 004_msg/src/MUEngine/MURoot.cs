@@ -89,7 +89,7 @@ namespace MUEngine
                         Debug.LogWarning("content server not reached: " + req.error);
                 }
             }
-            if (remote != null && (remote.res > local.res || ContentVersion.Older(Application.version, remote.app)))
+            if (remote != null && (remote.res > local.res || ContentVersion.Older(local.app, remote.app)))
             {
                 pendingFiles = new List<string>();
                 long total = 0;
