@@ -9,12 +9,13 @@ public static class GameHost
 	static bool started;
 	public static string DataFolder { get; } = Path.Combine(Path.GetTempPath(), "game-tests-" + Environment.ProcessId);
 
-	/// <summary>The boot scene and Main's start-up, run until Lua has been started by the preload.</summary>
+	/// <summary>The servers' stand-in, the boot scene and Main's start-up, run until Lua has been started by the preload.</summary>
 	public static void Start()
 	{
 		if (started) return;
 		started = true;
 		Settings.Apply(Settings.Parse(new[] { "--data", DataFolder }));
+		ServerHost.Start();
 		BootScene.Build();
 		for (int i = 0; i < 600 && !LuaClient.Instance.bPreload; i++) EngineLoop.Step();
 		EngineLoop.Run(5);

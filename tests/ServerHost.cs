@@ -11,17 +11,17 @@ public static class ServerHost
 
 	public static void Start()
 	{
-		if (process != null || Listening(7101)) return;
+		if (process != null || (Listening(7101) && Listening(8480))) return;
 		string repo = Path.GetDirectoryName(Application.contentPath);
 		var info = new ProcessStartInfo("dotnet", $"run --no-build --project \"{Path.Combine(repo, "stubs", "Servers")}\"")
-		{ RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false };
+		{ RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, WorkingDirectory = repo };
 		process = Process.Start(info);
 		process.OutputDataReceived += (s, e) => { };
 		process.ErrorDataReceived += (s, e) => { };
 		process.BeginOutputReadLine();
 		process.BeginErrorReadLine();
 		AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { process.Kill(true); } catch { } };
-		for (int i = 0; i < 300 && !Listening(7101); i++) System.Threading.Thread.Sleep(100);
+		for (int i = 0; i < 300 && !(Listening(7101) && Listening(8480)); i++) System.Threading.Thread.Sleep(100);
 	}
 
 	static bool Listening(int port)

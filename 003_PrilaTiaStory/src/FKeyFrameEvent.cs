@@ -489,7 +489,9 @@ namespace PrilaTia.Story
             base.OnGetValueFromJsonEvent(source);
 
             var sourceKeyFrameEvent = source as JsonKeyFrameEvent;
-            EasyingType = sourceKeyFrameEvent.EasingType;
+            // The older (_v01) data derive from JsonEvent and carry no easing.
+            if (sourceKeyFrameEvent != null)
+                EasyingType = sourceKeyFrameEvent.EasingType;
         }
     }
 

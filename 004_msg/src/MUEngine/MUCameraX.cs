@@ -33,8 +33,8 @@ namespace MUEngine
             }
         }
 
-        /// <summary>Touch input (swipe, pinch) moves the camera.</summary>
-        public bool EnableControl { get; set; }
+        /// <summary>Touch input (swipe, pinch) moves the camera, and it places itself; off while a story or AR camera drives it.</summary>
+        public bool EnableControl { get; set; } = true;
 
         public virtual Vector3 Position
         {
@@ -408,7 +408,7 @@ namespace MUEngine
             if (done) sOffsetX = sOffsetY = sOffsetZ = null;
             if (paramEndAt > 0f && Time.time >= paramEndAt)
                 RevertCameraParam(paramRevertTime);
-            if (!updateEnabled)
+            if (!updateEnabled || !EnableControl)
                 return;
 
             Vector3 target;

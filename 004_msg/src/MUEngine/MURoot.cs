@@ -55,6 +55,12 @@ namespace MUEngine
             RealTime = new Realtime();
             TaskMgr = new TaskMgr();
             ResMgr = new ProjectResource();
+            // The terrain streams its chunk prefabs through the resource manager (its loads are queued,
+            // so the terrain's "synchronous" fast load is served first, on the next frame).
+            BundleLoader.LoadAssetSyn = (name, cb) => ResMgr.GetAsset(name, cb, LoadPriority.LP_Realtime);
+            BundleLoader.LoadAssetAsy = (name, cb) => ResMgr.GetAsset(name, cb);
+            BundleLoader.ReleaseAsset = ResMgr.ReleaseAsset;
+            BundleLoader.HasBundlename = name => ResMgr.GetBundleRealName(name).Length > 0;
             MUQualityMgr = new MUQualityMgr();
             MUAudioMgr = new MUAudioMgr();
             MUCamera = new MUCameraX();

@@ -135,7 +135,12 @@ namespace MUEngine
             Hero = hero;
             TerrainBehaviour tb = MUInstance.TerrainBhr;
             if (tb != null && hero != null && hero.GameObject != null)
+            {
                 tb.Hero = hero.GameObject.transform;
+                // The chunks round the hero are loaded at once the first time; the terrain streams only after that.
+                if (!tb.IsFastLoadOver)
+                    tb.FastLoadCenterChunks(tb.Hero.position);
+            }
         }
 
         /// <summary>The scene's frame: entities, effect lifetimes, rain and lightmap blend.</summary>
@@ -387,6 +392,7 @@ namespace MUEngine
         /// <summary>Rain comes in over t seconds.</summary>
         public void OpenRain(float t)
         {
+            WeatherManager.OpenRain(t);
             rainTarget = 1f;
             rainSpeed = t > 0f ? 1f / t : float.MaxValue;
             rainCloseAt = -1f;
@@ -396,11 +402,13 @@ namespace MUEngine
         public void OpenRain(float t1, float t2)
         {
             OpenRain(t1);
+            WeatherManager.OpenRain(t1, t2);
             rainCloseAt = Time.time + t1 + t2;
         }
 
         public void CloseRain()
         {
+            WeatherManager.CloseRain();
             rainTarget = 0f;
             rainSpeed = 1f;
             rainCloseAt = -1f;

@@ -7,7 +7,8 @@ namespace PelvaVio
     /// <summary>
     /// Downloads the server list (the address VersionHelper read from the data folder) when it
     /// starts; isDone is set when the download is over, with the text and bytes (empty when it
-    /// failed or no address is set).
+    /// failed or no address is set). A failed download shows the message box without buttons
+    /// (NoNetWork): without the list there is no server to log in to.
     /// </summary>
     public class ServerListLoad : MonoBehaviour
     {
@@ -29,7 +30,10 @@ namespace PelvaVio
                         content = req.downloadHandler.text;
                     }
                     else
+                    {
                         Debug.LogWarning("server list not loaded: " + req.error);
+                        UIMessageBox.ShowMessage("無法連接伺服器，請檢查網路後重新啟動！", UIMessageBox.EMessageBoxType.NoNetWork);
+                    }
                 }
             }
             isDone = true;

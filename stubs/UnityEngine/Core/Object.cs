@@ -127,7 +127,7 @@ namespace UnityEngine
 			map[src] = go;
 			Transform st = src.transform;
 			if (st.GetType() != typeof(Transform)) go.ReplaceTransform((Transform)st.CloneForInstantiate());
-			else go.transform.CopyLocalFrom(st);
+			go.transform.CopyLocalFrom(st);
 			map[st] = go.transform;
 			foreach (Component c in src.components)
 			{

@@ -1,0 +1,351 @@
+using System;
+using PelvaVio;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+using Object = UnityEngine.Object;
+
+/// <summary>
+/// Opens a view of ui_common.bundle from Lua (LuaResMgr.GetAsset, GamePanel.Init, then the test's Lua builds it
+/// with LMake), feeds the pointer through the Input stand-in and reads what Lua logged (UIT.log).
+/// </summary>
+static class UIView
+{
+	public const string Prelude = @"
+		UIT = UIT or {}
+		UIT.Log = {}
+		function UIT.log(s) UIT.Log[#UIT.Log + 1] = tostring(s) end
+		function UIT.Open(view, build)
+			UIT.go = nil
+			PelvaVio.LuaResMgr.GetAsset(view, function(name, go)
+				UIT.panel = PelvaVio.GamePanel.New()
+				UIT.panel:Init(go)
+				build(UIT.panel)
+				UIT.go = go
+			end)
+		end
+		function UITGo() return UIT.go end
+		function UITLog() return table.concat(UIT.Log, ' ') end
+		";
+
+	public static GameObject Open(string view, string build)
+	{
+		GameHost.Start();
+		GameHost.Lua(Prelude + "UIT.Open('" + view + "', function(panel) " + build + " end)");
+		GameObject go = null;
+		Assert.True(GameHost.Until(() => (go = GameHost.Call("UITGo") as GameObject) != null));
+		return go;
+	}
+
+	public static string Log() { return (string)GameHost.Call("UITLog"); }
+	public static void Lua(string code) { GameHost.Lua(code); EngineLoop.Step(); }
+	public static Vector2 At(Transform t, Camera cam = null) { return RectTransformUtility.WorldToScreenPoint(cam, t.position); }
+
+	/// <summary>A mouse click at p: moved there, pressed during one frame, released during the next.</summary>
+	public static void Click(Vector2 p)
+	{
+		Input.mousePosition = p;
+		EngineLoop.Step();
+		Input.SetMouseButton(0, true);
+		EngineLoop.Step();
+		Input.SetMouseButton(0, false);
+		EngineLoop.Step();
+	}
+
+	/// <summary>The mouse wheel turned over p for one frame (a negative y scrolls a list's content up).</summary>
+	public static void Wheel(Vector2 p, float y)
+	{
+		Input.mousePosition = p;
+		Input.mouseScrollDelta = new Vector2(0f, y);
+		EngineLoop.Step();
+		Input.mouseScrollDelta = Vector2.zero;
+		EngineLoop.Run(2);
+	}
+}
+
+/// <summary>Buttons, labels, number texts and tweens made from Lua on UI-Controls.prefab.</summary>
+public class UIControlTests : IDisposable
+{
+	GameObject view;
+	public void Dispose() { Input.ResetInputAxes(); if (view != null) Object.Destroy(view); EngineLoop.Step(); }
+
+	[Fact]
+	public void AButtonClickedThroughTheEventSystemCallsLuaUntilLuaDisablesIt()
+	{
+		view = UIView.Open("UI-Controls.prefab", @"
+			UIT.clicks, UIT.button = 0, panel:LMake('GameButton', 'Button')
+			UIT.button:SetEventListener(0, function(go) if go == UIT.button.gameObject then UIT.clicks = UIT.clicks + 1 end end)
+			function UITClicks() return UIT.clicks end");
+		Transform button = view.transform.Find("Button");
+		UIView.Click(UIView.At(button));
+		Assert.Equal(1.0, Convert.ToDouble(GameHost.Call("UITClicks")));
+		// A disabled button stops catching the pointer: the second click falls through to the scene.
+		UIView.Lua("UIT.button.Enable = false");
+		UIView.Click(UIView.At(button));
+		Assert.Equal(1.0, Convert.ToDouble(GameHost.Call("UITClicks")));
+	}
+
+	[Fact]
+	public void ALabelAndANumberTextShowWhatLuaSetAndTheNumberCountsOnUntilStopped()
+	{
+		// UIProperty: Text 10, CheckTime 40, Begin 36, Stop 37
+		view = UIView.Open("UI-Controls.prefab", @"
+			panel:LMake('GameLabel', 'Label').Text = 'hello'
+			UIT.num = panel:LMake('GameNumberText', 'Number')
+			UIT.num:SetProperty(10, '7')
+			UIT.num:SetProperty(40, 0.2)
+			UIT.num:SetProperty(36, true)");
+		Text label = view.transform.Find("Label").GetComponent<Text>(), number = view.transform.Find("Number").GetComponent<Text>();
+		Assert.Equal("hello", label.text);
+		Assert.Equal("7", number.text);
+		Assert.True(GameHost.Until(() => number.text != "7"));
+		Assert.Equal("8", number.text);
+		UIView.Lua("UIT.num:SetProperty(37, true)");
+		string shown = number.text;
+		EngineLoop.Run(30);
+		Assert.Equal(shown, number.text);
+	}
+
+	[Fact]
+	public void ATweenStartedFromLuaReachesItsEndValueAndCallsLuaWhenFinished()
+	{
+		view = UIView.Open("UI-Controls.prefab", @"
+			UIT.num = panel:LMake('GameNumberText', 'Number')
+			UIT.num:PlayTweenAlpha(1, 0.25, 0.5, function() UIT.log('faded') end)");
+		Text number = view.transform.Find("Number").GetComponent<Text>();
+		EngineLoop.Run(5);
+		Assert.InRange(number.color.a, 0.26f, 0.99f);
+		Assert.Equal("", UIView.Log());
+		Assert.True(GameHost.Until(() => UIView.Log() == "faded", 60));
+		Assert.Equal(0.25f, number.color.a, 3);
+		// New text on a number text cancels a fade and shows it fully again.
+		UIView.Lua("UIT.num:SetProperty(10, '3')");
+		Assert.Equal(1f, number.color.a);
+	}
+}
+
+/// <summary>UISampleList and UISampleLoopList filled from Lua and scrolled by the pointer.</summary>
+public class UIListTests : IDisposable
+{
+	GameObject view;
+	public void Dispose() { Input.ResetInputAxes(); if (view != null) Object.Destroy(view); EngineLoop.Step(); }
+
+	[Fact]
+	public void AListIsLaidOutBySortOrderAndMovesToAnItemThenCallsLua()
+	{
+		view = UIView.Open("UI-Lists.prefab", @"
+			UIT.list = panel:LMake('UISampleList', 'ListScroll:List')
+			for i = 1, 8 do UIT.list:CreateItem('Item').sortOrder = 9 - i end
+			UIT.list:Reposition()
+			UIT.list:MovePanelToItem(3, function() UIT.log('moved ' .. UIT.list.Y) end)");
+		Transform list = view.transform.Find("ListScroll/List");
+		// Item_8 has the lowest sortOrder: it heads the list; Item_1 comes last, 7 rows of 60 down.
+		Assert.Equal(0f, list.Find("Item_8").localPosition.y);
+		Assert.Equal(-420f, list.Find("Item_1").localPosition.y);
+		Assert.Equal(480f, ((RectTransform)list).rect.height, 0);
+		// The content's top moves up by 3 rows (the tween takes 0.6 s), then Lua is called.
+		Assert.True(GameHost.Until(() => UIView.Log() != "", 60));
+		Assert.Equal("moved 180", UIView.Log());
+	}
+
+	[Fact]
+	public void ALoopListReusesItsRowsAsTheWheelScrollsAndReportsTheRowsInView()
+	{
+		view = UIView.Open("UI-Lists.prefab", @"
+			UIT.rows = {}
+			UIT.loop = panel:LMake('UISampleLoopList', 'LoopScroll:LoopList')
+			UIT.loop:InitListView('Item', 100, 7, function(item) UIT.log('made ' .. item.itemId) end,
+				function(id, index) UIT.rows[id] = index end)
+			function UITRows() return table.concat(UIT.rows, ' ') end");
+		Vector2 over = UIView.At(view.transform.Find("LoopScroll"));
+		Assert.Equal("made 1 made 2 made 3 made 4 made 5 made 6 made 7", UIView.Log());
+		Assert.Equal("0 1 2 3 4 5 6", GameHost.Call("UITRows"));
+		// 250 px down: row 4 heads the view, every row is given a new index.
+		UIView.Wheel(over, -250f);
+		Assert.Equal("4 5 6 7 8 9 10", GameHost.Call("UITRows"));
+		// One row more: only the top row moves to the bottom (row 1 now shows index 11).
+		UIView.Wheel(over, -60f);
+		Assert.Equal("11 5 6 7 8 9 10", GameHost.Call("UITRows"));
+		// One row back up: the rows now end at the view's bottom (row 9); the two last rows move to the top.
+		UIView.Wheel(over, 60f);
+		Assert.Equal("4 5 6 7 8 9 3", GameHost.Call("UITRows"));
+	}
+}
+
+/// <summary>NewGameChatList filled from Lua: the views it binds and where it puts them.</summary>
+public class UIChatTests : IDisposable
+{
+	GameObject view;
+	public void Dispose() { if (view != null) { GameHost.Lua("UIT.chat:EndUpdate()"); Object.Destroy(view); } EngineLoop.Step(); }
+
+	[Fact]
+	public void ChatLinesAreBoundToViewsStackedByTheirMeasuredHeights()
+	{
+		view = UIView.Open("UI-Chat.prefab", @"
+			UIT.y = {}
+			UIT.chat = panel:LMake('NewGameChatList', 'NewChatList:Content')
+			UIT.chat:SetUICreateListener(function(typeid, name, ui)
+				local v = panel:LMake('GameUIComponent', 'NewChatList:Content:' .. name)
+				ui._Bind = function(id) UIT.y[id] = math.floor(v.Y + 0.5) end
+			end)
+			for i = 1, 3 do UIT.chat:AddItem(1, '0line ' .. i) end
+			UIT.chat:AddItem(2, '0' .. string.rep('a long line that wraps in the bubble ', 4))
+			UIT.chat:AddItem(7, '55')
+			UIT.chat:BeginUpdate()
+			function UITChat() return table.concat(UIT.y, ' ') .. ' | ' .. math.floor(UIT.chat.Height + 0.5) end");
+		Assert.True(GameHost.Until(() => !((string)GameHost.Call("UITChat")).StartsWith(" |")));
+		string[] parts = ((string)GameHost.Call("UITChat")).Split(" | ");
+		float[] y = Array.ConvertAll(parts[0].Split(' '), float.Parse);
+		// One-line bubbles are 80 high with 5 between; the wrapped bubble grows; type 7 is as high as its content says.
+		Assert.Equal(new[] { 0f, -85f, -170f, -255f }, y[..4]);
+		float longHeight = -y[4] - 255f - 5f;
+		Assert.True(longHeight > 80f, "wrapped line " + longHeight);
+		Assert.Equal(255f + longHeight + 5f + 55f, float.Parse(parts[1]));
+	}
+}
+
+/// <summary>GameWebImage loading from the web image stand-in (stubs/Servers, port 7104).</summary>
+public class UIWebImageTests : IDisposable
+{
+	GameObject view;
+	public void Dispose() { if (view != null) Object.Destroy(view); EngineLoop.Step(); }
+
+	[Fact]
+	public void AWebImageShowsTheLatestUrlItWasGivenFittedToTheScreen()
+	{
+		ServerHost.Start();
+		view = UIView.Open("UI-Images.prefab", @"
+			local web = panel:LMake('GameWebImage', 'WebImage')
+			web.NeedSetNativeSize = true
+			web:setUrlKey('avatar_1001.png', 'http://127.0.0.1:7104/avatar_1001.png')
+			web:setUrlKey('photo_1001.png', 'http://127.0.0.1:7104/photo_1001.png')");
+		RawImage image = view.transform.Find("WebImage").GetComponent<RawImage>();
+		Assert.False(image.enabled);
+		for (int i = 0; i < 500 && !image.enabled; i++) { System.Threading.Thread.Sleep(10); EngineLoop.Step(); }
+		Assert.True(image.enabled);
+		// The photo (40x40) is shown, not the avatar (64x32) asked for first; square, it fits the 1024x576 box by height.
+		Assert.Equal(new Vector2(40, 40), new Vector2(image.texture.width, image.texture.height));
+		Assert.Equal(new Vector2(576, 576), image.rectTransform.sizeDelta);
+	}
+}
+
+/// <summary>Taps, swipes and the joystick fed through the Input stand-in reach LuaInputMod's Lua handlers.</summary>
+public class UIInputTests : IDisposable
+{
+	const string Handlers = UIView.Prelude + @"
+		if not UITInput then -- once, as the game does: each InitInput subscribes again
+			UITInput = {}
+			function UITInput:onClick(id, x, y) UIT.log('tap ' .. x .. ',' .. y) end
+			function UITInput:onSwipe(overui, d) UIT.log('swipe ' .. tostring(overui) .. ' ' .. d.x .. ',' .. d.y) end
+			function UITInput:onStickMove(degree, len) UIT.log(string.format('stick %.0f %.2f', degree, len)) end
+			function UITInput:onStickStop() UIT.log('stop') end
+			PelvaVio.LuaInputMod.Instance():InitInput(UITInput)
+		end
+		PelvaVio.LuaInputMod.Instance():SetMainJoyStickVisible(true)";
+
+	public UIInputTests() { GameHost.Start(); UIView.Lua(Handlers); }
+	public void Dispose()
+	{
+		Input.ResetInputAxes();
+		UIView.Lua("PelvaVio.LuaInputMod.Instance():SetMainJoyStickVisible(false)");
+		EngineLoop.Run(15);
+	}
+
+	static void Touch(TouchPhase phase, float x, float y)
+	{
+		Input.SetTouches(new Touch { fingerId = 0, phase = phase, position = new Vector2(x, y) });
+		EngineLoop.Step();
+	}
+
+	[Fact]
+	public void ATapOffTheUIReachesOnClickOnceTheDoubleTapTimeIsOver()
+	{
+		UIView.Click(new Vector2(300, 800));
+		Assert.Equal("", UIView.Log());
+		EngineLoop.Run(12);
+		Assert.Equal("tap 300,800", UIView.Log());
+	}
+
+	[Fact]
+	public void ASwipeReachesOnSwipeWithEachMove()
+	{
+		// The first move past 15 px starts the swipe; each move after it reaches Lua with its delta.
+		Touch(TouchPhase.Began, 300, 300);
+		Touch(TouchPhase.Moved, 340, 300);
+		Touch(TouchPhase.Moved, 380, 310);
+		Touch(TouchPhase.Moved, 420, 310);
+		Touch(TouchPhase.Ended, 420, 310);
+		Input.SetTouches();
+		EngineLoop.Run(12);
+		Assert.Equal("swipe false 40,10 swipe false 40,0", UIView.Log());
+	}
+
+	[Fact]
+	public void TheJoystickDraggedByThePointerReachesOnStickMoveAndOnStickStop()
+	{
+		var stick = (RectTransform)GameObject.Find("UI Root/InputRoot/Joystick").transform;
+		(Vector2 min, Vector2 max, Vector2 at) kept = (stick.anchorMin, stick.anchorMax, stick.anchoredPosition);
+		// Placed by Lua at a fifth of the input root (a 100-unit square in the boot scene), clear of the mask image.
+		UIView.Lua("PelvaVio.LuaInputMod.Instance():SetJoyStickAnchorOffet({x = 0.2, y = 0.2})");
+		var corners = new Vector3[4];
+		stick.GetWorldCorners(corners);
+		Vector2 p = (Vector2)corners[0] + new Vector2(10f, 10f);
+		Input.mousePosition = p;
+		Input.SetMouseButton(0, true);
+		EngineLoop.Step();
+		// Right by the stick's radius (half its width): full right, 90 degrees from up.
+		Input.mousePosition = p + new Vector2(stick.rect.width / 2f, 0f);
+		EngineLoop.Step();
+		Input.SetMouseButton(0, false);
+		EngineLoop.Step();
+		(stick.anchorMin, stick.anchorMax, stick.anchoredPosition) = kept;
+		Assert.Equal("stick 90 1.00 stop", UIView.Log());
+	}
+}
+
+/// <summary>The 2-D map opened from Lua (LuaMap2DInterface) and its button clicked through the EventSystem.</summary>
+public class UIMap2DTests : IDisposable
+{
+	readonly Canvas canvas;
+	readonly Camera eventCamera;
+
+	public UIMap2DTests()
+	{
+		GameHost.Start();
+		// The map canvas of the boot scene (06-2DRoot.prefab) has no event camera; the game's scene gave it the map camera.
+		canvas = Map2DManager.Inst.GOMapUIParent.GetComponent<Canvas>();
+		eventCamera = canvas.worldCamera;
+		if (eventCamera == null) canvas.worldCamera = Map2DManager.Inst.MainCamera2D;
+	}
+
+	public void Dispose()
+	{
+		Input.ResetInputAxes();
+		UIView.Lua("PelvaVio.LuaMap2DInterface.SetOperateSate(true) PelvaVio.LuaMap2DInterface.HideMap2D()");
+		canvas.worldCamera = eventCamera;
+	}
+
+	[Fact]
+	public void TheMapOpensFromLuaAndAClickOnItsButtonCallsLua()
+	{
+		UIView.Lua(UIView.Prelude + @"
+			local map = {}
+			function map:OnSwitchScene(id) UIT.log('switch ' .. id) end
+			function map:OnShowMessage(id) UIT.log('message ' .. id) end
+			function map:OnClickMap2DBtnAdventureFunc(id) UIT.log('adventure ' .. id) end
+			function map:OnClickMap2DBtnFunc(id) UIT.log('button ' .. id) end
+			PelvaVio.LuaMap2DInterface.InitCS2Lua(map)
+			PelvaVio.LuaMap2DInterface.ShowMap2D('worldmap.json', function() UIT.log('loaded') end)");
+		Assert.True(GameHost.Until(() => UIView.Log() == "loaded"));
+		Assert.True(Map2DManager.Inst.IsShow);
+		Button[] buttons = null;
+		Assert.True(GameHost.Until(() => (buttons = canvas.GetComponentsInChildren<Button>()).Length == 2));
+		Camera cam = Map2DManager.Inst.MainCamera2D;
+		UIView.Click(UIView.At(buttons[0].transform, cam));
+		Assert.Equal("loaded button 101", UIView.Log());
+		// An opened city (state 1) while the map may not be operated: the refusal message reaches Lua before the click.
+		UIView.Lua("PelvaVio.LuaMap2DInterface.SetMapUIBtnState(102, 1, 'map_btn_forest') PelvaVio.LuaMap2DInterface.SetOperateSate(false)");
+		UIView.Click(UIView.At(buttons[1].transform, cam));
+		Assert.Equal("loaded button 101 message 1901022 button 102", UIView.Log());
+	}
+}
