@@ -121,7 +121,7 @@ namespace PrilaTia.Story
         {
             attachedEffect = MURoot.Scene.AddEffect(FullName, Position, Quaternion.Euler(Rotation));
             attachedEffect.Scale = new Vector3(Scale, Scale, Scale);
-            // In preview the effect may finish loading while the sequence is paused, so its play
+            // In edit mode the effect may finish loading while the sequence is paused, so its play
             // state is synced once the resource arrives.
             if (OwnerStory.Mode == EStoryMode.Edit)
             {

@@ -149,7 +149,7 @@ namespace PrilaTia.Story
             {
                 this.isDebugAsset = false;
 
-                // Master and other types differ only in the second AddMainSound flag.
+                // Effect and BGM differ only in the second AddMainSound flag.
                 if (this.AudioType == EAudioType.Effect)
                 {
                     playingAudio = MUEngine.MURoot.MUAudioMgr.AddMainSound(this.FileName, false, false, MUEngine.AudioType.SFX_2D, false, false);

@@ -187,7 +187,7 @@ namespace PrilaTia.Story
                 return;
             }
 
-            // Cut scenes, and high-quality stories that force full LOD, disable chunking entirely;
+            // Stories in edit mode, and high-quality stories that force full LOD, disable chunking entirely;
             // other stories let chunking follow the camera instead of the hero.
             if (story.Mode == EStoryMode.Edit
                 || (story.Config.ForceShowAllLOD && StoryModule.ClientProxy.IsHighQuality))

@@ -6,8 +6,8 @@ using UnityEngine;
 /// <summary>
 /// Binds PelvaVio.GameUIComponent into Lua: the base class the other component wraps name, so its
 /// members (LMake, SetEventListener, Visible, SetProperty, the tweens, the moves ...) reach every
-/// component. Register must run before the wraps of its subclasses. Methods take self as the
-/// first argument (component:Method(...)); a wrong count or type raises a Lua error.
+/// component. Methods take self as the first argument (component:Method(...)); a wrong count or
+/// type raises a Lua error.
 /// </summary>
 public class PelvaVio_GameUIComponentWrap
 {

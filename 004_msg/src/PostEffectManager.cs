@@ -89,8 +89,7 @@ public class PostEffectManager : MonoBehaviour
         tempRTI = mTargetPool.Get();
         mCmd.GetTemporaryRT(tempRTI, Screen.width, Screen.height);
         mCmd.Blit(mRenderContext.destion, tempRTI, buildInBlitMaterial, 0);
-        // The effects read this copy and draw into the camera target. Before, the copy was never
-        // read: source stayed the camera target, which the uber pass sampled while drawing into it.
+        // The effects read this copy and draw into the camera target.
         mRenderContext.source = tempRTI;
     }
 }

@@ -38,7 +38,7 @@ public class VignettePulse : MonoBehaviour
 		m_GrayScale.blend.value = f;
     }
     
-    // OnDestroy (was Destroy, which Unity never calls, so the volume and its effects outlived this component).
+    // The volume and its effects go with this component.
     void OnDestroy()
     {
         // You'll need to destroy the profile yourself as it won't be attached to

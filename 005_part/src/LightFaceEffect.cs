@@ -15,8 +15,7 @@ public class LightFaceEffect : MonoBehaviour
     {
         set
         {
-            // The setter was empty, so _weatherManager stayed null and the quality tiers never
-            // turned the weather manager back on.
+            // The quality tiers turn this weather manager on and off.
             _weatherManager = value;
         }
     }
@@ -1278,7 +1277,7 @@ public class LightFaceEffect : MonoBehaviour
 
         if (mTerrainXQuality != _lastQualitySetting)
         {
-            // The first time a quality tier is applied, the last setting is still NoneQuality. In
+            // The first time a quality tier is applied, the last setting is still None. In
             // that case tb.OnQualityChange is not called here, because Start already calls it
             // itself.
             show = _lastQualitySetting != TerrainXQualityLevel.None;

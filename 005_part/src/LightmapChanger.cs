@@ -137,15 +137,14 @@ public class LightmapChanger : MonoBehaviour
         {
             if (one.nightLightmapIndex < 0)
                 return;
-            // "_LightMap1" as SetDayOrNight writes it (was "_Lightmap1": property names are
-            // case-sensitive, so the chunk's lightmap never reached the shader).
+            // "_LightMap1", the property SetDayOrNight writes.
             material.SetTexture("_LightMap1", nightLightmaps[index2]);
         }
         else
         {
             if (one.dayLightmapIndex < 0)
                 return;
-            material.SetTexture("_LightMap1", dayLightmaps[index1]); // was "_Lightmap1", as above
+            material.SetTexture("_LightMap1", dayLightmaps[index1]);
         }
 
         // Renderer lightmap data is always set from the day values, even at night; a missing day

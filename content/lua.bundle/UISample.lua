@@ -1,5 +1,5 @@
 -- The UI sample: shows the views of ui_common.bundle and map2d.bundle through the wrapped components
--- (lists, chat lists, text and controls, web image, video, photo stickers, scroll views, models, the 2-D map).
+-- (lists, chat lists, text and controls, web image, video, scroll views, models, the 2-D map).
 -- Run it in the game's Lua state (LuaClient.RunFile); UISample.Log lists what the components reported.
 -- The web image comes from the image stand-in of stubs/Servers (UISample.ImageServer).
 

@@ -61,7 +61,7 @@ namespace PelvaVio
                 if (value)
                 {
                     innerCamera.LightFaceEffect.LutifyEnable = true;
-                    // Turning Lutify on always loads the city-day preset, replacing any preset
+                    // Turning Lutify on always loads the l_1800 preset, replacing any preset
                     // chosen before.
                     innerCamera.LightFaceEffect.LoadLutifyPreset(LightFaceEffect.LutifyPresetID.l_1800);
                 }

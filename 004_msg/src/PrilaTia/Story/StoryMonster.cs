@@ -18,7 +18,7 @@ namespace PrilaTia.Story
         }
 
         /// <summary>
-        /// Uses the real scene monster only in Event mode with a positive MonsterSN; the default of
+        /// Uses the real scene monster only in Game mode with a positive MonsterSN; the default of
         /// -1 never qualifies.
         /// </summary>
         protected override bool IsUsingSceneActor

@@ -18,7 +18,7 @@ namespace PrilaTia.Story
         }
 
         /// <summary>
-        /// Uses the real scene NPC only in Event mode with a positive NpcID; the default of -1
+        /// Uses the real scene NPC only in Game mode with a positive NpcID; the default of -1
         /// never qualifies.
         /// </summary>
         protected override bool IsUsingSceneActor
