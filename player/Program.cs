@@ -52,6 +52,7 @@ public static class Settings
 		if (s.TryGetValue("data", out var data)) Application.persistentDataPath = data;
 		if (s.TryGetValue("platform", out var platform)) Application.platform = Enum.Parse<RuntimePlatform>(platform);
 		if (s.TryGetValue("frame-time", out var ft)) EngineLoop.FrameTime = float.Parse(ft, System.Globalization.CultureInfo.InvariantCulture);
+		if (s.TryGetValue("green-address", out var green)) Aliyun.Green.Service.HttpClient.Address = green;
 	}
 
 	/// <summary>The content/ beside player/: above the program, or where this file was built from.</summary>

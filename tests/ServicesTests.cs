@@ -94,20 +94,39 @@ public class ServicesTests
 	}
 
 	[Fact]
-	public void APictureScanAnswersAtOnceAndByTaskAfterPendingPolls()
+	public void PicturesAreFetchedAndJudgedAgainstTheBlockedFolderAtOnceAndByTask()
 	{
+		// The stand-in's blocked folder holds photo_1001.png of the image stand-in, not avatar_1001.png.
 		Lua(Prelude + @"
-			SvcR.sync = a:UploadPicToTest('http://127.0.0.1:7104/a.png')
-			a:UploadPicToTestByTask('http://127.0.0.1:7104/b.png', function(url, json) SvcR.url = url SvcR.json = json end)");
-		string sync = (string)R("sync");
-		Assert.Contains("\"code\":200", sync);
-		Assert.Contains("\"suggestion\":\"pass\"", sync);
+			local img = 'http://127.0.0.1:7104/'
+			SvcR.blocked = a:UploadPicToTest(img .. 'photo_1001.png')
+			SvcR.passed = a:UploadPicToTest(img .. 'avatar_1001.png')
+			SvcR.empty = a:UploadPicToTest('')
+			a:UploadPicToTestByTask(img .. 'photo_1001.png', function(url, json) SvcR.url = url SvcR.json = json end)
+			a:UploadPicToTestByTask('http://127.0.0.1:1/none.png', function(url, json) SvcR.unreachable = json end)");
+		string blocked = (string)R("blocked"), passed = (string)R("passed");
+		Assert.Contains("\"suggestion\":\"block\"", blocked);
+		Assert.DoesNotContain("\"pass\"", blocked);
+		Assert.Contains("\"suggestion\":\"pass\"", passed);
+		Assert.DoesNotContain("\"block\"", passed);
+		Assert.Contains("\"code\":480", (string)R("empty"));
 		// Polled every 5 s: the first poll is still under review (280), the second has the verdicts.
 		EngineLoop.Run(200);
 		Assert.Null(R("json"));
-		Assert.True(Wait(() => R("json") != null));
-		Assert.Equal("http://127.0.0.1:7104/b.png", R("url"));
-		Assert.Contains("\"scene\":\"terrorism\"", (string)R("json"));
+		Assert.True(Wait(() => R("json") != null && R("unreachable") != null));
+		Assert.Equal("http://127.0.0.1:7104/photo_1001.png", R("url"));
+		Assert.Contains("{\"scene\":\"terrorism\",\"label\":\"terrorism\",\"suggestion\":\"block\"", (string)R("json"));
+		Assert.Contains("\"code\":480", (string)R("unreachable"));
+
+		// The player's --green-address moves the calls: with nothing there, a scan answers empty.
+		string was = Aliyun.Green.Service.HttpClient.Address;
+		Settings.Apply(new Dictionary<string, string> { ["content"] = Application.contentPath, ["green-address"] = "http://127.0.0.1:1" });
+		try
+		{
+			Lua("SvcR.moved = PelvaVio.LuaAliyun.GetInstance():UploadPicToTest('http://127.0.0.1:7104/avatar_1001.png')");
+			Assert.Equal("", R("moved"));
+		}
+		finally { Aliyun.Green.Service.HttpClient.Address = was; }
 	}
 
 	[Fact]

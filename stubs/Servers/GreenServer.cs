@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Http;
 using System.Security.Cryptography;
 using System.Text;
 using System.Text.Json;
@@ -16,25 +17,42 @@ namespace Servers
     /// <summary>
     /// POST /green/image/scan answers each task's verdicts at once; /green/image/asyncscan answers a task id;
     /// /green/image/results answers code 280 (still under review) on a task's first poll and its verdicts
-    /// from the second on. Every picture passes each scene asked for. A call whose signature or Content-MD5
-    /// does not check out gets code 403.
+    /// from the second on. Each task's picture is fetched from its URL when the task comes in: one that can't
+    /// be fetched gets code 480 (download failed); one whose bytes equal a file in the blocked folder is
+    /// blocked in each scene asked for, any other passes. A call whose signature or Content-MD5 does not check
+    /// out gets code 403.
     /// </summary>
     public class GreenServer
     {
         public const int DefaultPort = 7103;
 
-        readonly string keyId, keySecret;
-        readonly ConcurrentDictionary<string, (string url, string dataId, string[] scenes, int polls)> tasks = new ConcurrentDictionary<string, (string, string, string[], int)>();
+        static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
+
+        readonly string keyId, keySecret, blockedRoot;
+        readonly ConcurrentDictionary<string, (JsonObject verdict, int polls)> tasks = new ConcurrentDictionary<string, (JsonObject, int)>();
         HttpListener listener;
 
-        public GreenServer(string keyId, string keySecret) { this.keyId = keyId; this.keySecret = keySecret; }
+        public GreenServer(string keyId, string keySecret, string blockedRoot) { this.keyId = keyId; this.keySecret = keySecret; this.blockedRoot = blockedRoot; }
+
+        /// <summary>stubs/Servers/blocked, found from the working folder or the program's folder upward.</summary>
+        public static string DefaultBlockedRoot()
+        {
+            foreach (string start in new[] { Directory.GetCurrentDirectory(), AppContext.BaseDirectory })
+                for (var d = new DirectoryInfo(start); d != null; d = d.Parent)
+                {
+                    string p = Path.Combine(d.FullName, "stubs", "Servers", "blocked");
+                    if (Directory.Exists(p)) return p;
+                    if (d.Name == "Servers" && Directory.Exists(Path.Combine(d.FullName, "blocked"))) return Path.Combine(d.FullName, "blocked");
+                }
+            return Path.Combine(Directory.GetCurrentDirectory(), "blocked");
+        }
 
         public void Start(int port)
         {
             listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
-            Console.WriteLine("green stand-in on 127.0.0.1:" + port);
+            Console.WriteLine("green stand-in on 127.0.0.1:" + port + ", blocked pictures in " + blockedRoot);
             Task.Run(async () =>
             {
                 while (listener.IsListening)
@@ -65,14 +83,14 @@ namespace Servers
                     var data = new JsonArray();
                     foreach (JsonNode t in doc["tasks"]?.AsArray() ?? new JsonArray())
                     {
-                        string taskId = "img" + Guid.NewGuid().ToString("N");
-                        var task = (url: (string)t["url"], dataId: (string)t["dataId"], scenes, polls: 0);
+                        string taskId = "img" + Guid.NewGuid().ToString("N"), url = (string)t["url"], dataId = (string)t["dataId"];
+                        JsonObject verdict = Verdict(taskId, url, dataId, scenes);
                         if (path.EndsWith("asyncscan"))
                         {
-                            tasks[taskId] = task;
-                            data.Add(new JsonObject { ["code"] = 200, ["msg"] = "OK", ["dataId"] = task.dataId, ["taskId"] = taskId, ["url"] = task.url });
+                            tasks[taskId] = (verdict, 0);
+                            data.Add(new JsonObject { ["code"] = 200, ["msg"] = "OK", ["dataId"] = dataId, ["taskId"] = taskId, ["url"] = url });
                         }
-                        else data.Add(Verdict(taskId, task));
+                        else data.Add(verdict);
                     }
                     answer = Answer(200, "OK", requestId, data);
                 }
@@ -84,9 +102,9 @@ namespace Servers
                     {
                         string taskId = (string)id;
                         if (!tasks.TryGetValue(taskId, out var task)) { data.Add(new JsonObject { ["code"] = 404, ["msg"] = "task not found", ["taskId"] = taskId }); continue; }
-                        tasks[taskId] = (task.url, task.dataId, task.scenes, task.polls + 1);
+                        tasks[taskId] = (task.verdict, task.polls + 1);
                         if (task.polls == 0) { pending = true; data.Add(new JsonObject { ["code"] = 280, ["msg"] = "PROCESSING", ["taskId"] = taskId }); }
-                        else data.Add(Verdict(taskId, task));
+                        else data.Add(task.verdict.DeepClone());
                     }
                     answer = pending ? Answer(280, "PROCESSING", requestId, data) : Answer(200, "OK", requestId, data);
                 }
@@ -108,11 +126,34 @@ namespace Servers
             return o;
         }
 
-        static JsonObject Verdict(string taskId, (string url, string dataId, string[] scenes, int polls) task)
+        /// <summary>
+        /// The task's answer: code 480 when the picture can't be fetched; else each scene's result, "block" under the
+        /// scene's own label when the picture's bytes equal a file of the blocked folder, "pass" labelled normal otherwise.
+        /// </summary>
+        JsonObject Verdict(string taskId, string url, string dataId, string[] scenes)
         {
+            var task = new JsonObject { ["code"] = 200, ["msg"] = "OK", ["dataId"] = dataId, ["taskId"] = taskId, ["url"] = url };
+            byte[] picture;
+            try
+            {
+                using (HttpResponseMessage resp = http.GetAsync(url).GetAwaiter().GetResult())
+                {
+                    resp.EnsureSuccessStatusCode();
+                    picture = resp.Content.ReadAsByteArrayAsync().GetAwaiter().GetResult();
+                }
+            }
+            catch (Exception e)
+            {
+                task["code"] = 480;
+                task["msg"] = "DOWNLOAD_FAILED: " + e.Message;
+                return task;
+            }
+            bool blocked = Directory.Exists(blockedRoot) && Directory.EnumerateFiles(blockedRoot).Any(f => File.ReadAllBytes(f).AsSpan().SequenceEqual(picture));
             var results = new JsonArray();
-            foreach (string scene in task.scenes) results.Add(new JsonObject { ["scene"] = scene, ["label"] = "normal", ["suggestion"] = "pass", ["rate"] = 99.9 });
-            return new JsonObject { ["code"] = 200, ["msg"] = "OK", ["dataId"] = task.dataId, ["taskId"] = taskId, ["url"] = task.url, ["results"] = results };
+            foreach (string scene in scenes)
+                results.Add(new JsonObject { ["scene"] = scene, ["label"] = blocked ? scene : "normal", ["suggestion"] = blocked ? "block" : "pass", ["rate"] = 99.9 });
+            task["results"] = results;
+            return task;
         }
 
         /// <summary>"acs id:sig" over POST, Accept, Content-MD5, Content-Type, Date, the x-acs headers and path?query.</summary>

@@ -31,7 +31,8 @@ namespace Servers
             if (!opts.TryGetValue("oss-root", out ossRoot)) ossRoot = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "oss-standin");
             OssServer oss = new OssServer(ossRoot, id, secret);
             oss.Start(opts.TryGetValue("oss-port", out port) ? int.Parse(port) : OssServer.DefaultPort);
-            GreenServer green = new GreenServer(id, secret);
+            string blocked;
+            GreenServer green = new GreenServer(id, secret, opts.TryGetValue("green-blocked", out blocked) ? blocked : GreenServer.DefaultBlockedRoot());
             green.Start(opts.TryGetValue("green-port", out port) ? int.Parse(port) : GreenServer.DefaultPort);
             string imageRoot;
             ImageServer images = new ImageServer(opts.TryGetValue("image-root", out imageRoot) ? imageRoot : ImageServer.DefaultRoot());

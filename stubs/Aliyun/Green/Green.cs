@@ -53,7 +53,7 @@ namespace Aliyun.Green.Service
 {
 	/// <summary>
 	/// Sends a Request as an ROA call: POST of the JSON body with Content-MD5, Date, the x-acs headers and
-	/// "Authorization: acs id:signature". Calls go to Address (a setting, loopback by default) whatever
+	/// "Authorization: acs id:signature". Calls go to Address (the player's --green-address, loopback by default) whatever
 	/// domain the request names, since the service is not reached from here.
 	/// </summary>
 	public static class HttpClient
