@@ -503,4 +503,12 @@ public partial class DelegateFactory
         public void Call(string param0, string param1) { func.BeginPCall(); func.Push(param0); func.Push(param1); func.PCall(); func.EndPCall(); }
         public void CallWithSelf(string param0, string param1) { func.BeginPCall(); func.Push(self); func.Push(param0); func.Push(param1); func.PCall(); func.EndPCall(); }
     }
+
+    class System_Action_bool_int_UnityEngine_Color_Event : LuaDelegate
+    {
+        public System_Action_bool_int_UnityEngine_Color_Event(LuaFunction func) : base(func) { }
+        public System_Action_bool_int_UnityEngine_Color_Event(LuaFunction func, LuaTable self) : base(func, self) { }
+        public void Call(bool param0, int param1, UnityEngine.Color param2) { func.BeginPCall(); func.Push(param0); func.Push(param1); func.Push(param2); func.PCall(); func.EndPCall(); }
+        public void CallWithSelf(bool param0, int param1, UnityEngine.Color param2) { func.BeginPCall(); func.Push(self); func.Push(param0); func.Push(param1); func.Push(param2); func.PCall(); func.EndPCall(); }
+    }
 }

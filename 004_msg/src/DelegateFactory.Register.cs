@@ -77,6 +77,7 @@ public partial class DelegateFactory
         dict.Add(typeof(Aliyun.OSS.Helper.OnDeleteObject), factory.Aliyun_OSS_Helper_OnDeleteObject);
         dict.Add(typeof(Aliyun.OSS.Helper.OnDeleteObjects), factory.Aliyun_OSS_Helper_OnDeleteObjects);
         dict.Add(typeof(Aliyun.Green.Service.OnPronTaskObj), factory.Aliyun_Green_Service_OnPronTaskObj);
+        dict.Add(typeof(System.Action<bool, int, UnityEngine.Color>), factory.System_Action_bool_int_UnityEngine_Color);
     }
 
     public System.EventHandler<Aliyun.OSS.StreamTransferProgressArgs> System_EventHandler_Aliyun_OSS_StreamTransferProgressArgs(LuaFunction func, LuaTable self, bool flag)
@@ -145,6 +146,20 @@ public partial class DelegateFactory
 
         Aliyun_Green_Service_OnPronTaskObj_Event target = flag ? new Aliyun_Green_Service_OnPronTaskObj_Event(func, self) : new Aliyun_Green_Service_OnPronTaskObj_Event(func);
         Aliyun.Green.Service.OnPronTaskObj result = flag ? new Aliyun.Green.Service.OnPronTaskObj(target.CallWithSelf) : new Aliyun.Green.Service.OnPronTaskObj(target.Call);
+        target.method = result.Method;
+        return result;
+    }
+
+    public System.Action<bool, int, UnityEngine.Color> System_Action_bool_int_UnityEngine_Color(LuaFunction func, LuaTable self, bool flag)
+    {
+        if (func == null)
+        {
+            System.Action<bool, int, UnityEngine.Color> d = delegate(bool param0, int param1, UnityEngine.Color param2) { };
+            return d;
+        }
+
+        System_Action_bool_int_UnityEngine_Color_Event target = flag ? new System_Action_bool_int_UnityEngine_Color_Event(func, self) : new System_Action_bool_int_UnityEngine_Color_Event(func);
+        System.Action<bool, int, UnityEngine.Color> result = flag ? new System.Action<bool, int, UnityEngine.Color>(target.CallWithSelf) : new System.Action<bool, int, UnityEngine.Color>(target.Call);
         target.method = result.Method;
         return result;
     }

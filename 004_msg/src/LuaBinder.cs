@@ -17,6 +17,9 @@ public static class LuaBinder
 		SQLiteLoadWrap.Register(L);
 		UIAtlasManagerWrap.Register(L);
 		UIEffectTweenCanvasAlphaWrap.Register(L);
+		L.BeginModule("CALTATRA");
+		CALTATRA_TreeItemWrap.Register(L);
+		L.EndModule();
 		L.BeginModule("MUEngine");
 		L.BeginModule("Implement");
 		MUEngine_Implement_MUQualityMgrWrap.Register(L);
@@ -24,6 +27,8 @@ public static class LuaBinder
 		L.EndModule();
 		L.BeginModule("PelvaVio");
 		PelvaVio_ConfigLua2CSWrap.Register(L);
+		PelvaVio_CameraAndroidWrap.Register(L);
+		PelvaVio_CameraIOSWrap.Register(L);
 		PelvaVio_GameActorModelWrap.Register(L);
 		PelvaVio_GameButtonWrap.Register(L);
 		PelvaVio_GameChatListWrap.Register(L);
@@ -31,6 +36,7 @@ public static class LuaBinder
 		PelvaVio_GameCircleScrollItemWrap.Register(L);
 		PelvaVio_GameCircleScrollViewWrap.Register(L);
 		PelvaVio_GameCommonListWrap.Register(L);
+		PelvaVio_GameDropDownWrap.Register(L);
 		PelvaVio_GameDragDropImageWrap.Register(L);
 		PelvaVio_GameDrawLineWrap.Register(L);
 		PelvaVio_GameEffectModelWrap.Register(L);
@@ -40,11 +46,14 @@ public static class LuaBinder
 		PelvaVio_GameImageWrap.Register(L);
 		PelvaVio_GameInputFieldWrap.Register(L);
 		PelvaVio_GameLabelWrap.Register(L);
+		PelvaVio_GameMixImageWrap.Register(L);
 		PelvaVio_GamePanelWrap.Register(L);
 		PelvaVio_GamePartComponentWrap.Register(L);
+		PelvaVio_GamePhotoEditWrap.Register(L);
 		PelvaVio_GameProgressBarWrap.Register(L);
 		PelvaVio_GameRender2DComponentWrap.Register(L);
 		PelvaVio_GameRichTextWrap.Register(L);
+		PelvaVio_GameStateWrap.Register(L);
 		PelvaVio_GameTextComponentWrap.Register(L);
 		PelvaVio_GameTextureWrap.Register(L);
 		PelvaVio_GameToggleButtonWrap.Register(L);
@@ -84,7 +93,9 @@ public static class LuaBinder
 		PelvaVio_NewGameChatListWrap.Register(L);
 		PelvaVio_ObstacleConfigWrap.Register(L);
 		PelvaVio_ObstacleLua2CSWrap.Register(L);
+		PelvaVio_PCScanCodeLoginWrap.Register(L);
 		PelvaVio_PlatformSDKWrap.Register(L);
+		PelvaVio_PrilaTiaWrap.Register(L);
 		PelvaVio_ScrathGameTextureWrap.Register(L);
 		PelvaVio_ShaderModWrap.Register(L);
 		PelvaVio_ShowSDKAndroidWrap.Register(L);

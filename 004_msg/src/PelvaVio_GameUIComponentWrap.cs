@@ -5,9 +5,10 @@ using UnityEngine;
 
 /// <summary>
 /// Binds PelvaVio.GameUIComponent into Lua: the base class the other component wraps name, so its
-/// members (LMake, SetEventListener, Visible, SetProperty, the tweens, the moves ...) reach every
-/// component. Register must run before the wraps of its subclasses. Methods take self as the
-/// first argument (component:Method(...)); a wrong count or type raises a Lua error.
+/// members (LMake, SetEventListener, Visible, SetProperty, the pointer and value callbacks, the
+/// tweens, the moves ...) reach every component. Register must run before the wraps of its
+/// subclasses. Methods take self as the first argument (component:Method(...)); a wrong count or
+/// type raises a Lua error.
 /// </summary>
 public class PelvaVio_GameUIComponentWrap
 {
@@ -44,6 +45,38 @@ public class PelvaVio_GameUIComponentWrap
 		L.RegFunction("MoveUI_Y", l => Do(l, 5, o => { o.MoveUI_Y(Num(l, 2), Num(l, 3), Num(l, 4), ToLua.CheckDelegate<Action>(l, 5)); return 0; }));
 		L.RegFunction("MoveUI_XY", l => Do(l, 7, o => { o.MoveUI_XY(Num(l, 2), Num(l, 3), Num(l, 4), Num(l, 5), Num(l, 6), ToLua.CheckDelegate<Action>(l, 7)); return 0; }));
 		L.RegFunction("AddUIRollMove", l => Do(l, 4, o => { o.AddUIRollMove(ToLua.CheckString(l, 2), Num(l, 3), Num(l, 4)); return 0; }));
+		L.RegFunction("AddClickCallBack", l => Do(l, 2, o => { o.AddClickCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveClickCallBack", l => Do(l, 2, o => { o.RemoveClickCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("ClearClickCallBack", l => Do(l, 1, o => { o.ClearClickCallBack(); return 0; }));
+		L.RegFunction("AddPressurePressCallBack", l => Do(l, 2, o => { o.AddPressurePressCallBack(ToLua.CheckDelegate<Action<GameObject, float, bool>>(l, 2)); return 0; }));
+		L.RegFunction("AddLongPressCallBack", l => Do(l, 2, o => { o.AddLongPressCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveLongPressCallBack", l => Do(l, 2, o => { o.RemoveLongPressCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddDragClickCallBack", l => Do(l, 2, o => { o.AddDragClickCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerDargClickListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddClickCallBackPosition", l => Do(l, 2, o => { o.AddClickCallBackPosition(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VectorDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddValueChangedCallBack", l => Do(l, 2, o => { o.AddValueChangedCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveValueChangedCallBack", l => Do(l, 2, o => { o.RemoveValueChangedCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddSelectCallBack", l => Do(l, 2, o => { o.AddSelectCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveSelectCallBack", l => Do(l, 2, o => { o.RemoveSelectCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddDeselectCallBack", l => Do(l, 2, o => { o.AddDeselectCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveDeselectCallBack", l => Do(l, 2, o => { o.RemoveDeselectCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddOverCallBack", l => Do(l, 2, o => { o.AddOverCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveOverCallBack", l => Do(l, 2, o => { o.RemoveOverCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddPressUpCallBack", l => Do(l, 2, o => { o.AddPressUpCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemovePressUpCallBack", l => Do(l, 2, o => { o.RemovePressUpCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddPressDownCallBack", l => Do(l, 2, o => { o.AddPressDownCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemovePressDownCallBack", l => Do(l, 2, o => { o.RemovePressDownCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddEnterCallBack", l => Do(l, 2, o => { o.AddEnterCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveEnterCallBack", l => Do(l, 2, o => { o.RemoveEnterCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddExitCallBack", l => Do(l, 2, o => { o.AddExitCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveExitCallBack", l => Do(l, 2, o => { o.RemoveExitCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddDragCallBack", l => Do(l, 2, o => { o.AddDragCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.Vector2Delegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveDragCallBack", l => Do(l, 2, o => { o.RemoveDragCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.Vector2Delegate>(l, 2)); return 0; }));
+		L.RegFunction("AddDragStartCallBack", l => Do(l, 2, o => { o.AddDragStartCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VectorDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveDragStartCallBack", l => Do(l, 2, o => { o.RemoveDragStartCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VectorDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddDragEndCallBack", l => Do(l, 2, o => { o.AddDragEndCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VectorDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveDragEndCallBack", l => Do(l, 2, o => { o.RemoveDragEndCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VectorDelegate>(l, 2)); return 0; }));
+		L.RegFunction("AddDoubleClickCallBack", l => Do(l, 2, o => { o.AddDoubleClickCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
+		L.RegFunction("RemoveDoubleClickCallBack", l => Do(l, 2, o => { o.RemoveDoubleClickCallBack(ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(l, 2)); return 0; }));
 		L.RegFunction("CreateAniPlayer", l => Do(l, 1, o => Push(l, o.CreateAniPlayer())));
 		L.RegFunction("PlayTweenFowrard", l => Do(l, -1, o => { o.PlayTweenFowrard(Finish(l, 2)); return 0; }));
 		L.RegFunction("PlayTweenReverse", l => Do(l, -1, o => { o.PlayTweenReverse(Finish(l, 2)); return 0; }));
@@ -81,6 +114,9 @@ public class PelvaVio_GameUIComponentWrap
 		L.RegVar("LocalRotaX", l => Get(l, "LocalRotaX", o => o.LocalRotaX), l => Set(l, "LocalRotaX", o => o.LocalRotaX = Num(l, 2)));
 		L.RegVar("LocalRotaY", l => Get(l, "LocalRotaY", o => o.LocalRotaY), l => Set(l, "LocalRotaY", o => o.LocalRotaY = Num(l, 2)));
 		L.RegVar("LocalRotaZ", l => Get(l, "LocalRotaZ", o => o.LocalRotaZ), l => Set(l, "LocalRotaZ", o => o.LocalRotaZ = Num(l, 2)));
+		L.RegVar("UI_CAMERA_NAME", l => Static(l, -1, () => Push(l, GameUIComponent.UI_CAMERA_NAME)), null);
+		L.RegVar("UI_EVENTSYSTEM_NAME", l => Static(l, -1, () => Push(l, GameUIComponent.UI_EVENTSYSTEM_NAME)), null);
+		L.RegVar("UI_ROOT_NAME", l => Static(l, -1, () => Push(l, GameUIComponent.UI_ROOT_NAME)), null);
 		L.RegVar("UIRoot", l => Static(l, -1, () => Push(l, GameUIComponent.UIRoot)), null);
 		L.RegVar("UICamera", l => Static(l, -1, () => Push(l, GameUIComponent.UICamera)), null);
 		L.RegVar("CurrentEvent", l => Static(l, -1, () => Push(l, GameUIComponent.CurrentEvent)), null);

@@ -38,14 +38,14 @@ local function index(t, k)
 	until m == nil
 end
 local function newindex(t, k, v)
-	local m = meta(t)
+	local m, got = meta(t), false
 	repeat
 		local s = rawget(m, '.set')[k]
 		if s then return s(t, v) end
+		got = got or rawget(m, '.get')[k] ~= nil or rawget(m, k) ~= nil
 		m = rawget(m, '.base')
 	until m == nil
-	if type(t) == 'table' then return rawset(t, k, v) end
-	error('field or property ' .. tostring(k) .. ' does not exist', 2)
+	error('field or property ' .. tostring(k) .. (got and ' is read-only' or ' does not exist'), 2)
 end
 local classmeta = { __index = index, __newindex = newindex }
 local function newclass(name)

@@ -29,7 +29,7 @@ namespace LuaInterface
 
 		public static object CheckObject<T>(IntPtr L, int stackPos) => CheckObject(L, stackPos, typeof(T));
 
-		/// <summary>nil gives null; a userdata must hold a t; an enum also takes a number.</summary>
+		/// <summary>nil gives null; a userdata must hold a t; an enum also takes a number, a List&lt;T&gt; a Lua sequence.</summary>
 		public static object CheckObject(IntPtr L, int stackPos, Type type)
 		{
 			LuaState s = LuaState.Get(L, out Lua l);
@@ -41,6 +41,8 @@ namespace LuaInterface
 				if (o == null || type.IsInstanceOfType(o)) return o;
 			}
 			else if (t == LuaType.Number && type.IsEnum) return Enum.ToObject(type, (long)l.ToNumber(stackPos));
+			else if (t == LuaType.Table && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+				return Activator.CreateInstance(type, CheckArray(L, stackPos, type.GetGenericArguments()[0].MakeArrayType()));
 			throw LuaDLL.TypeError(l, stackPos, LuaMisc.GetTypeName(type));
 		}
 
