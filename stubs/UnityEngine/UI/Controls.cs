@@ -472,7 +472,12 @@ namespace UnityEngine.UI
 
 	/// <summary>A choice among options; setting value (clamped to the options) shows the option's text and image and raises onValueChanged.</summary>
 	[AddComponentMenu("UI/Dropdown", 35), RequireComponent(typeof(RectTransform))]
-	public partial class Dropdown : Selectable
+	/// <summary>
+	/// A click opens the list: a copy of the template named "Dropdown List" beside it, holding one copy of the
+	/// template's item (its Toggle, labelled by its Text) per option, stacked down from the item, the current value
+	/// checked. Clicking an item sets the value (onValueChanged when it differs) and closes the list.
+	/// </summary>
+	public partial class Dropdown : Selectable, IPointerClickHandler
 	{
 		[Serializable] public class OptionData
 		{
@@ -521,5 +526,42 @@ namespace UnityEngine.UI
 			return copy;
 		}
 		protected override void OnEnable() { base.OnEnable(); RefreshShownValue(); }
+
+		GameObject m_List;
+
+		public virtual void OnPointerClick(PointerEventData eventData) { if (eventData.button == PointerEventData.InputButton.Left) Show(); }
+
+		public void Show()
+		{
+			if (!IsActive() || !IsInteractable() || m_List != null) return;
+			Toggle proto = m_Template != null ? m_Template.GetComponentInChildren<Toggle>(true) : null;
+			if (proto == null) { Debug.LogError("The dropdown template is not valid. The template must have a child GameObject with a Toggle component.", this); return; }
+			m_List = Instantiate(m_Template.gameObject, m_Template.parent, false);
+			m_List.name = "Dropdown List";
+			m_List.SetActive(true);
+			proto = m_List.GetComponentInChildren<Toggle>(true);
+			var at = (RectTransform)proto.transform;
+			for (int i = 0; i < options.Count; i++)
+			{
+				Toggle item = Instantiate(proto, at.parent, false);
+				item.gameObject.SetActive(true);
+				item.name = "Item " + i + (options[i].text != null ? ": " + options[i].text : "");
+				((RectTransform)item.transform).anchoredPosition = at.anchoredPosition - new Vector2(0f, i * at.rect.height);
+				Text label = item.GetComponentInChildren<Text>(true);
+				if (label != null) label.text = options[i].text ?? "";
+				item.isOn = i == m_Value;
+				int index = i;
+				item.onValueChanged = new Toggle.ToggleEvent();
+				item.onValueChanged.AddListener(on => { value = index; Hide(); });
+			}
+			proto.gameObject.SetActive(false);
+		}
+
+		public void Hide()
+		{
+			if (m_List == null) return;
+			Destroy(m_List);
+			m_List = null;
+		}
 	}
 }
