@@ -9,8 +9,8 @@ namespace PelvaVio
     /// A grid of items made from the templates under the child TEMPLATE (hidden) and recycled
     /// through the child POOLOBJECT. Items go into the grid's content (the content of its
     /// ScrollRect, or the grid itself) in the order they are added; its layout group arranges
-    /// them. AddItem gives each item an id; the script learns which view shows it through the
-    /// update function (id, view name) and when it loses its view through the detach function. The
+    /// them. AddItem gives each item an id; the update function gets the id and the string given to
+    /// AddItem, and the detach function the id when the item loses its view. The
     /// create and destroy functions report views made and dropped by the pool.
     /// </summary>
     public class GameGridV2 : GameUIComponent
@@ -109,7 +109,7 @@ namespace PelvaVio
             view.gameObject.transform.SetAsLastSibling();
             view.gameObject.SetActive(true);
             if (mUpdateListItemFunc != null)
-                mUpdateListItemFunc(item.ID, view.Name);
+                mUpdateListItemFunc(item.ID, tpl);
             return item.ID;
         }
 

@@ -167,11 +167,12 @@ namespace UnityEngine
 				if (t.gameObject.activeInHierarchy) t.gameObject.SendMessage(methodName, parameter, SendMessageOptions.DontRequireReceiver);
 		}
 
-		/// <summary>An active object by name, or by path ("a/b/c"; a leading '/' means from a root).</summary>
+		/// <summary>An active object by name, or by path ("a/b/c"; a leading '/' means from a root; empty parts, as in "a/", are skipped).</summary>
 		public static GameObject Find(string name)
 		{
 			if (string.IsNullOrEmpty(name)) return null;
-			string[] parts = name.TrimStart('/').Split('/');
+			string[] parts = name.Split('/', StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length == 0) return null;
 			foreach (GameObject go in EngineLoop.AllGameObjects())
 			{
 				if (!go.activeInHierarchy || go.name != parts[parts.Length - 1]) continue;

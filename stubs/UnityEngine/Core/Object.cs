@@ -95,7 +95,10 @@ namespace UnityEngine
 			if (go != null) go.ActivateHierarchyIfActive();
 		}
 
-		/// <summary>Copy of an object: a GameObject with its hierarchy and components, references inside the copy remapped.</summary>
+		/// <summary>
+		/// Copy of an object: a GameObject with its hierarchy and components, references inside the copy remapped; each
+		/// copied child keeps its place against its parent (its anchoredPosition, for a RectTransform).
+		/// </summary>
 		static Object Copy(Object original, Transform parent, bool worldPositionStays)
 		{
 			if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -114,6 +117,8 @@ namespace UnityEngine
 			root.inScene = true;
 			foreach (Transform t in root.transform.SelfAndDescendants()) { t.gameObject.inScene = true; EngineLoop.Register(t.gameObject); }
 			if (parent != null) root.transform.SetParent(parent, worldPositionStays);
+			foreach (var pair in map)
+				if (pair.Value is RectTransform rt && rt != root.transform) rt.anchoredPosition3D = ((RectTransform)pair.Key).anchoredPosition3D;
 			return original is GameObject ? root : map[original];
 		}
 
@@ -140,7 +145,7 @@ namespace UnityEngine
 			foreach (Transform child in st.children.ToArray())
 			{
 				GameObject cg = CopyHierarchy(child.gameObject, map);
-				cg.transform.SetParent(go.transform, false);
+				cg.transform.SetParentRaw(go.transform);
 			}
 			return go;
 		}
