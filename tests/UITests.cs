@@ -107,6 +107,30 @@ public class UIControlTests : IDisposable
 	}
 
 	[Fact]
+	public void AProgressBarShowsItsValueTextAndTakesAStyle()
+	{
+		view = UIView.Open("UI-Controls.prefab", @"
+			UIT.bar = panel:LMake('GameProgressBar', 'Progress')
+			UIT.bar.Value = 40
+			UIT.bar.ValueStr = '40/100'
+			UIT.bar.StyleName = 'map_btn_city'");
+		Assert.Equal("40/100", view.transform.Find("Progress/num").GetComponent<Text>().text);
+		Image front = view.transform.Find("Progress/Foreground").GetComponent<Image>();
+		Assert.True(GameHost.Until(() => front.sprite != null));
+		Assert.Equal("map_btn_city", front.sprite.name);
+	}
+
+	[Fact]
+	public void GetGameObjectByPathFindsAChildUnderAnObjectFoundByName()
+	{
+		view = UIView.Open("UI-Controls.prefab", @"
+			function UITFind(path) return PelvaVio.LuaUtil.GetGameObjectByPath(path) end");
+		Assert.Same(view.transform.Find("Progress/num").gameObject, GameHost.Call("UITFind", "UI-Controls/Progress/num"));
+		Assert.Same(view.transform.Find("CheckBox/Mark").gameObject, GameHost.Call("UITFind", "UI-Controls\\CheckBox/Mark"));
+		Assert.Null(GameHost.Call("UITFind", "UI-Controls/Progress/Fill"));
+	}
+
+	[Fact]
 	public void ATweenStartedFromLuaReachesItsEndValueAndCallsLuaWhenFinished()
 	{
 		view = UIView.Open("UI-Controls.prefab", @"
@@ -146,6 +170,44 @@ public class UIListTests : IDisposable
 		// The content's top moves up by 3 rows (the tween takes 0.6 s), then Lua is called.
 		Assert.True(GameHost.Until(() => UIView.Log() != "", 60));
 		Assert.Equal("moved 180", UIView.Log());
+	}
+
+	[Fact]
+	public void ACommonListOfTwentyStartsAtItsFirstItemAndGivesTheViewsLeftWhenScrolledToTheEnd()
+	{
+		view = UIView.Open("UI-Lists.prefab", @"
+			UIT.bound = {}
+			UIT.list = panel:LMake('GameCommonList', 'CommonList')
+			UIT.list:SetUICreateListener(function(ui)
+				ui._Bind = function(id) UIT.bound[id] = true end
+				ui._Unbind = function(id) UIT.bound[id] = nil end
+			end)
+			for i = 1, 20 do UIT.list:AddItem(0) end
+			function UITBound()
+				local ids = {}
+				for i = 0, 19 do if UIT.bound[i] then ids[#ids + 1] = i end end
+				return table.concat(ids, ' ')
+			end");
+		// Rows of 30 in a 300-high view: rows 0 to 10 touch it (row 10's top is its bottom edge).
+		EngineLoop.Run(5);
+		Assert.Equal("0 1 2 3 4 5 6 7 8 9 10", GameHost.Call("UITBound"));
+		UIView.Lua("UIT.list:MoveToEnd()");
+		Assert.Equal("9 10 11 12 13 14 15 16 17 18 19", GameHost.Call("UITBound"));
+	}
+
+	[Fact]
+	public void AGridV2ItemsUpdateFunctionGetsTheStringGivenToAddItem()
+	{
+		view = UIView.Open("UI-Lists.prefab", @"
+			local grid = panel:LMake('GameGridV2', 'GridV2')
+			grid:SetUpdateListItemFunc(function(id, s) UIT.log(id .. ':' .. s) end)
+			grid:SetDetachRawItemFunc(function(id) UIT.log('detach ' .. id) end)
+			UIT.log(grid:AddItem('Cell'))
+			grid:AddItem('Cell')
+			grid:RemoveItemByID(1)
+			UIT.log(grid:AddItem('None'))");
+		Assert.Equal("1:Cell 1 2:Cell detach 1 -1", UIView.Log());
+		Assert.Single(view.transform.Find("GridV2").GetComponentsInChildren<Text>());
 	}
 
 	[Fact]
@@ -226,6 +288,31 @@ public class UIWebImageTests : IDisposable
 		// The photo (40x40) is shown, not the avatar (64x32) asked for first; square, it fits the 1024x576 box by height.
 		Assert.Equal(new Vector2(40, 40), new Vector2(image.texture.width, image.texture.height));
 		Assert.Equal(new Vector2(576, 576), image.rectTransform.sizeDelta);
+	}
+}
+
+/// <summary>GameDrawLine on UI-Images.prefab: the points Lua gives.</summary>
+public class UIDrawLineTests : IDisposable
+{
+	GameObject view;
+	public void Dispose() { if (view != null) Object.Destroy(view); EngineLoop.Step(); }
+
+	[Fact]
+	public void ALineGoesThroughThePointsLuaGives()
+	{
+		view = UIView.Open("UI-Images.prefab", @"
+			UIT.line = panel:LMake('GameDrawLine', 'Line')
+			UIT.line:SetPosition(1, 0, 0)
+			UIT.line:SetPosition(2, 50, 20)
+			UIT.line:SetPosition(3, 80, -30)
+			UIT.line.LineWidth = 2");
+		LineRenderer line = view.transform.Find("Line").GetComponent<LineRenderer>();
+		Assert.Equal(new[] { Vector3.zero, new Vector3(50, 20, 0), new Vector3(80, -30, 0) }, new[] { line.GetPosition(0), line.GetPosition(1), line.GetPosition(2) });
+		Assert.Equal(2f, line.startWidth);
+		// Setting a point sets the count to it: the points after it are dropped.
+		UIView.Lua("UIT.line:SetPosition(2, 40, 40)");
+		Assert.Equal(2, line.positionCount);
+		Assert.Equal(new Vector3(40, 40, 0), line.GetPosition(1));
 	}
 }
 
@@ -321,7 +408,7 @@ public class UIMap2DTests : IDisposable
 	public void Dispose()
 	{
 		Input.ResetInputAxes();
-		UIView.Lua("PelvaVio.LuaMap2DInterface.SetOperateSate(true) PelvaVio.LuaMap2DInterface.HideMap2D()");
+		UIView.Lua("PelvaVio.LuaMap2DInterface.SetMapUIBtnAdventureStars(101, false, 0, 0) PelvaVio.LuaMap2DInterface.SetOperateSate(true) PelvaVio.LuaMap2DInterface.HideMap2D()");
 		canvas.worldCamera = eventCamera;
 	}
 
@@ -341,11 +428,14 @@ public class UIMap2DTests : IDisposable
 		Button[] buttons = null;
 		Assert.True(GameHost.Until(() => (buttons = canvas.GetComponentsInChildren<Button>()).Length == 2));
 		Camera cam = Map2DManager.Inst.MainCamera2D;
+		// With its stars shown, the adventure button sits above the button, both in map units: each tap gives its own.
+		UIView.Lua("PelvaVio.LuaMap2DInterface.SetMapUIBtnAdventureStars(101, true, 3, 1)");
 		UIView.Click(UIView.At(buttons[0].transform, cam));
-		Assert.Equal("loaded button 101", UIView.Log());
+		UIView.Click(UIView.At(buttons[0].transform.parent.Find("BtnAdventure"), cam));
+		Assert.Equal("loaded button 101 adventure 101", UIView.Log());
 		// An opened city (state 1) while the map may not be operated: the refusal message reaches Lua before the click.
 		UIView.Lua("PelvaVio.LuaMap2DInterface.SetMapUIBtnState(102, 1, 'map_btn_forest') PelvaVio.LuaMap2DInterface.SetOperateSate(false)");
 		UIView.Click(UIView.At(buttons[1].transform, cam));
-		Assert.Equal("loaded button 101 message 1901022 button 102", UIView.Log());
+		Assert.Equal("loaded button 101 adventure 101 message 1901022 button 102", UIView.Log());
 	}
 }
