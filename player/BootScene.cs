@@ -1,5 +1,6 @@
 // The boot scene: what the game's first scene holds before any script runs. Each root is a view in
-// content/Resources/Boot (loaded in name order) and is placed in the scene as Unity would load it.
+// content/Resources/Boot (loaded in name order) and is placed in the scene as Unity would load it: the loaded objects
+// themselves, with references between the roots set.
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -13,9 +14,7 @@ public static class BootScene
 		string folder = Path.Combine(Application.contentPath, "Resources", "Boot");
 		foreach (string file in Directory.GetFiles(folder, "*.prefab").OrderBy(f => f))
 		{
-			GameObject view = PrefabLoader.Load(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file));
-			GameObject root = Object.Instantiate(view);
-			root.name = view.name;
+			PrefabLoader.LoadScene(Path.GetFileNameWithoutExtension(file), File.ReadAllBytes(file));
 		}
 	}
 }
