@@ -5,7 +5,7 @@ using MUEngine;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Post effects by quality, terrain streaming, the rain cycle and fog areas, each reached from Lua.</summary>
+/// <summary>Post effects by quality, terrain streaming, weather, the rain cycle, fog areas and the automatic tier, each reached from Lua.</summary>
 public class FxTests
 {
 	const BindingFlags F = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
@@ -29,23 +29,33 @@ public class FxTests
 	static void MoveTo(string a, Vector3 from, float x, float z) =>
 		Lua(a + ".MoveSpeed = 300; " + a + ":MoveTo({ {x=" + from.x + ",y=0,z=" + from.z + "}, {x=" + x + ",y=0,z=" + z + "} }, function() end)");
 
+	static string Tier() => "PelvaVio.LuaRoot.MUQualityMgr:" + new[] { "LowQuality(false)", "MidQuality()", "MidQuality()", "HeightQuality()", "WonderfulQuality()" }[(int)MURoot.MUQualityMgr.CurQualityType()];
+
 	[Fact]
 	public void FxQualityFromLuaSetsThePostEffectMaterials()
 	{
 		LightFaceEffect lfe = Lfe;
 		var per = Camera.main.GetComponent<PostEffectRender>();
-		string q0 = new[] { "LowQuality(false)", "MidQuality()", "MidQuality()", "HeightQuality()", "WonderfulQuality()" }[(int)MURoot.MUQualityMgr.CurQualityType()];
-		bool glow = lfe.defaultGlowEnable, dof = lfe.defaultDOFEnable;
-		lfe.defaultGlowEnable = lfe.defaultDOFEnable = true; // the camera's authored defaults
+		string q0 = Tier();
 		try
 		{
+			Assert.Same(MUInstance.TerrainBhr, lfe.tb); // the boot camera's terrain, another root of the scene
 			Lua("PelvaVio.LuaRoot.MUQualityMgr:HeightQuality()");
 			EngineLoop.Step();
 			Material uber = Uber();
 			Assert.Equal(TerrainXQualityLevel.High, LightFaceEffect.GetQuality());
 			Assert.True(per.enabled);
-			Assert.True(uber.IsKeywordEnabled("_GLOWENABLED") && uber.IsKeywordEnabled("_DOFENABLED"));
+			Assert.True(uber.IsKeywordEnabled("_GLOWENABLED") && uber.IsKeywordEnabled("_DOFENABLED") && uber.IsKeywordEnabled("COLOR_GRADING_HDR_2D"));
 			Assert.Equal(300, Shader.globalMaximumLOD);
+
+			// the camera's LUT preset from Lua
+			Lua("PelvaVio.LuaRoot.MUCamera.EnableLutify = true");
+			EngineLoop.Step();
+			Assert.Equal("1800", lfe.LutifyTexture.name);
+			Assert.True(uber.IsKeywordEnabled("_LUTIFY"));
+			Lua("PelvaVio.LuaRoot.MUCamera.EnableLutify = false");
+			EngineLoop.Step();
+			Assert.False(uber.IsKeywordEnabled("_LUTIFY"));
 
 			Lua("PelvaVio.LuaRoot.MUQualityMgr:MidQuality()");
 			Assert.True(LightFaceEffect.GetQuality() >= TerrainXQualityLevel.Mid);
@@ -65,67 +75,122 @@ public class FxTests
 		}
 		finally
 		{
-			lfe.defaultGlowEnable = glow; lfe.defaultDOFEnable = dof;
-			Lua("PelvaVio.LuaRoot.MUQualityMgr:" + q0);
+			Lua(q0);
 		}
 	}
 
 	[Fact]
-	public void FxHeroMovingOverTheTerrainLoadsItsRingsAndTheirLod()
+	public void FxHeroWalkingOverTheBootTerrainLoadsChunksWhoseLodFollowsTheTier()
 	{
-		// the baked chunk data: on each 64-unit chunk of the 8x8 grid a LOD_1 and a LOD_3 node of one rock
+		// the boot terrain: 4x4 chunks of 64 units, each with a LOD_1, LOD_2 and LOD_3 node of one blank prefab
 		TerrainBehaviour tb = MUInstance.TerrainBhr;
-		object node0 = Field(tb, "_node");
-		Type chunkT = typeof(TerrainBehaviour).Assembly.GetType("ChunkNode");
-		var chunks = Array.CreateInstance(chunkT, 64);
-		var root = new GameObject("FxChunks");
-		root.transform.parent = tb.transform;
-		for (int i = 0; i < 64; i++)
-		{
-			var c = new GameObject("Chunk" + i).transform;
-			c.parent = root.transform;
-			foreach (ELod lod in new[] { ELod.LOD_1, ELod.LOD_3 })
-			{
-				var g = new GameObject(lod.ToString());
-				g.transform.parent = c;
-				var info = g.AddComponent<TerrainLayoutInfo>();
-				info.lod = lod;
-				info.record["FxRock"] = new TransformInfoList();
-				info.record["FxRock"].Add(new TransformInfo { ParentTrans = g.transform, selfRotation = Quaternion.identity, selfScale = Vector3.one });
-			}
-			chunks.SetValue(Activator.CreateInstance(chunkT, F, null, new object[] { c, i }, null), i);
-		}
-		object node = Activator.CreateInstance(node0.GetType(), true);
-		SetField(node, "_chunkNode", chunks);
-		SetField(tb, "_node", node);
-		MURoot.ResMgr.RegisterAsset("FxRock", PrefabLoader.Load("FxRock", System.Text.Encoding.UTF8.GetBytes("{\"name\": \"FxRock\"}")));
-		int Rocks(int chunk, ELod lod) => root.transform.Find("Chunk" + chunk + "/" + lod).childCount;
+		Transform Node(int chunk, string lod) => tb.transform.Find("Chunk" + chunk + "/" + lod);
+		bool Loaded(int chunk, string lod) => Node(chunk, lod).childCount == 1;
+		bool Shown(int chunk, string lod) => Node(chunk, lod).gameObject.activeSelf;
+		string q0 = Tier();
 		try
 		{
+			Lua("PelvaVio.LuaRoot.MUQualityMgr:HeightQuality()");
 			AddActor("FxHero", 32, 32);
 			Lua("PelvaVio.LuaRoot.Scene:SetHero(FxHero)");
-			// centre (0) and first ring (1, 8, 9) with both LODs, second ring (2, 10, 16..18) with LOD_1 only
-			Assert.True(GameHost.Until(() => new[] { 0, 1, 8, 9 }.All(i => Rocks(i, ELod.LOD_3) == 1) && Rocks(18, ELod.LOD_1) == 1, 100));
+			// centre (0) and first ring (1, 4, 5) with all LODs, second ring (2, 6, 8..10) with LOD_1 only, nothing beyond
+			Assert.True(GameHost.Until(() => new[] { 0, 1, 4, 5 }.All(i => Loaded(i, "LOD_3")) && Loaded(10, "LOD_1"), 100));
 			Assert.True(tb.IsFastLoadOver);
-			Assert.Equal(0, Rocks(18, ELod.LOD_3));
-			Assert.Equal(0, Rocks(3, ELod.LOD_1));
+			Assert.False(Loaded(10, "LOD_2"));
+			Assert.False(Loaded(15, "LOD_1"));
 
-			MoveTo("FxHero", tb.Hero.position, 224, 32); // into chunk 3
-			// its new first ring (4, 12) with both LODs, its second ring (5, 21) with LOD_1 only, nothing beyond
-			Assert.True(GameHost.Until(() => Rocks(4, ELod.LOD_3) == 1 && Rocks(12, ELod.LOD_3) == 1 && Rocks(5, ELod.LOD_1) == 1 && Rocks(21, ELod.LOD_1) == 1, 200));
-			Assert.Equal(0, Rocks(5, ELod.LOD_3));
-			Assert.Equal(0, Rocks(6, ELod.LOD_1));
+			// High shows LOD_1 alone, Wonderful LOD_1 and LOD_2, FakeMid all three
+			Assert.True(Shown(0, "LOD_1") && !Shown(0, "LOD_2") && !Shown(0, "LOD_3"));
+			Lua("PelvaVio.LuaRoot.MUQualityMgr:WonderfulQuality()");
+			Assert.True(Shown(5, "LOD_2") && !Shown(5, "LOD_3"));
+			Lua("PelvaVio.LuaRoot.MUQualityMgr:FakeMidQuality()");
+			Assert.True(Shown(4, "LOD_2") && Shown(4, "LOD_3"));
+			Lua("PelvaVio.LuaRoot.MUQualityMgr:HeightQuality()");
+			Assert.False(Shown(1, "LOD_3"));
+
+			MoveTo("FxHero", tb.Hero.position, 224, 224); // across the map into chunk 15
+			Assert.True(GameHost.Until(() => new[] { 10, 11, 14, 15 }.All(i => Loaded(i, "LOD_3")), 300));
+			Assert.False(Shown(15, "LOD_2"));
 		}
 		finally
 		{
 			Lua("PelvaVio.LuaRoot.Scene:DelEntity(FxHero)");
 			tb.Hero = null;
-			SetField(tb, "_node", node0);
-			SetField(tb, "_lastChunkID", -1);
-			typeof(TerrainBehaviour).Assembly.GetType("SceneChunkCache").GetMethod("Clear").Invoke(null, null);
-			MURoot.ResMgr.RemoveAsset("FxRock");
-			UnityEngine.Object.Destroy(root);
-			EngineLoop.Step();
+			Lua(q0);
+		}
+	}
+
+	[Fact]
+	public void FxWeatherByNameBlendsIntoRainAndSnow()
+	{
+		Transform cam = Camera.main.transform;
+		float Global(string name) => Shader.GetGlobalFloat(name);
+		try
+		{
+			Lua("PelvaVio.LuaRoot.InitWeather('clear')");
+			Color clear = Shader.GetGlobalColor("_FogColor");
+			Assert.Null(cam.Find("PPRain(Clone)"));
+			Lua("PelvaVio.LuaRoot.DoChangeWeather('rain', 0, 1)"); // over 1 s (30 frames)
+			EngineLoop.Run(9);
+			Assert.NotNull(cam.Find("PPRain(Clone)"));
+			Assert.InRange(Global("_RainDensity"), 0.05f, 0.95f);
+			Assert.NotEqual(clear, Shader.GetGlobalColor("_FogColor"));
+			EngineLoop.Run(25);
+			Assert.Equal(1f, Global("_RainDensity"));
+			Assert.Equal(1.2f, Global("_RainSmoothAdd"), 4);
+
+			// a weather the machine does not have leaves the rain as it is
+			Lua("PelvaVio.LuaRoot.DoChangeWeather('sandstorm', 0, 0.5)");
+			EngineLoop.Run(20);
+			Assert.Equal(1f, Global("_RainDensity"));
+
+			Lua("PelvaVio.LuaRoot.InitWeather('snow')");
+			Assert.Null(cam.Find("PPRain(Clone)"));
+			Assert.NotNull(cam.Find("PASnow(Clone)"));
+			Assert.Equal(1f, Global("_SnowCurve"));
+			Assert.Equal(1f, Global("_RainSmoothAdd"));
+		}
+		finally
+		{
+			Lua("PelvaVio.LuaRoot.InitWeather('clear')");
+		}
+		Assert.Null(cam.Find("PASnow(Clone)"));
+	}
+
+	[Fact]
+	public void FxAutoQualityDropsTheTierOnSlowFrames()
+	{
+		// what InitInput replaces and subscribes again, put back afterwards (as BridgeTests does)
+		const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+		var kept = typeof(PelvaVio.LuaInputMod).GetFields(all).Where(f => !f.IsLiteral).Select(f => (f, o: (object)PelvaVio.LuaInputMod.Instance()))
+			.Concat(typeof(Utils.InputManager).GetFields(all).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)).Select(f => (f, o: (object)Utils.InputManager.Inst)))
+			.Append((typeof(Main).Assembly.GetType("PelvaVio.Functions.Common").GetField("GetStickDirection", all), null))
+			.Select(x => (x.f, x.o, v: x.f.GetValue(x.o))).ToArray();
+		float frameTime = EngineLoop.FrameTime;
+		string q0 = Tier();
+		try
+		{
+			Lua(@"PelvaVio.LuaInputMod.Instance():InitInput({ OnAutoQuality = function(self)
+					FxAuto = (FxAuto or 0) + 1
+					PelvaVio.LuaRoot.MUQualityMgr:LowQuality(false)
+				end })
+				PelvaVio.LuaRoot.MUQualityMgr:HeightQuality()
+				PelvaVio.LuaRoot.SetAutoQualityParam(15, 2)
+				PelvaVio.LuaRoot.AutoQualityStart()");
+			EngineLoop.FrameTime = 1f / 60;
+			EngineLoop.Run(150); // 60 fps over two windows of 2 s
+			Assert.Null(Get("FxAuto"));
+			EngineLoop.FrameTime = 0.1f; // 10 fps: the window running when it slows still averages above 15, the next one not
+			EngineLoop.Run(50);
+			Assert.Equal(1L, Convert.ToInt64(Get("FxAuto")));
+			Assert.Equal(TerrainXQualityLevel.Low, LightFaceEffect.GetQuality());
+		}
+		finally
+		{
+			EngineLoop.FrameTime = frameTime;
+			Lua("PelvaVio.LuaRoot.AutoQualityStop(); FxAuto = nil");
+			foreach (var (f, o, v) in kept) f.SetValue(o, v);
+			Lua(q0);
 		}
 	}
 
