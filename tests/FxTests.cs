@@ -65,11 +65,11 @@ public class FxTests
 
 			// a full-screen effect from Lua keeps the post effect on at mid quality, without depth of field
 			Lua("PelvaVio.ShaderMod.Instance:StartGrayShader()");
-			int n = Graphics.calls.Count;
+			lock (Graphics.calls) Graphics.calls.Clear(); // the record is capped: this frame's calls alone
 			EngineLoop.Step();
 			Assert.True(per.enabled);
 			Assert.False(uber.IsKeywordEnabled("_DOFENABLED"));
-			Assert.Contains(Graphics.calls.Skip(n), c => c.op == "Blit" && (c[2] as Material)?.name == "GOE/Gray");
+			Assert.Contains(Graphics.Calls("Blit"), c => (c[2] as Material)?.name == "GOE/Gray");
 			Lua("PelvaVio.ShaderMod.Instance:StopGrayShader()");
 			Assert.False(per.enabled);
 		}
