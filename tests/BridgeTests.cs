@@ -20,7 +20,7 @@ public class BridgeTests
 	// Lua: an actor added to the scene, loaded and moving along a path of three points.
 	static string AddActor(string a) => @"
 		local R = PelvaVio.LuaRoot
-		" + a + @" = R.Scene:AddActor('hero')
+		" + a + @" = R.Scene:AddActor('actor_blank')
 		" + a + @":Load()
 		" + a + @".MoveSpeed = 4
 		" + a + @":MoveTo({ {x=0,y=0,z=0}, {x=4,y=0,z=0}, {x=4,y=0,z=3} }, function() " + a + @"Reached = true end)";
@@ -180,7 +180,7 @@ public class BridgeTests
 		Entity actor = Actor("BO");
 		Assert.True(GameHost.Until(() => actor.GameObject != null, 10));
 		Lua(@"local c = PelvaVio.ObstacleConfig.New()
-			c.SN = 7; c.ResourceName = 'gate'; c.PositionX = 2; c.PositionZ = 6; c.Flag = 1; c.HideWhenOpen = true
+			c.SN = 7; c.ResourceName = 'actor_blank'; c.PositionX = 2; c.PositionZ = 6; c.Flag = 1; c.HideWhenOpen = true
 			PelvaVio.ObstacleLua2CS.AddObstacle(c)
 			BO:rmMoveFlags(1)
 			PelvaVio.ObstacleLua2CS.ChangePlayerFlag(BO)

@@ -21,7 +21,7 @@ public class FxTests
 	// Lua: an actor added to the scene at (x, 0, z) and loaded.
 	static Entity AddActor(string a, float x, float z)
 	{
-		Lua(a + " = PelvaVio.LuaRoot.Scene:AddActor('" + a + "'); " + a + ".Position = {x=" + x + ",y=0,z=" + z + "}; " + a + ":Load()");
+		Lua(a + " = PelvaVio.LuaRoot.Scene:AddActor('actor_blank'); " + a + ".Position = {x=" + x + ",y=0,z=" + z + "}; " + a + ":Load()");
 		Entity e = MURoot.Scene.GetEntityByID(Convert.ToInt32(Get(a + ".ID")));
 		Assert.True(GameHost.Until(() => e.GameObject != null, 10));
 		return e;

@@ -50,7 +50,8 @@ namespace MUEngine
     /// <summary>
     /// An object of the scene, made from a prefab by Load. Its transform, visibility, layer and
     /// attachments can be set before the prefab is there; they are applied when it arrives, and
-    /// then OnLoadResource and OnLoadResourceInfo are raised.
+    /// then OnLoadResource and OnLoadResourceInfo are raised. A prefab that is not there leaves
+    /// the entity not loaded (no object, no events), with a warning.
     /// </summary>
     public class Entity : GameObjectRes
     {
@@ -234,7 +235,8 @@ namespace MUEngine
             {
                 if (obj != null)
                     MURoot.ResMgr.ReleaseAsset(name, obj);
-                go = new GameObject(string.IsNullOrEmpty(Name) ? "Entity" + ID : Name);
+                Debug.LogWarning("model not loaded: " + name);
+                return;
             }
             GameObject = go;
             Transform t = go.transform;
@@ -274,13 +276,17 @@ namespace MUEngine
 
         /// <summary>
         /// Removes the entity from the scene: its object is released (destroyed), and its
-        /// attachments with it.
+        /// attachments with it; its Lua handle is destroyed and let go.
         /// </summary>
         internal virtual void Delete()
         {
             if (Deleted)
                 return;
             Deleted = true;
+            ILuaEntity handle = LuaHandle as ILuaEntity;
+            LuaHandle = null;
+            if (handle != null)
+                handle.Destroy();
             if (attachOwner != null)
                 attachOwner.attaches.Remove(this);
             foreach (Entity a in attaches.ToArray())

@@ -29,9 +29,13 @@ namespace MUEngine
     }
 
     /// <summary>
-    /// The Lua side's handle of an entity (Entity.LuaHandle).
+    /// The Lua side's handle of an entity (Entity.LuaHandle): the scene runs its frame (Update
+    /// after the entity's, LateUpdate after the camera's) and Destroy when the entity is deleted.
     /// </summary>
     public interface ILuaEntity
     {
+        void Update();
+        void LateUpdate();
+        void Destroy();
     }
 }

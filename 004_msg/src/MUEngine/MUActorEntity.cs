@@ -70,6 +70,7 @@ namespace MUEngine
         readonly List<MUActorEntity> riders = new List<MUActorEntity>();
         float fixAlpha = -1f;
         bool shadowVisible = true;
+        HashSet<Entity> touching = new HashSet<Entity>();
 
         public MUActorEntity()
         {
@@ -238,19 +239,24 @@ namespace MUEngine
             return Position;
         }
 
-        /// <summary>Flies from here with the start speed and a constant acceleration for duration.</summary>
+        /// <summary>
+        /// Flies from here with the start speed and a constant acceleration for duration (0 or less:
+        /// until it is back at its height, see GetCurveTarget). Going up and pulled down, it is a
+        /// jump: OnUserJumpTo gets where it starts and lands.
+        /// </summary>
         public void MoveCurve(Vector3 beginSpeed, Vector3 accSpeed, float duration, Action reach)
         {
             curveSpeed = beginSpeed;
             curveAcc = accSpeed;
-            motionDuration = duration;
             curvePaused = false;
             Begin(Motion.Curve, reach);
+            float d = duration;
+            Vector3 target = GetCurveTarget(Position, beginSpeed, accSpeed, ref d);
+            motionDuration = d;
             if (OnUserMoveCurve != null)
-            {
-                float d = duration;
-                OnUserMoveCurve(new List<Vector3> { Position }, beginSpeed, GetCurveTarget(Position, beginSpeed, accSpeed, ref d));
-            }
+                OnUserMoveCurve(new List<Vector3> { Position }, beginSpeed, target);
+            if (beginSpeed.y > 0f && accSpeed.y < 0f && OnUserJumpTo != null)
+                OnUserJumpTo(Position, target);
         }
 
         public void MoveLinear(Vector3 beginSpeed, float duration, Action reach)
@@ -451,6 +457,35 @@ namespace MUEngine
                 act.Update(dt);
         }
 
+        /// <summary>
+        /// Raises OnCollision for each entity whose collider has come to meet one of this actor's
+        /// (their boxes overlap; attachments and disabled colliders left out) since the last frame.
+        /// </summary>
+        internal void CheckCollision(IEnumerable<Entity> others)
+        {
+            var now = new HashSet<Entity>();
+            if (GameObject != null && EnableCollid)
+            {
+                Collider[] mine = Colliders(GameObject);
+                if (mine.Length > 0)
+                    foreach (Entity e in others)
+                        if (e != this && !e.Deleted && e.GameObject != null && e.EnableCollid
+                            && !e.GameObject.transform.IsChildOf(GameObject.transform) && !GameObject.transform.IsChildOf(e.GameObject.transform)
+                            && Colliders(e.GameObject).Any(c => mine.Any(m => m.bounds.Intersects(c.bounds))))
+                            now.Add(e);
+            }
+            HashSet<Entity> was = touching;
+            touching = now;
+            foreach (Entity e in now)
+                if (!was.Contains(e) && OnCollision != null)
+                    OnCollision(e);
+        }
+
+        static Collider[] Colliders(GameObject go)
+        {
+            return go.GetComponentsInChildren<Collider>().Where(c => c.enabled).ToArray();
+        }
+
         void Place(Vector3 pos)
         {
             CheckAndSetPosition(ref pos);
@@ -586,7 +621,16 @@ namespace MUEngine
 
         public float GetActLifeTime(string name)
         {
-            return ClipLength(AnimationPrefix + name);
+            return ClipLength(ActState(name));
+        }
+
+        /// <summary>The animator state an act plays: AnimationPrefix + its name, less an act file's ".act.txt".</summary>
+        internal string ActState(string name)
+        {
+            const string ext = ".act.txt";
+            if (name != null && name.EndsWith(ext, StringComparison.OrdinalIgnoreCase))
+                name = name.Substring(0, name.Length - ext.Length);
+            return AnimationPrefix + name;
         }
 
         internal float ClipLength(string state)
@@ -770,6 +814,10 @@ namespace MUEngine
 
         string PartBindPoint(EPlayerElement element)
         {
+            if (element == EPlayerElement.Weapon)
+                return MURoot.WeaponBindPoint;
+            if (element == EPlayerElement.LeftWeapon)
+                return MURoot.LeftWeaponBindPoint;
             if (!string.IsNullOrEmpty(mWingBindName) && element.ToString() == "Wing")
                 return mWingBindName;
             return element.ToString();
@@ -888,7 +936,7 @@ namespace MUEngine
 namespace MUEngine.Implement
 {
     /// <summary>
-    /// A playing act: the animator state of its name (AnimationPrefix + name), crossfaded in and
+    /// A playing act: the animator state of its name (MUActorEntity.ActState), crossfaded in and
     /// ended after its clip's length (LiftTime, when set, overrides it). Targets and TargetPos
     /// turn the actor to face them when the act starts.
     /// </summary>
@@ -950,9 +998,9 @@ namespace MUEngine.Implement
                 owner.StartSmoothRotation(face - owner.Position, 0f, false);
             Animator a = owner.ActAnimator;
             if (a != null)
-                a.CrossFadeInFixedTime(owner.AnimationPrefix + Name, 0.1f, owner.ActLayer > 0 ? owner.ActLayer : -1);
+                a.CrossFadeInFixedTime(owner.ActState(Name), 0.1f, owner.ActLayer > 0 ? owner.ActLayer : -1);
             if (onStep != null)
-                onStep(0, owner.AnimationPrefix + Name, 0);
+                onStep(0, owner.ActState(Name), 0);
         }
 
         internal void Update(float dt)
@@ -971,7 +1019,7 @@ namespace MUEngine.Implement
             IsPlaying = false;
             owner.ActEnded(this);
             if (onStep != null)
-                onStep(0, owner.AnimationPrefix + Name, 1);
+                onStep(0, owner.ActState(Name), 1);
         }
 
         public void Stop()

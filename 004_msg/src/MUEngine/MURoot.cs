@@ -248,6 +248,8 @@ namespace MUEngine
         {
             if (MURoot.MUCamera != null)
                 MURoot.MUCamera.LateUpdate();
+            if (MURoot.Scene != null)
+                MURoot.Scene.LateUpdate();
         }
     }
 }

@@ -28,7 +28,8 @@ namespace MUEngine
 
     /// <summary>
     /// The game scene: the loaded scene object, the entities in it (actors, effects, plain
-    /// entities), the ground and walk queries, rain, background music and the lightmap blend.
+    /// entities), the ground and walk queries, rain (the WeatherManager's), background music and
+    /// the lightmap blend.
     /// Walking is on the ground colliders: a path is the straight line between its ends, and a
     /// point is walkable where there is ground under it and the walk areas (TileData) let it.
     /// </summary>
@@ -53,7 +54,6 @@ namespace MUEngine
         GameObject sceneRoot;
         string sceneName;
         AudioSource bgm;
-        float rain, rainTarget, rainSpeed, rainCloseAt = -1f;
         LightmapChanger lightmapChanger;
         float lmTarget, lmSpeed;
         bool lmChanging;
@@ -143,7 +143,8 @@ namespace MUEngine
             }
         }
 
-        /// <summary>The scene's frame: entities, effect lifetimes, rain and lightmap blend.</summary>
+        /// <summary>The scene's frame: entities and their Lua handles, effect lifetimes, the actors'
+        /// collisions and the lightmap blend.</summary>
         internal void Update()
         {
             foreach (Entity e in entities.Values.ToArray())
@@ -160,18 +161,31 @@ namespace MUEngine
                     }
                 }
                 e.Update();
+                ILuaEntity handle = e.LuaHandle as ILuaEntity;
+                if (handle != null)
+                    handle.Update();
             }
-            if (rain != rainTarget)
+            foreach (Entity e in entities.Values.ToArray())
             {
-                rain = Mathf.MoveTowards(rain, rainTarget, rainSpeed * Time.deltaTime);
-                Shader.SetGlobalFloat("_RainIntensity", rain);
+                MUActorEntity actor = e as MUActorEntity;
+                if (actor != null && !actor.Deleted)
+                    actor.CheckCollision(entities.Values);
             }
-            if (rainCloseAt > 0f && Time.time >= rainCloseAt)
-                CloseRain();
             if (lmChanging && lightmapChanger != null)
             {
                 lightmapChanger.Percent = Mathf.MoveTowards(lightmapChanger.Percent, lmTarget, lmSpeed * Time.deltaTime);
                 lmChanging = lightmapChanger.Percent != lmTarget;
+            }
+        }
+
+        /// <summary>The Lua handles' late frame, after the camera has been placed (called by the engine).</summary>
+        internal void LateUpdate()
+        {
+            foreach (Entity e in entities.Values.ToArray())
+            {
+                ILuaEntity handle = e.Deleted ? null : e.LuaHandle as ILuaEntity;
+                if (handle != null)
+                    handle.LateUpdate();
             }
         }
 
@@ -183,6 +197,7 @@ namespace MUEngine
         /// Leaves the current scene (OnLeaveScene; its entities are deleted and, with clearRes, the
         /// unused resources dropped) and loads the scene object name (a view in the data folder);
         /// then OnEnterScene and OnDynamicLoadedOk. Children named "BornPoint..." are the born points.
+        /// A scene that is not there is not entered: a warning, and neither event.
         /// </summary>
         public void LoadScene(string name, string navmesh = "", bool withDetour = true, bool clearRes = true)
         {
@@ -218,8 +233,15 @@ namespace MUEngine
                 return;
             }
             sceneRoot = obj as GameObject;
-            if (sceneRoot != null)
-                foreach (Transform t in sceneRoot.GetComponentsInChildren<Transform>(true))
+            if (sceneRoot == null)
+            {
+                Debug.LogWarning("scene not loaded: " + name);
+                if (obj != null)
+                    MURoot.ResMgr.ReleaseAsset(name, obj);
+                sceneName = null;
+                return;
+            }
+            foreach (Transform t in sceneRoot.GetComponentsInChildren<Transform>(true))
                     if (t.name.StartsWith("BornPoint"))
                         bornPoints.Add(t.position);
             if (OnEnterScene != null)
@@ -271,11 +293,12 @@ namespace MUEngine
 
         #region ground and walking
 
-        /// <summary>Puts pos on the ground under (or over) it; false when there is no ground.</summary>
+        /// <summary>Puts pos on the ground under (or over) it; false when there is no ground. Triggers
+        /// (the actors' colliders) are not ground.</summary>
         public bool CheckPositonByRayCast(ref Vector3 pos, int layerMask)
         {
             RaycastHit hit;
-            if (!Physics.Raycast(new Vector3(pos.x, pos.y + RayHeight, pos.z), Vector3.down, out hit, RayHeight * 2f, layerMask))
+            if (!Physics.Raycast(new Vector3(pos.x, pos.y + RayHeight, pos.z), Vector3.down, out hit, RayHeight * 2f, layerMask, QueryTriggerInteraction.Ignore))
                 return false;
             pos.y = hit.point.y;
             return true;
@@ -389,29 +412,21 @@ namespace MUEngine
 
         #region weather, music, light
 
-        /// <summary>Rain comes in over t seconds.</summary>
+        /// <summary>The scene's WeatherManager turns to rain over t seconds.</summary>
         public void OpenRain(float t)
         {
             WeatherManager.OpenRain(t);
-            rainTarget = 1f;
-            rainSpeed = t > 0f ? 1f / t : float.MaxValue;
-            rainCloseAt = -1f;
         }
 
-        /// <summary>Rain comes in over t1 seconds and stops after t2 more.</summary>
+        /// <summary>The scene's WeatherManager runs one rain cycle, as it runs one for t1 and t2.</summary>
         public void OpenRain(float t1, float t2)
         {
-            OpenRain(t1);
             WeatherManager.OpenRain(t1, t2);
-            rainCloseAt = Time.time + t1 + t2;
         }
 
         public void CloseRain()
         {
             WeatherManager.CloseRain();
-            rainTarget = 0f;
-            rainSpeed = 1f;
-            rainCloseAt = -1f;
         }
 
         public void AddBackgroundMusic(string name)
@@ -427,23 +442,32 @@ namespace MUEngine
             bgm = null;
         }
 
+        /// <summary>The loaded scene's LightmapChanger (else the first one in the world).</summary>
         public LightmapChanger GetLightmapChanger()
         {
+            if (lightmapChanger == null && sceneRoot != null)
+                lightmapChanger = sceneRoot.GetComponentInChildren<LightmapChanger>(true);
             if (lightmapChanger == null)
                 lightmapChanger = Object.FindObjectOfType<LightmapChanger>();
             return lightmapChanger;
         }
 
-        /// <summary>Blends the lightmaps to fDesPercent over fTotalTime (at once without bChange).</summary>
+        /// <summary>
+        /// With bChange, starts the blend to the other period's lightmaps and moves it to
+        /// fDesPercent over fTotalTime (at once for no time); without, ends the blend, which
+        /// commits the period it was heading toward.
+        /// </summary>
         public void SetLMBeginChange(bool bChange, float fDesPercent, float fTotalTime)
         {
             LightmapChanger lc = GetLightmapChanger();
             if (lc == null)
                 return;
+            lc.StartChange = bChange;
             lmTarget = fDesPercent;
             if (!bChange || fTotalTime <= 0f)
             {
-                lc.Percent = fDesPercent;
+                if (bChange)
+                    lc.Percent = fDesPercent;
                 lmChanging = false;
                 return;
             }

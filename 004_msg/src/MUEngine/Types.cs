@@ -84,11 +84,16 @@ namespace MUEngine
     }
 
     /// <summary>
-    /// Slot of an actor part (body, weapon, wing, ...); Lua passes the slot number.
+    /// Slot of an actor part (body, weapon, wing, ...); Lua passes the slot number. The weapons
+    /// hang on the weapon bind points (MURoot.SetWeaponBindPoint, SetLeftWeaponBindPoint), the
+    /// wing on its own bind point; other slots on the actor.
     /// </summary>
     public enum EPlayerElement
     {
         None = -1,
+        Weapon = 2,
+        LeftWeapon = 3,
+        Wing = 5,
     }
 
     /// <summary>

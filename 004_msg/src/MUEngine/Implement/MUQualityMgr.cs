@@ -4,11 +4,12 @@ namespace MUEngine.Implement
 {
     /// <summary>
     /// The quality tier in force, handed on to the rendering (LightFaceEffect) as its terrain
-    /// quality level. Objects are cached (CanCacheObject) above the Low tier.
+    /// quality level. Objects are cached (CanCacheObject) above the Low tier. There is one tier,
+    /// the engine's: every manager (the Lua wrapper too) reads and sets the same one.
     /// </summary>
     public class MUQualityMgr
     {
-        QualityType current = QualityType.Hight;
+        static QualityType current = QualityType.Hight;
 
         public bool CanCacheObject { get { return current != QualityType.Low; } }
 
