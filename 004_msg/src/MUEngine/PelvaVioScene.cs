@@ -242,8 +242,8 @@ namespace MUEngine
                 return;
             }
             foreach (Transform t in sceneRoot.GetComponentsInChildren<Transform>(true))
-                    if (t.name.StartsWith("BornPoint"))
-                        bornPoints.Add(t.position);
+                if (t.name.StartsWith("BornPoint"))
+                    bornPoints.Add(t.position);
             if (OnEnterScene != null)
                 OnEnterScene();
             if (OnDynamicLoadedOk != null)
