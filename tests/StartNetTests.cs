@@ -57,10 +57,10 @@ public class StartNetStartTests
 	}
 }
 
-/// <summary>(In the player run by StartNetStartTests, through DOTNET_STARTUP_HOOKS.) Prints at the end what the message box says, the state and whether Lua started.</summary>
+/// <summary>(In the player run by StartNetStartTests, through DOTNET_STARTUP_HOOKS.) Prints as the player quits what the message box says, the state and whether Lua started.</summary>
 internal class StartupHook
 {
-	public static void Initialize() => AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+	public static void Initialize() => Application.quitting += () =>
 	{
 		GameObject box = GameObject.Find("UI-MessageBox");
 		Console.WriteLine("box: " + (box == null ? "none" : box.transform.Find("Text-Prompt").GetComponent<UnityEngine.UI.Text>().text) + "|" + GameState.CurrentState + "|" + LuaClient.Instance.bPreload);

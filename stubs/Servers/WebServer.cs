@@ -1,7 +1,8 @@
-// Stands in for the game's web server (version file, server list, content patches): GET of files in a folder over HTTP on 127.0.0.1.
+// Stands in for the game's web server (version file, server list, content patches, the profiler's path file) and, beside them, the QR-code service (QrCodeService): HTTP on 127.0.0.1.
 using System;
 using System.IO;
 using System.Net;
+using System.Text;
 using System.Threading.Tasks;
 
 namespace Servers
@@ -10,7 +11,8 @@ namespace Servers
     /// GET /path answers the file root/path (404 when there is none; no path may leave the folder; a query
     /// is ignored). The default folder is the web folder beside this file in the repository: version.txt (the
     /// lowest app version served, the content number and the patch files with their sizes), serverlist.txt
-    /// (a Lua chunk that returns the game servers) and patch/ (the files version.txt lists).
+    /// (a Lua chunk that returns the game servers), patch/ (the files version.txt lists) and pathData.json (the
+    /// scenes and routes ProfilerAutoMove walks). POST /pc/qrcode.* is the QR-code service's (QrCodeService).
     /// </summary>
     public class WebServer
     {
@@ -59,7 +61,15 @@ namespace Servers
             try
             {
                 string file = Path.GetFullPath(Path.Combine(root, Uri.UnescapeDataString(c.Request.Url.AbsolutePath).TrimStart('/')));
-                if (c.Request.HttpMethod != "GET" && c.Request.HttpMethod != "HEAD") resp.StatusCode = 405;
+                if (QrCodeService.Handles(c.Request.Url.AbsolutePath) && c.Request.HttpMethod == "POST")
+                {
+                    string body = new StreamReader(c.Request.InputStream, Encoding.UTF8).ReadToEnd();
+                    byte[] data = Encoding.UTF8.GetBytes(QrCodeService.Answer(c.Request.Url.AbsolutePath, body).ToJsonString());
+                    resp.ContentType = "application/json; charset=utf-8";
+                    resp.ContentLength64 = data.Length;
+                    resp.OutputStream.Write(data, 0, data.Length);
+                }
+                else if (c.Request.HttpMethod != "GET" && c.Request.HttpMethod != "HEAD") resp.StatusCode = 405;
                 else if (!file.StartsWith(root + Path.DirectorySeparatorChar) || !File.Exists(file)) resp.StatusCode = 404;
                 else
                 {

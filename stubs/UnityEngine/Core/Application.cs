@@ -1,4 +1,4 @@
-// Unity stand-in: Application, with the paths and platform taken from the player's settings.
+// Unity stand-in: Application, with the paths, platform and network kind taken from the player's settings.
 using System;
 using System.IO;
 
@@ -31,6 +31,9 @@ namespace UnityEngine
 		public static NetworkReachability internetReachability { get; set; } = NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static bool runInBackground { get; set; }
 
+		/// <summary>Raised when the player quits, before OnApplicationQuit.</summary>
+		public static event Action quitting;
+		internal static void RaiseQuitting() => quitting?.Invoke();
 		public static event LogCallback logMessageReceived;
 		public static event LowMemoryCallback lowMemory;
 		internal static void RaiseLog(string text, string stack, LogType type) => logMessageReceived?.Invoke(text, stack, type);

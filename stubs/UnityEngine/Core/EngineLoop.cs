@@ -225,13 +225,14 @@ namespace UnityEngine
 			}
 		}
 
-		/// <summary>Runs frames until the program quits or the count is reached.</summary>
-		public static int Run(int frames, bool realtime = false)
+		/// <summary>Runs frames until the program quits or the count is reached; beforeFrame(n) runs before frame n (from 0).</summary>
+		public static int Run(int frames, bool realtime = false, Action<int> beforeFrame = null)
 		{
 			var clock = System.Diagnostics.Stopwatch.StartNew();
 			int n = 0;
 			for (; n < frames && !QuitRequested; n++)
 			{
+				beforeFrame?.Invoke(n);
 				Step();
 				if (realtime)
 				{
@@ -242,10 +243,20 @@ namespace UnityEngine
 			return n;
 		}
 
-		public static void Quit()
+		/// <summary>Application.Quit: the frames stop after the current one.</summary>
+		public static void Quit() => QuitRequested = true;
+
+		/// <summary>
+		/// The player's end, as Unity quits: Application.quitting, OnApplicationQuit on every behaviour, then each object
+		/// is disabled and destroyed (OnDisable, OnDestroy).
+		/// </summary>
+		public static void Exit()
 		{
 			QuitRequested = true;
+			Safe(Application.RaiseQuitting);
 			foreach (MonoBehaviour mb in Live().ToArray()) Invoke(mb, "OnApplicationQuit");
+			foreach (GameObject go in RootObjects()) Safe(go.DestroyNow);
+			FlushDestroys();
 		}
 
 		/// <summary>Empties the scene and the clock, for a fresh start (tests).</summary>

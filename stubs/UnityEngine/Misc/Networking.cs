@@ -1,4 +1,4 @@
-// Unity stand-in: UnityEngine.Networking (UnityWebRequest, its handlers and form sections) and WWW, doing real HTTP through HttpClient.
+// Unity stand-in: UnityEngine.Networking (UnityWebRequest, its handlers and form sections) and WWW, doing real HTTP through HttpClient (a host the code names goes to the address set for it).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +23,12 @@ namespace UnityEngine.Networking
 	public partial class UnityWebRequest : IDisposable
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = Timeout.InfiniteTimeSpan };
+		/// <summary>
+		/// The address on this machine ("127.0.0.1:8480" or "http://127.0.0.1:8480") that answers for a host the code
+		/// names, set by the player: a request for that host (any port, http or https) goes there over plain HTTP,
+		/// with its path and query.
+		/// </summary>
+		public static readonly Dictionary<string, string> hostAddresses = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		readonly Dictionary<string, string> requestHeaders = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
 		Dictionary<string, string> responseHeaders;
 		CancellationTokenSource cts;
@@ -164,6 +170,8 @@ namespace UnityEngine.Networking
 					return;
 				}
 				if (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps) { Fail("Unsupported protocol"); return; }
+				if (hostAddresses.TryGetValue(uri.Host, out string address))
+					uri = new Uri(new Uri(address.Contains("://") ? address : "http://" + address), uri.PathAndQuery);
 				using var msg = new HttpRequestMessage(new HttpMethod(method ?? "GET"), uri);
 				byte[] body = uploadHandler?.data;
 				if (body != null || requestHeaders.Keys.Any(IsContentHeader))
