@@ -11,11 +11,11 @@ public static class Program
 	{
 		Dictionary<string, string> settings = Settings.Parse(args);
 		Settings.Apply(settings);
+		// The user's input (--input FILE), fed to the Input stand-in before the frames it names.
+		InputFile input = settings.TryGetValue("input", out var inputFile) ? InputFile.Load(inputFile) : null;
 		BootScene.Build();
 		// A Lua script of the user's, run once Lua has started (--lua FILE).
 		if (settings.TryGetValue("lua", out var lua)) LuaClient.Instance.RunFile(lua);
-		// The user's input (--input FILE), fed to the Input stand-in before the frames it names.
-		InputFile input = settings.TryGetValue("input", out var inputFile) ? InputFile.Load(inputFile) : null;
 		int frames = int.Parse(Settings.Get(settings, "frames", "300"));
 		int ran = EngineLoop.Run(frames, Settings.Get(settings, "realtime", "false") == "true", input == null ? null : input.BeforeFrame);
 		Console.WriteLine("player: ran " + ran + " frames");
