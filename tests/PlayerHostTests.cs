@@ -91,7 +91,7 @@ public class PlayerHostTests
 		File.WriteAllText(lua, @"
 			PelvaVio.LuaInputMod.Instance():InitInput({ onTempSwitchScene = function(self, sn) print('scene ' .. sn) end })
 			PelvaVio.LuaRoot.AutoProfileLua(nil)");
-		string output = Player($"--frames 300 --data \"{dir}\" --lua \"{lua}\"");
+		string output = Player($"--frames 240 --realtime --data \"{dir}\" --lua \"{lua}\"");
 		// profiler.example's path file (stubs/Servers/web/pathData.json): its first scene.
 		Assert.Contains("scene 1001", output);
 		using var file = File.OpenRead(Path.Combine(dir, "profilerData.bin"));
@@ -112,13 +112,13 @@ public class PlayerHostTests
 		free.Stop();
 		web.Prefixes.Add($"http://127.0.0.1:{port}/");
 		web.Start();
-		web.BeginGetContext(r =>
+		// The content server: each request gets the version file (the app's check and the engine's each read it).
+		System.Threading.Tasks.Task.Run(() =>
 		{
-			HttpListenerContext c = web.EndGetContext(r);
 			byte[] body = Encoding.UTF8.GetBytes("app=1.0.0\nres=9\nfile=big.bin 31457280\n");
-			c.Response.OutputStream.Write(body, 0, body.Length);
-			c.Response.Close();
-		}, null);
+			try { while (true) { HttpListenerContext c = web.GetContext(); c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } }
+			catch (Exception) { }
+		});
 		string dir = Path.Combine(GameHost.DataFolder, "carrier-" + Guid.NewGuid().ToString("N")), settings = Path.Combine(dir, "settings.txt");
 		try
 		{
