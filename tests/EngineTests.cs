@@ -86,7 +86,7 @@ public class EngineTests
 		MUActorEntity actor = AddActor("EH", 0);
 		Lua(@"PelvaVio.LuaRoot.MUCamera:LookAt({x=3,y=0,z=0}, {x=0,y=1,z=0})
 			PelvaVio.LuaResMgr.GetAsset('UI-Controls.prefab', function(n, go)
-				EP = PelvaVio.GamePanel.New(); EP:Init(go); EL = EP:LMake('GameLabel', 'Label') end)");
+				EG, EP = go, PelvaVio.GamePanel.New(); EP:Init(go); EL = EP:LMake('GameLabel', 'Label') end)");
 		Assert.True(Is("EL ~= nil"));
 		Lua("EH:BindHeadUI(EL, EP, 100)");
 		EngineLoop.Run(3);
@@ -102,6 +102,7 @@ public class EngineTests
 		MUActorEntity next = AddActor("EH", 0);
 		Assert.Same(wrapper, next.LuaHandle);
 		Lua("PelvaVio.LuaRoot.Scene:DelEntity(EH)");
+		UnityEngine.Object.Destroy((GameObject)Get("EG"));
 	}
 
 	[Fact]
