@@ -394,22 +394,17 @@ public class UIInputTests : IDisposable
 public class UIMap2DTests : IDisposable
 {
 	readonly Canvas canvas;
-	readonly Camera eventCamera;
 
 	public UIMap2DTests()
 	{
 		GameHost.Start();
-		// The map canvas of the boot scene (06-2DRoot.prefab) has no event camera; the game's scene gave it the map camera.
 		canvas = Map2DManager.Inst.GOMapUIParent.GetComponent<Canvas>();
-		eventCamera = canvas.worldCamera;
-		if (eventCamera == null) canvas.worldCamera = Map2DManager.Inst.MainCamera2D;
 	}
 
 	public void Dispose()
 	{
 		Input.ResetInputAxes();
 		UIView.Lua("PelvaVio.LuaMap2DInterface.SetMapUIBtnAdventureStars(101, false, 0, 0) PelvaVio.LuaMap2DInterface.SetOperateSate(true) PelvaVio.LuaMap2DInterface.HideMap2D()");
-		canvas.worldCamera = eventCamera;
 	}
 
 	[Fact]
