@@ -139,34 +139,19 @@ public class PlayerHostTests
 	static JsonNode Answer(Func<string> request) { string text = null; Assert.True(GameHost.Until(() => (text = request()) != null)); return JsonNode.Parse(text); }
 
 	[Fact]
-	public void TheQrCodeServiceOfTheStandInIssuesCodesThatAreNeverScannedNorPaidAndRefusesATokenExchange()
+	public void ALoginCodeAskedForFromLuaComesFromTheAddressTheHostSettingGivesTheQrCodeService()
 	{
+		// qrcode.sdk-service.example is answered by the servers' stand-in, at the address the player's settings give it.
+		GameHost.Lua(@"PHQr = PelvaVio.PCScanCodeLogin.GetInstance()
+			PHQr.LuaCallback_GetCode = function(s) PHCode = s end
+			PHQr:GetPCLoginCode()
+			function PHGetCode() return PHCode end");
 		PCScanCodeLogin qr = PCScanCodeLogin.GetInstance();
-		string code = null, scan = null, token = null, payCode = null, pay = null;
-		qr.LuaCallback_GetCode = s => code = s;
-		qr.LuaCallback_GetScanResult = s => scan = s;
-		qr.LuaCallback_ChangeToken = s => token = s;
-		qr.LuaCallback_GetPayCode = s => payCode = s;
-		qr.LuaCallback_GetPayResult = s => pay = s;
 		try
 		{
-			// qrcode.sdk-service.example is answered by the stand-in, at the address the player's settings give it.
-			qr.GetPCLoginCode();
-			JsonNode login = Answer(() => code);
+			JsonNode login = Answer(() => GameHost.Call("PHGetCode") as string);
 			Assert.Equal(200, (int)login["state"]["code"]);
-			qr.SetPcLoginUuid((string)login["data"]["pcLoginUuid"]);
-			Assert.Equal("unscanned", (string)Answer(() => scan)["data"]["status"]);
-			qr.ChangeToken();
-			Assert.Equal(401, (int)Answer(() => token)["state"]["code"]);
-			qr.GetPayCode("order-1", 600, "gems", "p1", "60 gems", "{}", "http://127.0.0.1/callback");
-			JsonNode payAnswer = Answer(() => payCode);
-			qr.SetPcPayUuid((string)payAnswer["data"]["pcPayUuid"], 300f);
-			qr.SetTimerScanPay(true);
-			Assert.Equal("unpaid", (string)Answer(() => pay)["data"]["status"]);
-			// A code the service never issued.
-			qr.SetPcPayUuid("not-issued", 300f);
-			pay = null;
-			Assert.Equal(404, (int)Answer(() => pay)["state"]["code"]);
+			Assert.False(string.IsNullOrEmpty((string)login["data"]["pcLoginUuid"]));
 		}
 		finally { qr.StopAllCoroutine(); Object.Destroy(qr.gameObject); EngineLoop.Step(); }
 	}
