@@ -86,6 +86,17 @@ public class StoryTests : IDisposable
    ] } ] } ]
 }";
 
+	// The boot sun turned from 90 to 10 degrees down and brightened from 1 to 2 (frames 0-60).
+	const string Sun = @"{
+   ""Name"" : ""sun"",
+   ""Version"" : ""1.0.1.0"",
+   ""AllStoryComponents"" : [ { ""$type"" : ""PrilaTia.Story.JsonEffect"", ""ID"" : 1 } ],
+   ""AllSequences"" : [ { ""Name"" : ""Main"", ""LengthTime"" : 4, ""FrameRate"" : 30, ""DefaultSpeed"" : 1, ""Containers"" : [ { ""Timelines"" : [ { ""OwnerID"" : 1, ""Tracks"" : [
+      { ""$type"" : ""PrilaTia.Story.JsonKeyFrameTrack"", ""Enabled"" : true, ""Events"" : [ { ""$type"" : ""PrilaTia.Story.JsonSunLightEvent"", ""Start"" : 0, ""End"" : 60, ""EasingType"" : ""Linear"",
+         ""KeyFrames"" : [ { ""Frame"" : 0, ""Rotation"" : { ""x"" : 90, ""y"" : 0, ""z"" : 0 }, ""Intensity"" : 1 }, { ""Frame"" : 60, ""Rotation"" : { ""x"" : 10, ""y"" : 0, ""z"" : 0 }, ""Intensity"" : 2 } ] } ] }
+   ] } ] } ] } ]
+}";
+
 	// A story of version 0.1 as fastJSON saved it then: "$types" header with the old namespace and
 	// assembly, and a camera position event of the old form (plain vectors, read as _v01 after 0.2).
 	const string Old = @"{
@@ -276,5 +287,24 @@ public class StoryTests : IDisposable
 		Shader.SetGlobalColor("_DiffuseEnd", diffuse);
 		fog.FogStart = fogStart;
 		fog.FogEnd = fogEnd;
+	}
+
+	[Fact]
+	public void ASunLightEventTurnsTheBootSunAndItComesBackAfter()
+	{
+		Light sun = MUInstance.SunLight;
+		Assert.Equal("sun", sun.name);
+		Quaternion rotation = sun.transform.rotation;
+		float intensity = sun.intensity;
+		MURoot.ResMgr.RegisterAsset("sun.story.json", new TextAsset(Sun));
+		Play("sun", 10);
+		Assert.True(GameHost.Until(() => Seq != null && Seq.CurrentFrame >= 30));
+		float t = Seq.CurrentFrame / 60f;
+		Assert.Equal(1f + t, sun.intensity, 3);
+		Assert.True(Quaternion.Angle(Quaternion.Lerp(Quaternion.Euler(90, 0, 0), Quaternion.Euler(10, 0, 0), t), sun.transform.rotation) < 0.1f);
+		Lua("StoryManager.Skip()");
+		Idle();
+		Assert.Equal(intensity, sun.intensity);
+		Assert.Equal(rotation, sun.transform.rotation);
 	}
 }

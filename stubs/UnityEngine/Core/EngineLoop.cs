@@ -191,7 +191,6 @@ namespace UnityEngine
 			foreach (InvokeEntry i in invokes.Where(i => i.at <= Time.time).ToArray())
 			{
 				if (i.target.destroyed) { invokes.Remove(i); continue; }
-				if (!i.target.gameObject.activeInHierarchy) continue;
 				if (i.rate >= 0f) i.at += Math.Max(i.rate, 1e-4f); else invokes.Remove(i);
 				Invoke(i.target, i.method);
 			}

@@ -141,6 +141,8 @@ namespace UnityEngine
 		public void SetTargetBuffers(RenderBuffer colorBuffer, RenderBuffer depthBuffer) { targetColorBuffer = colorBuffer; targetDepthBuffer = depthBuffer; }
 		/// <summary>Where the scene is drawn: targetTexture, else the texture of the buffers set by SetTargetBuffers (null: the screen).</summary>
 		internal RenderTexture renderTarget { get { return targetTexture != null ? targetTexture : targetColorBuffer.texture; } }
+		/// <summary>While this camera renders: the texture the scene is drawn into (null: the screen, or not rendering).</summary>
+		internal RenderTexture workingTarget { get; private set; }
 		public Shader replacementShader { get; private set; }
 		public string replacementTag { get; private set; }
 		public void SetReplacementShader(Shader shader, string replacementTag) { replacementShader = shader; this.replacementTag = replacementTag; }
@@ -211,8 +213,11 @@ namespace UnityEngine
 
 		/// <summary>One frame of this camera, as Unity's forward path runs it: OnPreCull, onPreRender, OnPreRender,
 		/// the command buffers by event with the [ImageEffectOpaque] OnRenderImage chain after the opaque ones, OnPostRender,
-		/// then the other OnRenderImage methods of its components in order (each gets the previous one's output; the last
-		/// writes into targetTexture, null being the screen), AfterImageEffects and AfterEverything buffers, onPostRender.</summary>
+		/// then the other OnRenderImage methods of its components in order (each gets the previous one's output),
+		/// AfterImageEffects and AfterEverything buffers, onPostRender. The scene is drawn into a working target: the buffers
+		/// set by SetTargetBuffers, else, with image effects, a temporary (else the target). The opaque chain's result is
+		/// copied into it for the rest of the scene and the final chain; only the final chain's last effect (or a copy,
+		/// without one) writes into targetTexture (null being the screen).</summary>
 		public void Render()
 		{
 			var saved = current;
@@ -223,18 +228,32 @@ namespace UnityEngine
 				SendToScripts("OnPreCull");
 				if (onPreRender != null) onPreRender(this);
 				SendToScripts("OnPreRender");
-				RenderTexture.active = renderTarget;
+				List<KeyValuePair<MonoBehaviour, MethodInfo>> opaqueChain = ImageEffects(true), finalChain = ImageEffects(false);
+				int w = Math.Max(1, pixelWidth), h = Math.Max(1, pixelHeight);
+				var format = allowHDR ? RenderTextureFormat.DefaultHDR : RenderTextureFormat.Default;
+				bool temporary = targetColorBuffer.texture == null && opaqueChain.Count + finalChain.Count > 0;
+				workingTarget = temporary ? RenderTexture.GetTemporary(w, h, 24, format) : renderTarget;
+				if (temporary) workingTarget.name = "CameraTarget";
+				RenderTexture.active = workingTarget;
 				if (clearFlags == CameraClearFlags.SolidColor || clearFlags == CameraClearFlags.Skybox) GL.Clear(true, true, backgroundColor);
 				foreach (var e in s_Opaque) RunBuffers(e);
-				RunImageEffects(true);
+				if (opaqueChain.Count > 0)
+				{
+					var result = RunImageEffects(opaqueChain, workingTarget, RenderTexture.GetTemporary(w, h, 0, format));
+					Graphics.Blit(result, workingTarget);
+					RenderTexture.ReleaseTemporary(result);
+				}
 				foreach (var e in s_Alpha) RunBuffers(e);
 				SendToScripts("OnPostRender");
-				RunImageEffects(false);
+				if (finalChain.Count > 0) RunImageEffects(finalChain, workingTarget, targetTexture);
+				else if (temporary) Graphics.Blit(workingTarget, targetTexture);
+				if (temporary) RenderTexture.ReleaseTemporary(workingTarget);
+				RenderTexture.active = renderTarget;
 				RunBuffers(CameraEvent.AfterImageEffects);
 				RunBuffers(CameraEvent.AfterEverything);
 				if (onPostRender != null) onPostRender(this);
 			}
-			finally { current = saved; }
+			finally { current = saved; workingTarget = null; }
 		}
 
 		void RunBuffers(CameraEvent e)
@@ -261,7 +280,8 @@ namespace UnityEngine
 				if (mb != null && mb.isActiveAndEnabled) EngineLoop.Invoke(mb, message);
 		}
 
-		void RunImageEffects(bool opaque)
+		/// <summary>The enabled components' OnRenderImage methods, in order: those marked [ImageEffectOpaque] or the others.</summary>
+		List<KeyValuePair<MonoBehaviour, MethodInfo>> ImageEffects(bool opaque)
 		{
 			var chain = new List<KeyValuePair<MonoBehaviour, MethodInfo>>();
 			foreach (var mb in GetComponents<MonoBehaviour>())
@@ -273,20 +293,21 @@ namespace UnityEngine
 					if (!s_ImageEffect.TryGetValue(t, out m)) s_ImageEffect[t] = m = Find(t, "OnRenderImage", new[] { typeof(RenderTexture), typeof(RenderTexture) });
 				if (m != null && m.IsDefined(typeof(ImageEffectOpaque), true) == opaque) chain.Add(new KeyValuePair<MonoBehaviour, MethodInfo>(mb, m));
 			}
-			if (chain.Count == 0) return;
-			int w = Math.Max(1, pixelWidth), h = Math.Max(1, pixelHeight);
-			var src = RenderTexture.GetTemporary(w, h, 24, allowHDR ? RenderTextureFormat.DefaultHDR : RenderTextureFormat.Default);
-			src.name = "CameraTarget";
+			return chain;
+		}
+
+		/// <summary>Runs the chain from src: each effect gets the previous one's output (a temporary, released after), the last writes into dest.</summary>
+		RenderTexture RunImageEffects(List<KeyValuePair<MonoBehaviour, MethodInfo>> chain, RenderTexture src, RenderTexture dest)
+		{
 			for (int i = 0; i < chain.Count; i++)
 			{
-				bool last = i == chain.Count - 1;
-				var dst = last ? targetTexture : RenderTexture.GetTemporary(w, h, 0, src.format);
+				var dst = i == chain.Count - 1 ? dest : RenderTexture.GetTemporary(src.width, src.height, 0, src.format);
 				try { chain[i].Value.Invoke(chain[i].Key, new object[] { src, dst }); }
 				catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
-				RenderTexture.ReleaseTemporary(src);
+				if (i > 0) RenderTexture.ReleaseTemporary(src);
 				src = dst;
 			}
-			RenderTexture.active = targetTexture;
+			return dest;
 		}
 	}
 

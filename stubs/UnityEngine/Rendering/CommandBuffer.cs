@@ -106,7 +106,7 @@ namespace UnityEngine.Rendering
 				return Shader.GetGlobalTexture(id.nameID) as RenderTexture;
 			}
 			if (id.type == BuiltinRenderTextureType.CurrentActive) return RenderTexture.active;
-			return camera != null ? camera.renderTarget : null;
+			return camera != null ? camera.workingTarget ?? camera.renderTarget : null;
 		}
 	}
 
