@@ -239,7 +239,8 @@ namespace UnityEngine
 				foreach (var e in s_Opaque) RunBuffers(e);
 				if (opaqueChain.Count > 0)
 				{
-					var result = RunImageEffects(opaqueChain, workingTarget, RenderTexture.GetTemporary(w, h, 0, format));
+					var result = RenderTexture.GetTemporary(w, h, 0, format);
+					RunImageEffects(opaqueChain, workingTarget, result);
 					Graphics.Blit(result, workingTarget);
 					RenderTexture.ReleaseTemporary(result);
 				}
@@ -297,7 +298,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Runs the chain from src: each effect gets the previous one's output (a temporary, released after), the last writes into dest.</summary>
-		RenderTexture RunImageEffects(List<KeyValuePair<MonoBehaviour, MethodInfo>> chain, RenderTexture src, RenderTexture dest)
+		void RunImageEffects(List<KeyValuePair<MonoBehaviour, MethodInfo>> chain, RenderTexture src, RenderTexture dest)
 		{
 			for (int i = 0; i < chain.Count; i++)
 			{
@@ -307,7 +308,6 @@ namespace UnityEngine
 				if (i > 0) RenderTexture.ReleaseTemporary(src);
 				src = dst;
 			}
-			return dest;
 		}
 	}
 
