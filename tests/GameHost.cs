@@ -15,10 +15,13 @@ public static class GameHost
 		if (started) return;
 		started = true;
 		Settings.Apply(Settings.Parse(new[] { "--data", DataFolder }));
-		ServerHost.Start();
-		BootScene.Build();
-		for (int i = 0; i < 600 && !LuaClient.Instance.bPreload; i++) EngineLoop.Step();
-		EngineLoop.Run(5);
+		try { ServerHost.Start(); }
+		finally
+		{
+			BootScene.Build();
+			for (int i = 0; i < 600 && !LuaClient.Instance.bPreload; i++) EngineLoop.Step();
+			EngineLoop.Run(5);
+		}
 	}
 
 	/// <summary>Runs a Lua chunk in the game's Lua state, as a user's script is run (errors are logged, not thrown).</summary>
