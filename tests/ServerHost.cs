@@ -20,6 +20,9 @@ public static class ServerHost
 		string repo = Path.GetDirectoryName(Application.contentPath);
 		string build = Path.GetRelativePath(Path.Combine(repo, "tests"), AppContext.BaseDirectory);
 		string dll = Path.Combine(repo, "stubs", "Servers", build, "Servers.dll");
+		char sep = Path.DirectorySeparatorChar;
+		// With GAME_BUILD_DIR (Directory.Build.props) each project builds to bin/<project>/ there.
+		if (!File.Exists(dll)) dll = Path.Combine(AppContext.BaseDirectory.Replace($"{sep}bin{sep}Tests{sep}", $"{sep}bin{sep}Servers{sep}"), "Servers.dll");
 		for (int attempt = 0; attempt < 3 && !Array.TrueForAll(Ports, Listening); attempt++)
 		{
 			var info = new ProcessStartInfo("dotnet", $"\"{dll}\" --oss-root \"{Path.Combine(GameHost.DataFolder, "oss")}\"")
