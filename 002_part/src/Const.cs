@@ -1071,7 +1071,7 @@ public class Const
 
 
 		// Entries are keyed by method name only. Two different delegates to methods with the same
-		// name share one entry, and removing either one clears it.
+		// name share one entry, which stays until none of them is chained.
 		string str = effect.Method.Name;
 
 		if (!_thirdEffectRef.Contains(str))
@@ -1098,7 +1098,13 @@ public class Const
 
 		string str = effect.Method.Name;
 
-		_thirdEffectRef.Remove(str);
+		bool stillChained = false;
+		if (mThirdEffect != null)
+			foreach (Delegate d in mThirdEffect.GetInvocationList())
+				if (d.Method.Name == str)
+					stillChained = true;
+		if (!stillChained)
+			_thirdEffectRef.Remove(str);
 
 		                       
 
@@ -1464,9 +1470,8 @@ public class Const
 
 		
 
-		// ORing with the inverted bit sets every layer except 27 without clearing it, so this line
-		// turns on nearly all layers, 23 and 15 included.
-		mMainCamera.cullingMask |= ~(1 << 27);
+		// Layer 27 is added to the mask, as LightFaceEffect.LightSettingInit does.
+		mMainCamera.cullingMask |= (1 << 27);
 
 	}
 
@@ -1584,8 +1589,9 @@ public class Const
 
 			Shader.EnableKeyword("ENABLE_BATTLE_FOG");
 
-			// This needs mLookAtTarget whenever battle fog is allowed.
-			Shader.SetGlobalVector("_PlayerPos",mLookAtTarget.position);
+			// The player position is only sent once a look-at target is set.
+			if(mLookAtTarget!=null)
+				Shader.SetGlobalVector("_PlayerPos",mLookAtTarget.position);
 
 		}
 
@@ -2723,8 +2729,9 @@ public class Const
 				AddPostEffectRender();
 
 				// AddPostEffectRender leaves postEffectRender null when there is no main camera,
-				// so this line needs MainCamera set first.
-				postEffectRender.enabled=false;
+				// so the component is only touched once it exists.
+				if(postEffectRender!=null)
+					postEffectRender.enabled=false;
 
 			}
 
@@ -2744,7 +2751,8 @@ public class Const
 
 				AddPostEffectRender();
 
-				postEffectRender.enabled=true;
+				if(postEffectRender!=null)
+					postEffectRender.enabled=true;
 
 			}
 
