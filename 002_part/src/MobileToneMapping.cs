@@ -136,6 +136,13 @@ public sealed class MobileToneMapping
             };
             mInterLut.Create();
 
+            if (m2DBakerMat == null)
+            {
+                var bakeShader = Shader.Find("BRITEREN/BakeLut2D");
+                if (bakeShader != null)
+                    m2DBakerMat = new Material(bakeShader);
+            }
+
             cmd = new CommandBuffer();
             cmd.name = "draw lut";
             cmd.SetRenderTarget(mInterLut);
@@ -178,6 +185,7 @@ public sealed class MobileToneMapping
             {
                 Object.DestroyImmediate(mInterLut);
             }
+            mInterLut = null;
         }
     }
     /// <summary>
