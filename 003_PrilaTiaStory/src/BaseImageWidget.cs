@@ -242,6 +242,20 @@ namespace PrilaTia.Story
             cachedSpriteName = imageName;
             MURoot.ResMgr.GetAsset(imageName, (name, obj) =>
             {
+                if (cachedSpriteName != imageName || cachedSprite != null)
+                {
+                    var staleSprite = obj as Sprite;
+                    var staleTexture = obj as Texture2D;
+                    if (staleSprite == null && staleTexture != null)
+                    {
+                        staleSprite = Sprite.Create(staleTexture, new Rect(0, 0, staleTexture.width, staleTexture.height), new Vector2(0.5f, 0.5f));
+                    }
+                    if (staleSprite != null)
+                    {
+                        MURoot.ResMgr.ReleaseAsset(imageName, staleSprite);
+                    }
+                    return;
+                }
                 cachedSprite = obj as Sprite;
                 if (cachedSprite != null)
                 {
