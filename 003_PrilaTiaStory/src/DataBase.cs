@@ -28,11 +28,10 @@ namespace PrilaTia.Story
 		/// </summary>
 		/// <returns>The instance.</returns>
 		public static StoryDatabase Instance { 
-			// Created empty on first use; LoadDatabaseInstance is not called here, so the file is
-			// not read by this getter.
+			// Loaded from the data file on first use through LoadDatabaseInstance.
 			get {
 				if (_instance == null) {
-					_instance = CreateEmptyDatabase ();
+					_instance = LoadDatabaseInstance ();
 				}
 				return _instance;
 			}
@@ -341,9 +340,8 @@ namespace PrilaTia.Story
 				} else {
 					//则加载已有的数据文件
 					var ser = new XmlSerializer (typeof(StoryDatabase));
-					// The file is opened with FileMode.Open, which reads the existing file and
-					// never creates one.
-					using (var fs = new FileStream (DataFilePath, FileMode.Open)) {
+					// The existing file is opened for reading only and never created.
+					using (var fs = new FileStream (DataFilePath, FileMode.Open, FileAccess.Read)) {
 						StoryDatabase db = ser.Deserialize (fs) as StoryDatabase;
 						if (db == null) {
 							db = new StoryDatabase ();
