@@ -47,8 +47,7 @@ namespace PrilaTia.Story
         public float Speed
         {
             get { return _speed; }
-            // The floor of 0.1 keeps Speed from being zero, because it is used as a divisor in
-            // OnTrigger.
+            // The floor of 0.1 keeps Speed from being zero, so the clip always advances.
             set { _speed = (value < 0.1f) ? 0.1f : value; }
         }
         public bool KeepFinishedPose
@@ -160,7 +159,7 @@ namespace PrilaTia.Story
                 if (currentPercent < 1f)
                 {
                     ActorOwner.AnimationSpeed = Speed;
-                    float actualTime = (timeSinceTrigger + AnimationStartTime) / Speed;
+                    float actualTime = timeSinceTrigger * Speed + AnimationStartTime;
                     ActorOwner.CrossFade(ActualName, TransitionDuration, actualTime);
                 }
 
