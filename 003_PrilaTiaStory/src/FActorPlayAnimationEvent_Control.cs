@@ -19,10 +19,10 @@ namespace PrilaTia.Story
                 return;
 
             Vector3 newPos;
-            // The trace is sampled by index. With 5 points and a percent of 0.5, percentLength is
-            // 2.5, which lerps halfway between points 2 and 3. Because Count is used rather than
-            // Count-1, the last point is reached at a percent of (Count-1)/Count.
-            float percentLength = PositionTrace.Count * percent;
+            // The trace is sampled by index. With 5 points and a percent of 0.625, percentLength is
+            // 2.5, which lerps halfway between points 2 and 3. Count-1 is used, so the last point
+            // is reached at a percent of 1.
+            float percentLength = (PositionTrace.Count - 1) * percent;
             if (percentLength <= 0f)
             {
                 newPos = PositionTrace[0];
