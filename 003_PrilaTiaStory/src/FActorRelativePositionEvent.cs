@@ -146,8 +146,9 @@ namespace PrilaTia.Story
 
             Quaternion rotation = targetRotation;
             // Zeroing x and z keeps only the yaw part, so the offset turns with the target's
-            // heading. This quaternion is not renormalised.
+            // heading. The quaternion is then renormalised so it is a pure rotation.
             rotation.x = rotation.z = 0;
+            rotation.Normalize();
             Vector3 vec3 = rotation * RelativePosition;
             Vector3 dstPosition = targetPosition + vec3;
             ActorOwner.SetPosition(dstPosition, false);
@@ -182,6 +183,7 @@ namespace PrilaTia.Story
 	        Vector3 direction = ActorOwner.Position - targetPosition;
 	        Quaternion rotation = targetRotation;
             rotation.x = rotation.z = 0;
+            rotation.Normalize();
 	        // Negating y inverts the yaw-only quaternion, turning the world direction back into
 	        // the target's frame. It is the inverse of the step in OnUpdateEvent.
 	        rotation.y = -rotation.y;
