@@ -16,6 +16,7 @@ namespace PrilaTia.Story
 
         private Material _theMaterial;
         private Texture loadedTexture;
+        private int _loadVersion;
         private Texture initTexture;
 
         public override int UpdatePriority
@@ -114,9 +115,15 @@ namespace PrilaTia.Story
 
         protected override void OnTrigger(float timeSinceTrigger)
         {
+            int version = ++_loadVersion;
             // Loading is asynchronous, so the texture can be applied after the trigger frame.
             Action<string, UnityEngine.Object> callback = (name, obj) =>
             {
+                if (version != _loadVersion)
+                {
+                    if (obj != null) MURoot.ResMgr.ReleaseAsset(name, obj);
+                    return;
+                }
                 loadedTexture = obj as Texture;
 
                 if (loadedTexture != null)
@@ -132,6 +139,7 @@ namespace PrilaTia.Story
             // The original texture is restored at the end, so the swap lasts only as long as the
             // event.
             SetMaterialProperty(initTexture);
+            _loadVersion++;
 
             if (loadedTexture != null)
             {
@@ -142,6 +150,7 @@ namespace PrilaTia.Story
         protected override void OnStop()
         {
             base.OnStop();
+            _loadVersion++;
 
             // The loaded reference is released on stop, just as on finish, so each load is
             // balanced.
