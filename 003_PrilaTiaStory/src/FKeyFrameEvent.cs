@@ -186,7 +186,7 @@ namespace PrilaTia.Story
             {
                 return;
             }
-            target.PropertyChanged -= KeyFrameChangedHandler;
+            if ((object)target != null) target.PropertyChanged -= KeyFrameChangedHandler;
             KeyFrames.Remove(target);
         }
 
