@@ -119,6 +119,7 @@ namespace PrilaTia.Story
 
         protected override void OnTrigger(float timeSinceTrigger)
         {
+            DestroyEffect();
             attachedEffect = MURoot.Scene.AddEffect(FullName, Position, Quaternion.Euler(Rotation));
             attachedEffect.Scale = new Vector3(Scale, Scale, Scale);
             // In edit mode the effect may finish loading while the sequence is paused, so its play
