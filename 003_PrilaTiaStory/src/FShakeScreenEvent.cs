@@ -210,6 +210,7 @@ namespace PrilaTia.Story
             lastShakedCamera.Rotation = Quaternion.Euler(euler);
 
             lastShakedCamera.Position -= lastDeltaPosition;
+            lastShakedCamera = null;
         }
 
         protected override Type OnGetJsonEventType()
