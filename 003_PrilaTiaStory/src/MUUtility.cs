@@ -180,10 +180,9 @@ public static class MUUtility
 		try
 		{
 			string result;
-			// FileMode.Open with no FileAccess argument requests read and write access. If the
-			// file cannot be opened that way, the exception is caught and an empty string is
-			// returned.
-			using (FileStream fileStream = new FileStream(fullPath, FileMode.Open))
+			// The file is opened for reading only. If the file cannot be opened that way, the
+			// exception is caught and an empty string is returned.
+			using (FileStream fileStream = new FileStream(fullPath, FileMode.Open, FileAccess.Read))
 			{
 				byte[] array = new MD5CryptoServiceProvider().ComputeHash(fileStream);
 				StringBuilder stringBuilder = new StringBuilder();
