@@ -29,6 +29,8 @@ namespace PrilaTia.Story
         protected override void OnDisableShader()
         {
             // 运动模糊特殊处理
+            if (_lastTexture)
+                Object.DestroyImmediate(_lastTexture);
             _lastTexture = null;
         }
 
