@@ -841,6 +841,10 @@ namespace PrilaTia.Story
             //4.设置演员阴影值
             SetShadowLevel(ShadowLevel);
             //5.动作同样换了，需要重新加载动作
+            _allBindPoints = null;
+            _bipRoot = null;
+            hasSearchedBipRoot = false;
+            _allMaterial.Clear();
             ReloadAnimation();
             //6.载入演员的所有element
             LoadAllActorElements();
