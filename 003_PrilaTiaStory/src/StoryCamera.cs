@@ -59,8 +59,9 @@ namespace PrilaTia.Story
             List<FTimeline> allCameraTimelines = StoryUtility.GetAllRelateTimeline(this);
             if (allCameraTimelines.Count == 0)
             {
-                // With no related timelines nothing is requested, so HasResourceLoaded stays as it
-                // was.
+                // With no related timelines nothing is requested, so loading is reported done at
+                // once.
+                HasResourceLoaded = true;
                 return;
             }
             List<Vector3> allPath = new List<Vector3>();
