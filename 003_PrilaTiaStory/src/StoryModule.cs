@@ -153,10 +153,12 @@ namespace PrilaTia.Story
                 cachedStory.Remove(configAssetName);
                 //创建剧情
                 MUStory story = MUStory.Unserialize(jStory, EStoryMode.Game);
-                // If unserializing fails, the flag is cleared but the client gets no PlayFinished.
+                // If unserializing fails, the flags are cleared and the client gets PlayFinished.
                 if (story == null)
                 {
                     IsLoading = false;
+                    isWaitingForAbort = isWaitingForSkip = false;
+                    ClientProxy.PlayFinished(config);
                     return;
                 }
                 story.ID = config.ID;
@@ -198,6 +200,8 @@ namespace PrilaTia.Story
                     if (story == null)
                     {
                         IsLoading = false;
+                        isWaitingForAbort = isWaitingForSkip = false;
+                        ClientProxy.PlayFinished(config);
                         return;
                     }
                     story.ID = config.ID;
