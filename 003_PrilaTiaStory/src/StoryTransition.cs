@@ -90,7 +90,11 @@ namespace PrilaTia.Story
                 StoryUIManager.TransitionMask.ClearScreenshot();
             }
             // Opacity falls from 1 to 0. For example, TimeSpan 2 at time 0.5 gives 0.75.
-            StoryUIManager.TransitionMask.Opacity = 1 - currentTime / this.TimeSpan;
+            float opacity = 1;
+            if (this.currentTime > this.DelayTimeSpan) {
+                opacity = 1 - (this.currentTime - this.DelayTimeSpan) / this.TimeSpan;
+            }
+            StoryUIManager.TransitionMask.Opacity = opacity;
             
             StoryUIManager.TransitionMask.SwitchToHighLayer();
             StoryUIManager.TransitionMask.Enable = true;
@@ -129,7 +133,7 @@ namespace PrilaTia.Story
                 // Forces a last frame at opacity 0. The mask then stays enabled but moves to the
                 // low layer.
                 if (this.TimeSpan > 0) {
-                    this.currentTime = this.TimeSpan;
+                    this.currentTime = this.TimeSpan + this.DelayTimeSpan;
                     this.UpdateTransitionIn();
                 }
                 StoryUIManager.TransitionMask.SwitchToLowLayer();
