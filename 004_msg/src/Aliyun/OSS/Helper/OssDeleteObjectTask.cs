@@ -115,7 +115,7 @@ namespace Aliyun.OSS.Helper
         {
             OssDeleteObjectTask t = task as OssDeleteObjectTask;
             // Removing then adding means a handler already subscribed is not added twice.
-            if (t != null && t != task)
+            if (t != null && t != this)
             {
                 //去掉之前的相同操作，避免重复回调。
                 this.OnDeleteObject -= t.OnDeleteObject;
