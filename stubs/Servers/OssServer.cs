@@ -196,7 +196,7 @@ namespace Servers
             Send(resp, 200, "application/xml", Encoding.UTF8.GetBytes(new XDocument(new XDeclaration("1.0", "UTF-8", null), x).Declaration + x.ToString()));
         }
 
-        /// <summary>The &lt;Delete&gt; document is taken from wherever it stands in the body (the game sends it inside a form part).</summary>
+        /// <summary>The &lt;Delete&gt; document is taken from wherever it stands in the body (the game sends it as the whole body).</summary>
         void DeleteMany(HttpListenerRequest req, HttpListenerResponse resp, string dir, byte[] body)
         {
             string md5 = req.Headers["Content-MD5"];

@@ -86,12 +86,9 @@ namespace Aliyun.OSS.Helper
                     stream.Read(buffer, 0, buffer.Length);
                     var postData = Encoding.UTF8.GetString(buffer);
 
-                    var sections = new List<IMultipartFormSection>();
-                    sections.Add(new MultipartFormDataSection(buffer));
-
                     // The URL is empty at creation and is set only after the body MD5 is known,
                     // because the signature depends on it.
-                    using (UnityWebRequest req = UnityWebRequest.Post(string.Empty, sections))
+                    using (UnityWebRequest req = new UnityWebRequest(string.Empty, "POST", new DownloadHandlerBuffer(), new UploadHandlerRaw(buffer)))
                     {
                         var md5 = MD5.Create();
                         // The hash covers the exact bytes the upload handler will send, so the
@@ -149,7 +146,7 @@ namespace Aliyun.OSS.Helper
         public override void MergeTask(OssTask task)
         {
             OssDeleteObjectsTask t = task as OssDeleteObjectsTask;
-            if (t != null && t != task)
+            if (t != null && t != this)
             {
                 //去掉之前的相同操作，避免重复回调。
                 this.OnDeleteObjects -= t.OnDeleteObjects;
