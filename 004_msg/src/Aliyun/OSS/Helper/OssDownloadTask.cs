@@ -244,7 +244,7 @@ namespace Aliyun.OSS.Helper
         public override void MergeTask(OssTask task)
         {
             OssDownloadTask t = task as OssDownloadTask;
-            if (t != null && t != task)
+            if (t != null && t != this)
             {
                 this.OnGetObject -= t.OnGetObject;
                 this.OnGetObject += t.OnGetObject;
