@@ -73,7 +73,7 @@ namespace Aliyun.OSS.Helper
 
         public PutObjectRequest MakePutObjectRequest()
         {
-            using (var fs = File.OpenRead(FilePath))
+            var fs = new MemoryStream(File.ReadAllBytes(FilePath));
             {
                 string contentType = HttpUtils.GetContentType(Key, FilePath);
                 ObjectMetadata metadata = MakeObjectMetadata(contentType, fs, UseMd5);
@@ -118,11 +118,15 @@ namespace Aliyun.OSS.Helper
                 {
                     Debug.LogFormat("Loading file {0}", FilePath);
                     yield return readWWW;
+                    if (!string.IsNullOrEmpty(readWWW.error))
+                    {
+                        yield break;
+                    }
 
                     string contentType = HttpUtils.GetContentType(Key, FilePath);
 
-                    // The digest is always computed and passed to signing. The Content-MD5 header
-                    // is sent only when UseMd5 is set.
+                    // The digest is always computed. It is signed and sent as the Content-MD5
+                    // header only when UseMd5 is set.
                     var md5 = System.Security.Cryptography.MD5.Create();
                     byte[] hashValue = md5.ComputeHash(readWWW.bytes);
                     string md5Value = Convert.ToBase64String(hashValue);
@@ -132,7 +136,7 @@ namespace Aliyun.OSS.Helper
                         this.Bucket,
                         Key,
                         contentType,
-                        md5Value
+                        UseMd5 ? md5Value : null
                         );
                     // TotalBytes is set before sending so progress reads have a total from the
                     // start.
@@ -234,7 +238,7 @@ namespace Aliyun.OSS.Helper
         public override void MergeTask(OssTask task)
         {
             OssFileUploadTask t = task as OssFileUploadTask;
-            if (t != null && t != task)
+            if (t != null && t != this)
             {
                 // Removing before adding keeps the other task's delegates from being added twice
                 // if they are already present.
