@@ -83,7 +83,7 @@ namespace Aliyun.OSS.Helper
 
             // Opened with FileMode.Open, which throws if the file disappears after the existence
             // check.
-            using (var fs = File.Open(filePath, FileMode.Open))
+            using (var fs = File.Open(filePath, FileMode.Open, FileAccess.Read))
             {
                 ObjectMetadata metadata = MakeObjectMetadata(HttpUtils.GetContentType(keyName, filePath), fs, AlwaysUseMd5);
                 return ResumableUploadObject(keyName, fs, metadata, progressHandler);
