@@ -157,7 +157,7 @@ namespace Aliyun.OSS.Helper
         public override void MergeTask(OssTask task)
         {
             OssListObjectsTask t = task as OssListObjectsTask;
-            if (t != null && t != task)
+            if (t != null && t != this)
             {
                 // Removing before adding keeps the other task's delegate from being added twice if
                 // it is already present.
