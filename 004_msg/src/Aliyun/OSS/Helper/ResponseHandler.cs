@@ -45,6 +45,11 @@ namespace Aliyun.OSS.Helper
 
             Dictionary<string, string> headers = request.GetResponseHeaders();
 
+            if (headers == null)
+            {
+                return;
+            }
+
             // Each header is copied only if present; absent headers leave the result's defaults
             // untouched.
             if (headers.ContainsKey("x-oss-request-id"))
