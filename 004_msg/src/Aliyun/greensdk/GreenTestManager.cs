@@ -71,10 +71,11 @@ namespace Aliyun.greensdk
         /// <summary>
         /// Queues an async scan. On code 200 the first returned taskId is stored for polling. Any
         /// other code passes the raw response to the callback at once. If an exception is thrown it
-        /// is only logged and the callback is not called.
+        /// is logged and the callback receives an empty string.
         /// </summary>
         public void UploadToTestByTask(string ImageUrl, OnPronTaskObj callback)
         {
+            bool answered = false;
             try
             {
                 Task task1 = new ImageTask(ImageUrl);
@@ -89,15 +90,21 @@ namespace Aliyun.greensdk
                 {
                     PronTask newTask = new PronTask(ImageUrl, result.data[0].taskId, callback);
                     AddTaskIdToList(newTask);
+                    answered = true;
                 }
                 else
                 {
+                    answered = true;
                     callback(ImageUrl, ret);
                 }
             }
             catch (Exception e)
             {
                 Debug.Log(e.ToString());
+                if (!answered)
+                {
+                    callback(ImageUrl, string.Empty);
+                }
             }
         }
 
