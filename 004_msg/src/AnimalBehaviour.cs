@@ -157,8 +157,7 @@ public class AnimalBehaviour : MonoBehaviour
         moveNormalSpeed = moveSpeed;
 
         // Build the pool RandomNextAction draws from. If the mode adds nothing (for example fixed
-        // patrol with under two points and no idle), the pool is empty and RandomNextAction throws
-        // on index 0.
+        // patrol with under two points and no idle), the animal falls back to standing.
         if (_MoveMode == MoveMode.始终站立 || _MoveMode == MoveMode.定点巡逻_偶尔站立 || _MoveMode == MoveMode.随机巡逻_偶尔站立)
         {
             canRandEvent.Add(ActionState.Stand);
@@ -176,6 +175,10 @@ public class AnimalBehaviour : MonoBehaviour
         if (CanIdle)
         {
             canRandEvent.Add(ActionState.Idle);
+        }
+        if (canRandEvent.Count == 0)
+        {
+            canRandEvent.Add(ActionState.Stand);
         }
 
         RandomNextAction();
@@ -441,7 +444,7 @@ public class AnimalBehaviour : MonoBehaviour
         }
         else
         {
-            Vector3 pos = Vector3.Slerp(moveStartPos, moveEndPos, factor);
+            Vector3 pos = Vector3.Lerp(moveStartPos, moveEndPos, factor);
             SetLegalPosition(pos);
         }
     }
@@ -480,7 +483,7 @@ public class AnimalBehaviour : MonoBehaviour
         }
         else
         {
-            Vector3 pos = Vector3.Slerp(moveStartPos, moveEndPos, factor);
+            Vector3 pos = Vector3.Lerp(moveStartPos, moveEndPos, factor);
             SetLegalPosition(pos);
         }
     }
