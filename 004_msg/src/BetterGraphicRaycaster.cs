@@ -115,17 +115,16 @@ public class BetterGraphicRaycaster : GraphicRaycaster
         }
         if (p.x < 0f || p.x > 1f || p.y < 0f || p.y > 1f) return false;
 
-        // Unlike the event-system overload, a missing blocker hit here means no hit at all. A
-        // blocker hit also narrows the accepted distance to that hit.
+        // As in the event-system overload, a missing blocker hit leaves every graphic eligible. A
+        // blocker hit narrows the accepted distance to that hit.
         if (_canvas.renderMode != RenderMode.ScreenSpaceOverlay && blockingObjects != BlockingObjects.None)
         {
             if (blockingObjects == BlockingObjects.ThreeD ||
                 blockingObjects == BlockingObjects.All)
             {
                 RaycastHit hit;
-                if (!Physics.Raycast(ray, out hit))
-                    return false;
-                dist = hit.distance;
+                if (Physics.Raycast(ray, out hit))
+                    dist = hit.distance;
             }
 
             if (blockingObjects == BlockingObjects.TwoD ||
@@ -133,9 +132,8 @@ public class BetterGraphicRaycaster : GraphicRaycaster
             {
                 RaycastHit2D hit = Physics2D.GetRayIntersection(ray);
 
-                if (hit.transform == null)
-                    return false;
-                dist = hit.distance;
+                if (hit.transform != null)
+                    dist = hit.distance;
             }
         }
 
