@@ -373,14 +373,13 @@ namespace CALTATRA
             {
                 angle = 90 + angle;
             }
-            // Mathf.LerpAngle treats its inputs as degrees, yet the difference is added straight
-            // onto Radian; with the default factor 0.8 and 60 fps, an item 30 degrees off turns by
-            // about 0.4 units per frame.
+            // Mathf.LerpAngle treats its inputs as degrees, so the difference is converted to
+            // radians before it is added onto Radian.
             float newangle = Mathf.LerpAngle(angle, 90, deltaTime * m_CircleElasticityFactor);
 
             for (int i = 0; i < m_Items.Length; i++)
             {
-                m_Items[i].Radian += (newangle - angle);
+                m_Items[i].Radian += (newangle - angle) * Mathf.Deg2Rad;
 
                 float x = m_CircleOrigin.x + m_CircleRadius * Mathf.Cos(m_Items[i].Radian);
                 float y = m_CircleOrigin.y + m_CircleRadius * Mathf.Sin(m_Items[i].Radian);
@@ -442,7 +441,7 @@ namespace CALTATRA
                 if (CurrentCenterIndex == m_HeaderIndex)
                 {
                     float posX = m_Items[CurrentCenterIndex].Position.x;
-                    if ((posX > 0 && posX > m_Elasticity))
+                    if ((posX > 0 && posX > m_Elasticity) && delta.x > 0)
                     {
                         //超过弹性系数后将不再拖动
                         delta = Vector2.zero;
@@ -451,7 +450,7 @@ namespace CALTATRA
                 else if (CurrentCenterIndex == m_TailIndex)
                 {
                     float posX = m_Items[CurrentCenterIndex].Position.x;
-                    if (posX < 0 && Mathf.Abs(posX) > m_Elasticity)
+                    if (posX < 0 && Mathf.Abs(posX) > m_Elasticity && delta.x < 0)
                     {
                         delta = Vector2.zero;
                     }
