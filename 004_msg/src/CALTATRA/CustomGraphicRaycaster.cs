@@ -180,8 +180,8 @@ namespace CALTATRA
             get
             {
                 // The camera is cached on first use, so later changes to canvas.worldCamera are
-                // not picked up. A null camera is looked up again on each access.
-                if (ReferenceEquals(mCachedEventCamera, null))
+                // not picked up. A null or destroyed camera is looked up again on each access.
+                if (mCachedEventCamera == null)
                     mCachedEventCamera = canvas.worldCamera;
                 return mCachedEventCamera;
             }
