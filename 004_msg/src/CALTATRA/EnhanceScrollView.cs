@@ -229,7 +229,7 @@ namespace CALTATRA
                     testValue -= delta.y * factor;
                     // In non-loop mode, a step that would pass the first or last item is dropped
                     // before the value changes.
-                    if (!SetOnDragEnhanceViewEnd(testValue, delta.y))
+                    if (!SetOnDragEnhanceViewEnd(testValue, -delta.y))
                     {
                         return;
                     }
