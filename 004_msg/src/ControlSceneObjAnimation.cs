@@ -114,6 +114,11 @@ public class ControlSceneObjAnimation : MonoBehaviour
 
         if (status == 0)
         {
+            if (moveTrans == animator.transform)
+            {
+                moveTrans = null;
+                _MoveDis = 0;
+            }
             animator.transform.position = pos1;
             animator.gameObject.SetActive(true);
             animator.SetBool(UP, false);
