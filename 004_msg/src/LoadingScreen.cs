@@ -142,7 +142,7 @@ public class LoadingScreen : GamePanel
     }
     public void ReleasUpdateImage()
     {
-        if (listUpdateImageData.Count > 0)
+        if (listUpdateImageData.Count <= 0)
             return;
         fInterval = -1;
 
