@@ -42,6 +42,7 @@ namespace PelvaVio
             if (firstLine == null)
                 return;
             firstLine.startWidth = firstLine.endWidth = width;
+            firstLine.startColor = firstLine.endColor = color;
             // Each call overwrites the line with exactly two points, start and end.
             firstLine.positionCount = 2;
             firstLine.SetPosition(0, startPos);
@@ -68,13 +69,13 @@ namespace PelvaVio
         {
             foreach (LineRenderer line in lineDic.Values)
             {
-                GameObject.Destroy(line);
+                GameObject.Destroy(line.gameObject);
             }
             lineDic.Clear();
 
             foreach (LineRenderer line in lineObjPool)
             {
-                GameObject.Destroy(line);
+                GameObject.Destroy(line.gameObject);
             }
             lineObjPool.Clear();
         }

@@ -150,6 +150,8 @@ namespace UnityEngine
 		public int positionCount { get { return m_Positions.Length; } set { Array.Resize(ref m_Positions, Math.Max(0, value)); } }
 		public float startWidth { get; set; } = 1f;
 		public float endWidth { get; set; } = 1f;
+		public Color startColor { get; set; } = Color.white;
+		public Color endColor { get; set; } = Color.white;
 		public float widthMultiplier { get; set; } = 1f;
 		public bool useWorldSpace { get; set; } = true;
 		protected internal override Object CloneForInstantiate()
