@@ -107,6 +107,7 @@ namespace PelvaVio
             
             IsARActive = false;
             IsARTrackingSupported = false;
+            InitARKit();
         }
 
         /// <summary>
