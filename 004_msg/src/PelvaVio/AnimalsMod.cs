@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 using MUEngine;
 
@@ -59,11 +60,14 @@ namespace PelvaVio
             foreach (var item in points)
             {
                 string[] point = item.Split(',');
-                if (point.Length >= 3)
+                float x, y, z;
+                // A point with fewer than three numbers is skipped; numbers are read with a '.'
+                // decimal point whatever the device's language.
+                if (point.Length >= 3 && float.TryParse(point[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x)
+                    && float.TryParse(point[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y)
+                    && float.TryParse(point[2], NumberStyles.Float, CultureInfo.InvariantCulture, out z))
                 {
-                    // float.Parse throws on text that isn't a number, leaving the path filled only
-                    // up to that point.
-                    ab.pathList.Add(new Vector3(float.Parse(point[0]), float.Parse(point[1]), float.Parse(point[2])));
+                    ab.pathList.Add(new Vector3(x, y, z));
                 }
             }
         }
