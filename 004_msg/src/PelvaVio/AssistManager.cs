@@ -111,7 +111,7 @@ namespace PelvaVio {
 		FileInfo[] files;
 		int i;
 		// With no player folder set, nothing is deleted.
-		if (this.uid == string.Empty)
+		if (string.IsNullOrEmpty(this.uid))
 		{
 		    return;
 		}
