@@ -28,11 +28,11 @@ namespace PelvaVio
             for (int i = 0; i < floatArr.Length; i++)
             {
                 // On little-endian hosts each 4-byte group of the caller's array is reversed in
-                // place. The input is therefore read as big-endian floats and stays reordered
+                // place. The input is therefore read as big-endian 32-bit integers and stays reordered
                 // afterwards.
                 if (System.BitConverter.IsLittleEndian)
                     System.Array.Reverse(array, i * 4, 4);
-                floatArr[i] = System.BitConverter.ToSingle(array, i * 4) / 0x80000000;
+                floatArr[i] = System.BitConverter.ToInt32(array, i * 4) / (float)0x80000000;
             }
             return floatArr;
         }
