@@ -136,7 +136,9 @@ namespace PelvaVio
             {
                 if (!string.IsNullOrEmpty(prefabName))
                 {
+                    var pendingName = prefabName;
                     DisposeActor();
+                    prefabName = pendingName;
                     actor = MURoot.Scene.AddActor();
                     actor.OnLoadResource += OnLoadRes;
                     actor.Name = prefabName;
