@@ -204,6 +204,12 @@ namespace PelvaVio
         {
             // Heights are recomputed, for example after a font or size change. active is reset so
             // that every visible entry gets bound again.
+            foreach (GameChatUI item in activeui)
+            {
+                pool[item.cid.typedid].Push(item);
+                item.Unbind();
+            }
+            activeui.Clear();
             foreach (ChatItemData cid in items)
             {
                 tld[cid.typedid].CalLayoutData(tg, cid, template[cid.typedid]);
