@@ -448,9 +448,6 @@ namespace PelvaVio
                 UnityEngine.UI.Text t = child.GetComponent<UnityEngine.UI.Text>();
                 cta.from = tafrom;
                 if (t != null) {
-                    // Text children always start at alpha 1 whatever tafrom is, so for GetItems a
-                    // text child starts brighter than the 0.5 label.
-                    cta.from = 1f;
                     if (t.supportRichText) {
                         // Removing before adding keeps exactly one subscription even when the same
                         // child is faded on every play.
