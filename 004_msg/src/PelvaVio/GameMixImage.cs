@@ -24,6 +24,7 @@ namespace PelvaVio
         private Material _mat;
         private bool _activeSelf = false;
         private int _loadCount = 0;
+        private int _loadVersion = 0;
         private string _grayName = string.Empty;
         private string _brightName = string.Empty;
         private string _maskName = string.Empty;
@@ -36,9 +37,9 @@ namespace PelvaVio
             get {
                 if (this._mat == null)
                 {
-                    // Loaded once and shared; every texture and strength change goes to this
-                    // material.
-                    _mat = Resources.Load<Material>("shader/_Material/LerpByMask");
+                    // Loaded once per image as its own copy; every texture and strength change goes
+                    // to this material.
+                    _mat = new Material(Resources.Load<Material>("shader/_Material/LerpByMask"));
                 }
                 return this._mat;
             } 
@@ -54,20 +55,22 @@ namespace PelvaVio
         {
             // Marks the loads as wanted; Clear resets it so callbacks arriving after Clear release
             // their asset instead of keeping it.
+            Clear();
             _activeSelf = true;
 
             _grayName = gray;
             _brightName = bright;
             _maskName = mask;
 
-            // The counter is not tied to one SetTexture call, so loads from an earlier call still
-            // in flight also count toward MaxCount.
+            // Loads from an earlier call still in flight are released on arrival, so only this
+            // call's loads count toward MaxCount.
             _loadCount = 0;
+            int version = ++_loadVersion;
 
             _tex.enabled = false;
-            MURoot.ResMgr.GetAsset(gray, OnGetGraySprite, default(LoadPriority), default(ECacheType));
-            MURoot.ResMgr.GetAsset(bright, OnGetBrightSprite, default(LoadPriority), default(ECacheType));
-            MURoot.ResMgr.GetAsset(mask, OnGetMaskSprite, default(LoadPriority), default(ECacheType));
+            MURoot.ResMgr.GetAsset(gray, (n, o) => { if (version == _loadVersion) OnGetGraySprite(n, o); else CALTATRATools.ReleaseAssetAction(n, o); }, default(LoadPriority), default(ECacheType));
+            MURoot.ResMgr.GetAsset(bright, (n, o) => { if (version == _loadVersion) OnGetBrightSprite(n, o); else CALTATRATools.ReleaseAssetAction(n, o); }, default(LoadPriority), default(ECacheType));
+            MURoot.ResMgr.GetAsset(mask, (n, o) => { if (version == _loadVersion) OnGetMaskSprite(n, o); else CALTATRATools.ReleaseAssetAction(n, o); }, default(LoadPriority), default(ECacheType));
         }
 
         private void OnGetGraySprite(string name, UnityEngine.Object obj)
