@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace PelvaVio
@@ -95,10 +96,10 @@ namespace PelvaVio
                         Keyframe light = new Keyframe();
                         // float.Parse throws on a malformed number, so one bad segment makes the
                         // constructor throw.
-                        light.time = float.Parse( s1[0]);
-                        light.value = float.Parse(s1[1]);
-                        light.inTangent = float.Parse(s1[2]);
-                        light.outTangent = float.Parse(s1[3]);
+                        light.time = float.Parse( s1[0], CultureInfo.InvariantCulture);
+                        light.value = float.Parse(s1[1], CultureInfo.InvariantCulture);
+                        light.inTangent = float.Parse(s1[2], CultureInfo.InvariantCulture);
+                        light.outTangent = float.Parse(s1[3], CultureInfo.InvariantCulture);
                         listCurve.Add(light);
                     }
                 }
