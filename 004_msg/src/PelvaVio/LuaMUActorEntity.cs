@@ -393,6 +393,8 @@ namespace PelvaVio
                 warningCricleObj = null;
             }
             mFootEffectEntity = null;
+            mFootEffectName = string.Empty;
+            headIK = null;
         }
 
         private void luaEntityOnCollisionHandler(LuaEntity luaEntity)
