@@ -125,15 +125,15 @@ namespace PelvaVio
                 return null;
             }
             // Backslashes become slashes. The first segment goes to GameObject.Find and the rest
-            // is looked up under it. For "Root\Panel/Btn" that is Find("Root/"), keeping the
-            // slash, then transform.Find("Panel/Btn").
+            // is looked up under it. For "Root\Panel/Btn" that is Find("Root"), then
+            // transform.Find("Panel/Btn").
             path = path.Replace("\\", "/");
             int index = path.IndexOf('/');
             if (index == -1)
             {
                 return GameObject.Find(path);
             }
-            GameObject obj2 = GameObject.Find(path.Substring(0, index + 1));
+            GameObject obj2 = GameObject.Find(path.Substring(0, index));
             if (obj2 == null)
             {
                 return null;
