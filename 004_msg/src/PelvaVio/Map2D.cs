@@ -120,7 +120,8 @@ namespace PelvaVio
             //刷新地图显示块
             float fBaseX = -fSizeHalfX + fUnitSizeX / 2;
             float fBaseY = -fSizeHalfY + fUnitSizeY / 2;
-            dicMapUnits.Clear();
+            Dictionary<int, Map2DUnit> dicOldUnits = dicMapUnits;
+            dicMapUnits = new Dictionary<int, Map2DUnit>();
             for (int h = 0; h < nUnitNumY; h++)
             {
                 for (int w = 0; w < nUnitNumX; w++)
@@ -132,6 +133,12 @@ namespace PelvaVio
                     // tile and names its texture, e.g. name + "5.png".
                     int nRawIndex = h * nUnitNumX + w;
                     mapUnit.strTextureName = mapData.strName + nRawIndex.ToString() + ".png";
+                    Map2DUnit oldUnit;
+                    if (!bReloadObject && dicOldUnits.TryGetValue(nRawIndex, out oldUnit))
+                    {
+                        mapUnit.listObj = oldUnit.listObj;
+                        mapUnit.listUIObj = oldUnit.listUIObj;
+                    }
                     if (!dicMapUnits.ContainsKey(nRawIndex))
                     {
                         dicMapUnits.Add(nRawIndex, mapUnit);
