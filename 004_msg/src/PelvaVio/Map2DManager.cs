@@ -138,6 +138,7 @@ namespace PelvaVio
 
         public void RemoveHero()
         {
+            ForceStopHeroMove();
             this.hero = null;
         }
 
@@ -666,6 +667,7 @@ namespace PelvaVio
                     }
                     else
                     {
+                        this.CameraMoveEndParam = t;
                         this.onPlayUIBtnChangeState();
                     }
                     fNowUIBtnOpenTime += 0.5f;
@@ -712,7 +714,14 @@ namespace PelvaVio
         {
             // Without a hero the camera returns to the origin.
             Vector3 vHeroPos = hero == null ? Vector3.zero : hero.Position;
-            CameraBeginMoveByTime(vHeroPos, 0.2f, onMoveEnd);
+            if (Vector3.Distance(Inst.MainCamera2D.transform.localPosition, vHeroPos) > 0)
+            {
+                CameraBeginMoveByTime(vHeroPos, 0.2f, onMoveEnd);
+            }
+            else if (onMoveEnd != null)
+            {
+                onMoveEnd();
+            }
         }
 
         private void onPlayUIBtnOpenEnd()
