@@ -75,12 +75,16 @@ namespace PelvaVio
             {
                 return;
             }
+            button.onClick.RemoveListener(onClick);
             button.onClick.AddListener(onClick);
 
-            // Clicks and presses also go to the map manager's handlers. Those are added on each
-            // load, on top of any the caller set.
+            // Clicks and presses also go to the map manager's handlers. Those are added once,
+            // on top of any the caller set.
+            EventTriggerListener.Get(button.gameObject).onDown -= onUIBtnDown;
             EventTriggerListener.Get(button.gameObject).onDown += onUIBtnDown;
+            OnClickAction -= Map2DManager.Inst.OnUIBtnClick;
             OnClickAction += Map2DManager.Inst.OnUIBtnClick;
+            OnUIBtnDown -= Map2DManager.Inst.OnUIBtnDown;
             OnUIBtnDown += Map2DManager.Inst.OnUIBtnDown;
 
             image = go.GetComponentInChildren<Image>(true);
@@ -96,7 +100,9 @@ namespace PelvaVio
                 btnAdventureRT = btnAdventure.transform as RectTransform;
                 // Applies the position set through BtnAdventurePos before loading.
                 btnAdventureRT.anchoredPosition3D = vBtnAdventurePos;
+                btnAdventure.onClick.RemoveListener(onClickButton1);
                 btnAdventure.onClick.AddListener(onClickButton1);
+                OnClickBtnAdventureAction -= Map2DManager.Inst.OnUIBtnAdventureClick;
                 OnClickBtnAdventureAction += Map2DManager.Inst.OnUIBtnAdventureClick;
 
                 imgAdventureBackStars.Clear();
