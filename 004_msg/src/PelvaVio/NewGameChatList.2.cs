@@ -201,10 +201,11 @@ namespace PelvaVio
                 // Text is laid out at the start-up pixel density and divided back, so the height
                 // is in layout units.
                 var tvs = contenttext.GetGenerationSettings(Vector2.zero);
-                tvs.scaleFactor = contentadv.pixelsPerUnit_when_start;
+                var ppu = contentadv != null ? contentadv.pixelsPerUnit_when_start : contenttext.pixelsPerUnit;
+                tvs.scaleFactor = ppu;
                 tvs.generationExtents.x = basetextwidth;//限制宽度计算高度
                 var pis = tg.GetPreferredHeight(msg, tvs);
-                var curh = pis / contentadv.pixelsPerUnit_when_start;
+                var curh = pis / ppu;
                 voicehight += curh;
             }
 
@@ -224,11 +225,13 @@ namespace PelvaVio
             // Type 4 returns a single-line width, not a height; width is not constrained.
             if (typeid == 4)
             {
-                content = contentadv.FastTextParse(content);
-                TextGenerationSettings info = contentadv.GetGenerationSettings(new Vector2(0, 0));
-                info.scaleFactor = contentadv.pixelsPerUnit_when_start;
+                if (contentadv != null)
+                    content = contentadv.FastTextParse(content);
+                TextGenerationSettings info = contenttext.GetGenerationSettings(new Vector2(0, 0));
+                var ppu = contentadv != null ? contentadv.pixelsPerUnit_when_start : contenttext.pixelsPerUnit;
+                info.scaleFactor = ppu;
                 //不限制宽度,计算宽度
-                var tasdasd = tg.GetPreferredWidth(content, info) / contentadv.pixelsPerUnit_when_start;
+                var tasdasd = tg.GetPreferredWidth(content, info) / ppu;
                 return (tasdasd);
             }
 
