@@ -424,6 +424,7 @@ namespace PelvaVio
                     nd.height = mLayoutDataAttr[nd.typedid].GetItemHeight(mTextGenerator, nd);
                 }
 
+                bHasCalculatedHeight = false;
                 CalTotalHeightAndAdjust();
 
                 if (mScrollRect != null)
