@@ -332,10 +332,7 @@ namespace PelvaVio
 			string strJsonClient = fastJSON.JSON.ToJSON(msg_params);
 			
 			
-			// Encoding.Default is the platform's default code page, not always UTF-8, even though
-			// the header declares UTF-8. Non-ASCII role or product names may reach the server
-			// encoded in a way that does not match the header.
-			byte[] postBytes = Encoding.Default.GetBytes(strJsonClient);
+			byte[] postBytes = Encoding.UTF8.GetBytes(strJsonClient);
 			Dictionary<string,string> header = new Dictionary<string,string>();
 			header.Add("Content-Type", HTTP_HEAD);
 			
@@ -367,7 +364,7 @@ namespace PelvaVio
 			string strJsonClient = fastJSON.JSON.ToJSON(msg_params);
 			
 			
-			byte[] postBytes = Encoding.Default.GetBytes(strJsonClient);
+			byte[] postBytes = Encoding.UTF8.GetBytes(strJsonClient);
 			Dictionary<string,string> header = new Dictionary<string,string>();
 			header.Add("Content-Type", HTTP_HEAD);
 			
@@ -398,7 +395,7 @@ namespace PelvaVio
 			string strJsonClient = fastJSON.JSON.ToJSON(msg_params);
 			
 			
-			byte[] postBytes = Encoding.Default.GetBytes(strJsonClient);
+			byte[] postBytes = Encoding.UTF8.GetBytes(strJsonClient);
 			Dictionary<string,string> header = new Dictionary<string,string>();
 			header.Add("Content-Type", HTTP_HEAD);
 			
@@ -432,7 +429,7 @@ namespace PelvaVio
 			string strJsonClient = fastJSON.JSON.ToJSON(msg_params);
 			
 			
-			byte[] postBytes = Encoding.Default.GetBytes(strJsonClient);
+			byte[] postBytes = Encoding.UTF8.GetBytes(strJsonClient);
 			Dictionary<string,string> header = new Dictionary<string,string>();
 			header.Add("Content-Type", HTTP_HEAD);
 			
@@ -462,7 +459,7 @@ namespace PelvaVio
 			string strJsonClient = fastJSON.JSON.ToJSON(msg_params);
 			
 			
-			byte[] postBytes = Encoding.Default.GetBytes(strJsonClient);
+			byte[] postBytes = Encoding.UTF8.GetBytes(strJsonClient);
 			Dictionary<string,string> header = new Dictionary<string,string>();
 			header.Add("Content-Type", HTTP_HEAD);
 			
