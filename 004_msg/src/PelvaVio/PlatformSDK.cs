@@ -642,8 +642,8 @@ class PlatformSDKCallback : MonoBehaviour
 		Debug.Log("SDK回调信息：" + logType);
 		mSDK.LogPhone("C# SDKCallbackUnity type = " + logType);
 		// "battery_receiver:battery=80" gives type "battery_receiver" and the map {battery: 80}.
-		// Only the first two pieces are used, so any text after a second ':' is lost.
-		string[] array = param.Split(new char[] {':'}, StringSplitOptions.RemoveEmptyEntries);
+		// Only the first ':' separates type from payload, so later ':' characters stay in the payload.
+		string[] array = param.Split(new char[] {':'}, 2, StringSplitOptions.RemoveEmptyEntries);
 		string type = array[0];
 
 		Dictionary<string, string> mapParam = null;
@@ -654,9 +654,9 @@ class PlatformSDKCallback : MonoBehaviour
 			string[] token = array[1].Split(',');
 			foreach (string str in token)
 			{
-                // A pair without '=' throws IndexOutOfRangeException. For "a=b=c" only "b" is
-                // kept. A repeated key makes Add throw.
-                string[] keyValue = str.Split('=');
+                // A pair without '=' throws IndexOutOfRangeException. For "a=b=c" the value is
+                // "b=c". A repeated key makes Add throw.
+                string[] keyValue = str.Split(new char[] {'='}, 2);
 				mapParam.Add(keyValue[0],keyValue[1]);
 			}
 		}
