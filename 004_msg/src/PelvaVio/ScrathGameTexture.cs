@@ -231,6 +231,7 @@ namespace PelvaVio
 		
 		protected void CalculatePercent(float x,float y)
 		{
+			InitRects();
 			pVector.x = x + Width/2;
 			// Local y grows upward but grid rows grow downward, so y is flipped; with Width 200
 			// and 20-pixel cells, x = -90 maps to 10 and column 0.
@@ -348,6 +349,7 @@ namespace PelvaVio
 				return;
 			}
 			autoDelay = 0.01f;
+			InitRects();
 			RectData rectData = rects[autoPos];
 			if (rectData.flag == 0)
 			{
