@@ -65,13 +65,13 @@ namespace PelvaVio
 
             // Half an item is added so the index rounds to the nearest item: offset -130 with
             // width 100 gives floor(1.8)=1.
-            float val = -mContainerTrans.anchoredPosition.x + mItemSize.x / 2f;
-            int index = Mathf.FloorToInt(val / mItemSize.x);
+            float val = mIsVertList ? mContainerTrans.anchoredPosition.y + mItemSize.y / 2f : -mContainerTrans.anchoredPosition.x + mItemSize.x / 2f;
+            int index = Mathf.FloorToInt(val / (mIsVertList ? mItemSize.y : mItemSize.x));
 
             if (index < 0)
                 index = 0;
 
-            // Dragging toward negative moves to the next item, otherwise to the previous one.
+            // Dragging left or up moves to the next item, otherwise to the previous one.
             if (!mIsVertList)
             {
                 if (position.x < 0f)
@@ -85,7 +85,7 @@ namespace PelvaVio
             }
             else
             {
-                if (position.y < 0f)
+                if (position.y > 0f)
                 {
                     DragMovePanelToItem(index + 1);
                 }
