@@ -185,11 +185,11 @@ namespace PelvaVio
             {
                 // 获得表头Item的序号
                 int realHeadIndex = Mathf.FloorToInt(scrollValue / mItemSize.y);
-                // Scroll 250 with item height 80 gives head 3. The cap keeps the last rows filling
-                // the view: with 100 items and 6 visible, the head is at most 94.
-                if (realHeadIndex >= mItemTotalCount - mMaxVisibleItemCount)
+                // Scroll 250 with item height 80 gives head 3. The cap keeps every created row
+                // within the list: with 100 items and 8 created rows, the head is at most 92.
+                if (realHeadIndex >= mMaxRealHeadIndex)
                 {
-                    realHeadIndex = mItemTotalCount - mMaxVisibleItemCount;
+                    realHeadIndex = mMaxRealHeadIndex;
                 }
                 // 如果表头Item没有变化，则什么也不做
                 if (mLastHeadItemIndex == realHeadIndex)
@@ -289,7 +289,7 @@ namespace PelvaVio
                         if (item.itemIndex != (realVisibleBottomIndex + deltaCount - i))
                         {
                             // 直接刷新
-                            ReflushAllCreatedItem(realVisibleBottomIndex - itemCount + 1);
+                            ReflushAllCreatedItem(Mathf.Max(0, realVisibleBottomIndex - itemCount + 1));
                             return;
                         }
                     }
@@ -309,7 +309,7 @@ namespace PelvaVio
                 else
                 {
                     // 直接刷新
-                    ReflushAllCreatedItem(realVisibleBottomIndex - itemCount + 1);
+                    ReflushAllCreatedItem(Mathf.Max(0, realVisibleBottomIndex - itemCount + 1));
                 }
             }
         }
@@ -376,6 +376,10 @@ namespace PelvaVio
             mLastHeadItemIndex = -1;
 
             // 清理所有记录
+            foreach (UISampleLoopListItem item in mItemList)
+            {
+                UnityEngine.Object.Destroy(item.gameObject);
+            }
             mItemList.Clear();
             // 设置总的高度
             SetViewSizeByItemCount(itemTotalCount);
