@@ -79,9 +79,8 @@ namespace PelvaVio
             //将收获到的图片保存在本地
             try
             {
-                // File.Copy does not overwrite, so if the file is already cached this throws and
-                // only logs. The old copy is kept.
-                System.IO.File.Copy(userDicPath + "/" + fileName, cachePath + "/" + fileName);
+                // File.Copy overwrites any copy already cached under the same name.
+                System.IO.File.Copy(userDicPath + "/" + fileName, cachePath + "/" + fileName, true);
             }
             catch (Exception e)
             {
