@@ -42,6 +42,18 @@ public class PostEffectManager : MonoBehaviour
         }
     }
 
+    private void OnEnable()
+    {
+        if (mCamera != null && mCmd != null)
+        {
+            mCamera.AddCommandBuffer(CameraEvent.BeforeImageEffects, mCmd);
+            for (int i = 0; i < componentList.Count; i++)
+            {
+                componentList[i].OnInit();
+            }
+        }
+    }
+
     private void OnDisable()
     {
         if (mCamera != null)
@@ -64,7 +76,8 @@ public class PostEffectManager : MonoBehaviour
         BlitDefaultToTemp();
        
         // Components record their draws in list order, and the buffer runs them in that same
-        // order.
+        // order. The final composite is kept last so it sees every other component's output.
+        if (componentList.Remove(uberPass)) componentList.Add(uberPass);
         for (int i = 0;i < componentList.Count;i ++)
         {
             componentList[i].Render(mRenderContext);
