@@ -144,6 +144,14 @@ namespace PrilaTia.Story
         {
             this.ClearCache();
 
+            if (this.previewCamera != null && this.previewCamera.targetTexture != null)
+            {
+                RenderTexture texture = this.previewCamera.targetTexture;
+                this.previewCamera.targetTexture = null;
+                texture.Release();
+                GameObject.DestroyImmediate(texture);
+            }
+
             GameObject.DestroyImmediate(this.cameraObj);
 
             if (_root != null)
