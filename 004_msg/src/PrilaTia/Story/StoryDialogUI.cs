@@ -342,8 +342,11 @@ namespace PrilaTia.Story
             }
 
             // Records the state before hiding so it can be restored later; a second call
-            // overwrites it with the already-hidden state.
-            this.cachedSkipStoryBtnVisible = this.cachedSkipStoryBtnGameObj.activeSelf;
+            // keeps the state recorded first.
+            if (!this.cachedSkipStoryBtnVisible.HasValue)
+            {
+                this.cachedSkipStoryBtnVisible = this.cachedSkipStoryBtnGameObj.activeSelf;
+            }
             this.cachedSkipStoryBtnGameObj.SetActive(isActive);
         }
 
