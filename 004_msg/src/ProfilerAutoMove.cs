@@ -286,7 +286,7 @@ public class ProfilerAutoMove : MonoBehaviour
 
             // Entries are "x_y" pairs, so ["10_20","30_40"] becomes (10,20) and (30,40). Every
             // entry needs an underscore.
-            string[] posStrArray = posListStr.Split(',');
+            string[] posStrArray = posListStr.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
             for (int index = 0; index < posStrArray.Length; index++)
             {
                 string[] coord = posStrArray[index].Split('_');
@@ -338,9 +338,11 @@ public class ProfilerAutoMove : MonoBehaviour
             return null;
         }
 
-        // A scalar value must be followed by a comma. Otherwise IndexOf returns -1 and Substring
-        // throws.
+        // A scalar value must be followed by a comma. Otherwise the slice runs to the end of the
+        // text.
         endIndex = json.IndexOf(',', startIndex);
+        if (endIndex == -1)
+            endIndex = json.Length;
 
         // Skips the key, its closing quote and the colon. For "sn":5 the slice sn":5 drops 4
         // characters, leaving 5.
