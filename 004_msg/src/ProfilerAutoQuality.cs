@@ -28,6 +28,9 @@ public class ProfilerAutoQuality : MonoBehaviour
     // 暂停监听时间
     private float mStopTime = 0f;
 
+    // 本次暂停开始时间
+    private float mPauseTime = 0f;
+
     // 帧规计数
     private int mFpsFrame = 0;
 
@@ -40,6 +43,7 @@ public class ProfilerAutoQuality : MonoBehaviour
     private void InitState()
     {
         mStartTime = Time.realtimeSinceStartup;
+        mPauseTime = mStartTime;
         mStopTime = 0;
         mFpsFrame = 0;
     }
@@ -66,6 +70,10 @@ public class ProfilerAutoQuality : MonoBehaviour
     /// </summary>
     public void PauseWatch()
     {
+        if (!isPause)
+        {
+            mPauseTime = Time.realtimeSinceStartup;
+        }
         isPause = true;
     }
 
@@ -77,7 +85,7 @@ public class ProfilerAutoQuality : MonoBehaviour
         if (isPause)
         {
             isPause = false;
-            mStopTime = Time.realtimeSinceStartup - mStartTime;
+            mStopTime += Time.realtimeSinceStartup - mPauseTime;
         }
     }
 
