@@ -82,6 +82,7 @@ public class ProfilerWatchTool : MonoBehaviour {
 
         dataCahce = new DataCache(DATACACHE_FREQ, Application.persistentDataPath + "/profilerData.bin");
         waitForEndOfFrame = new WaitForEndOfFrame();
+        StartCoroutine(SetGoalDeviceBottom());
         // Screen-sized so ReadPixels can copy the whole screen in one call.
         screenTex = new Texture2D(Screen.width, Screen.height, TextureFormat.RGB24, true);   //mipMap 需要开启
 
