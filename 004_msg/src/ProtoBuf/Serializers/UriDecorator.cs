@@ -12,13 +12,13 @@ namespace ProtoBuf.Serializers
         public override bool ReturnsValue => true;
 
         public override void Write(object value, ProtoWriter dest)
-            => Tail.Write(((Uri)value).AbsoluteUri, dest);
+            => Tail.Write(((Uri)value).IsAbsoluteUri ? ((Uri)value).AbsoluteUri : ((Uri)value).OriginalString, dest);
         public override object Read(object value, ProtoReader source)
         {
             string s = (string) Tail.Read(null, source);
             // An empty string reads back as null, not as a Uri. A malformed non-empty string makes
             // the constructor throw.
-            return (s.Length == 0) ? null : new Uri(s);
+            return (s.Length == 0) ? null : new Uri(s, UriKind.RelativeOrAbsolute);
         }
         static readonly Type expectedType = typeof(Uri);
     }
