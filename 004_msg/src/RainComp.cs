@@ -87,10 +87,13 @@ public class RainComp : Weather.WeatherComp
     public override void OnDuration(float percent)
     {
         float p = RainDensityCurve.Evaluate(percent);
+        nowRainDensity = rainDensity;
         SetRainDensity(rainDensity);
         rainMat.SetColor("_TexColor", rainColor);
 
         // 参数设置为最终状态
+        nowSwingDensity = swingDensity;
+        nowSmoothAdd = smoothAdd;
         Shader.SetGlobalFloat("_gSwing", swingDensity);
         Shader.SetGlobalFloat("_RainSmoothAdd", smoothAdd);
 
