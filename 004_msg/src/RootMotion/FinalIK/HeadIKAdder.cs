@@ -87,6 +87,15 @@ namespace RootMotion.FinalIK
                 return;
             }
             UnityEngine.Object.DestroyImmediate(aim.solver.lastTarget.gameObject);
+            UnityEngine.Object.DestroyImmediate(aim.solver.origin.gameObject);
+            if (aim.solver.bones.Length > 0)
+            {
+                RotationLimitAngle rt = aim.solver.bones[0].transform.GetComponent<RotationLimitAngle>();
+                if (rt != null)
+                {
+                    UnityEngine.Object.DestroyImmediate(rt);
+                }
+            }
             UnityEngine.Object.DestroyImmediate(aim.solver.transform.gameObject);
             UnityEngine.Object.DestroyImmediate(aim);
         }
