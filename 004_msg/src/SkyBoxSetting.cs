@@ -428,6 +428,7 @@ public class SkyBoxSetting : ScriptableObject
             sun_v3.x = curTime * 360f / 24 - 90;
             sun_v3.y = (float)Longitude;
             sun2_v3.x = sun_v3.x;
+            sunTrans.localEulerAngles = sun_v3;
             // The sun and eclipse directions are pushed only during the day state.
             if (curDayNightState == DayNightState.day)
             {
