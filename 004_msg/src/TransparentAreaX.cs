@@ -39,6 +39,7 @@ public class TransparentAreaX : MonoBehaviour
 
         if (mTarget == null)
         {
+            if (isTransparent) ToSolid();
             // Setup runs again every frame until a target is found. Inactive children are
             // included.
             Renderer[] mRendererArray = this.gameObject.GetComponentsInChildren<Renderer>(true);
@@ -47,8 +48,9 @@ public class TransparentAreaX : MonoBehaviour
             if (mRendererArray.Length > 0 && mRendererArray[0].sharedMaterials.Length > 0)
             {
                 // The maps are cleared before refilling because Dictionary.Add throws on a
-                // renderer already added by an earlier attempt.
-                mNewMatDic.Clear();
+                // renderer already added by an earlier attempt; the copies of that attempt are
+                // destroyed.
+                ReleaseMaterials();
                 mOldMatDic.Clear();
                 mOldLayers.Clear();
 
@@ -199,9 +201,24 @@ public class TransparentAreaX : MonoBehaviour
         isTransparent = false;
     }
 
+    void ReleaseMaterials()
+    {
+        foreach (var mNewMatArray in mNewMatDic.Values)
+        {
+            for (int i = 0; i < mNewMatArray.Length; ++i)
+            {
+                if (mNewMatArray[i] != null) Destroy(mNewMatArray[i]);
+            }
+        }
+        mNewMatDic.Clear();
+        if (mMaterial != null) Destroy(mMaterial);
+        mMaterial = null;
+    }
+
     void OnDestroy()
     {
-
+        ToSolid();
+        ReleaseMaterials();
     }
 
 }
