@@ -269,6 +269,8 @@ namespace UnityEngine.UI
             else
             {
                 _tempvalue = _newvalue;
+                if (_levelup > 0)
+                    _levelup--;
             }
 
 
