@@ -66,7 +66,7 @@ namespace Utils
         /// <summary>
         /// A value below zero marks the component idle; moveEnd sets it to -1.
         /// </summary>
-        private float fTotalTime;
+        private float fTotalTime = -1f;
 
 
         private Vector2 vBeginPos;
@@ -536,7 +536,10 @@ namespace Utils
             {
                 foreach (var module in waitForRemoveList)
                 {
-                    allModules.Remove(module);
+                    if (allModules.Remove(module))
+                    {
+                        module.Dispose();
+                    }
                 }
                 waitForRemoveList.Clear();
             }
