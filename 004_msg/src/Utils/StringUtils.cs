@@ -198,6 +198,8 @@ namespace Utils
             //百位
             if (hundred > 0)
             {
+                if (sb.Length > 0 && thousand == 0)
+                    sb.Append(ChineseNumbers[0]);//零
                 sb.Append(ChineseNumbers[hundred]);
                 sb.Append(ChineseNumbers[11]);//百
                 isReadZero = false;
@@ -206,6 +208,8 @@ namespace Utils
             if (ten > 0 || (sb.Length > 0 && unit > 0))
             {
                 // A tens digit of 1 is written as 十 alone, so 12 gives "十二" and 35 gives "三十五".
+                if (sb.Length > 0 && (ten == 0 || hundred == 0))
+                    sb.Append(ChineseNumbers[0]);//零
                 if (ten > 1)
                     sb.Append(ChineseNumbers[ten]);
                 if (ten > 0)
