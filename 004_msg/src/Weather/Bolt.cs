@@ -143,7 +143,7 @@ namespace Weather
             Vector3 newVectorNormalized = (newStart - newEnd).normalized;
             //Angle
             Vector3 Xunit = Vector3.Cross(oldVectorNormalized, newVectorNormalized).normalized;
-            float cos = Mathf.Acos(Vector3.Dot(oldVectorNormalized, newVectorNormalized));
+            float cos = Mathf.Acos(Mathf.Clamp(Vector3.Dot(oldVectorNormalized, newVectorNormalized), -1f, 1f));
             Quaternion q = new Quaternion(Xunit.x * Mathf.Sin(cos / 2), Xunit.y * Mathf.Sin(cos / 2), Xunit.z * Mathf.Sin(cos / 2), Mathf.Cos(cos / 2));
             Matrix4x4 m = Matrix4x4.TRS(new Vector3(0, 0, 0), q, new Vector3(1, 1, 1));
 
