@@ -160,7 +160,9 @@ public class Machine : ScriptableObject {
 				}
 			} else {
 				//change to start
-				ChangeState (startStateForEditor.stateID, (currentTime-duringTime*2-changeTime)/changeTime);
+				if (startStateForEditor != null) {
+					ChangeState (startStateForEditor.stateID, (currentTime-duringTime*2-changeTime)/changeTime);
+				}
 
 			}
 
