@@ -45,6 +45,10 @@ public class DStageCompanion : global::Utils.msg_base
 		{
 			_collisionRadius = target.collisionRadius;
 		}
+		if (target.speedSpecified)
+		{
+			_speed = target.speed;
+		}
 		if (target.faceSpecified)
 		{
 			_face = target.face;
