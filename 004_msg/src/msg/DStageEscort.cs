@@ -43,6 +43,10 @@ public class DStageEscort : global::Utils.msg_base
 		{
 			_collisionRadius = target.collisionRadius;
 		}
+		if (target.speedSpecified)
+		{
+			_speed = target.speed;
+		}
 		if (target.createIdSpecified)
 		{
 			_createId = target.createId;
