@@ -49,6 +49,10 @@ namespace msg
       {
         _evil = target.evil;
       }
+      if(target.speedSpecified)
+      {
+        _speed = target.speed;
+      }
       if(target.teamIdSpecified)
       {
         _teamId = target.teamId;
@@ -151,6 +155,10 @@ namespace msg
       if(target.forceSpecified)
       {
         _force = target.force;
+      }
+      if(target.rockerRangeSpecified)
+      {
+        _rockerRange = target.rockerRange;
       }
       if(target.guideChanceSnSpecified)
       {
