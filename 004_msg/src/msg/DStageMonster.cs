@@ -42,6 +42,9 @@ namespace msg {
             if (target.collisionRadiusSpecified) {
                 _collisionRadius = target.collisionRadius;
             }
+            if (target.speedSpecified) {
+                _speed = target.speed;
+            }
             if (target.activeSpecified) {
                 _active = target.active;
             }
