@@ -52,6 +52,10 @@ namespace msg
             {
                 this._collisionRadius = target.collisionRadius;
             }
+            if(target.speedSpecified)
+            {
+                this._speed = target.speed;
+            }
             if(target.canMoveSpecified)
             {
                 this._canMove = target.canMove;
