@@ -14,6 +14,7 @@ namespace msg
         public void UpdateCSGmAddDrop(CSGmAddDrop target)
         {
             _producesn = target.producesn;
+            _radio = target.radio;
         }
 		[global::ProtoBuf.ProtoMember(1, IsRequired = true, Name=@"producesn", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
 		public int producesn
