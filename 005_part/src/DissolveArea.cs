@@ -213,7 +213,7 @@ public class DissolveArea : MonoBehaviour
         float zDis = Mathf.Abs(selfPos.z + offset.z - playerPos.z);
         // Height has only an upper bound, so a player anywhere below passes; with size.y 1 and
         // offset.y 0, being 0.5 above passes and 3 above does not.
-        float actionheight = playerPos.y - selfPos.y + offset.y;
+        float actionheight = playerPos.y - (selfPos.y + offset.y);
 
         if (xDis < size.x * 0.5f && zDis < size.z * 0.5f && actionheight < size.y)
         {
