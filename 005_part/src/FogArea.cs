@@ -68,7 +68,12 @@ public class FogArea : MonoBehaviour
         // 第一次拿不到LookAtTarget，临时给一个LookAtTarget
         if (player == null)
         {
-            player = LFE.LookAtTarget;
+            LightFaceEffect lfe = LFE;
+            player = lfe != null ? lfe.LookAtTarget : null;
+            if (player == null)
+            {
+                return;
+            }
         }
         
         // Skips work while the player is still, so fog is only rewritten when they move.
@@ -188,6 +193,10 @@ public class FogArea : MonoBehaviour
     private void Back()
     {
         LightFaceEffect rme = LFE;
+        if (rme == null)
+        {
+            return;
+        }
         rme.DayNightManager.FogColor = _origin.fogColor;
         rme.DayNightManager.FogIntensity = _origin.fogIntensity;
         rme.DayNightManager.FogStart = _origin.fogStart;
@@ -201,6 +210,10 @@ public class FogArea : MonoBehaviour
         // The snapshot is taken before the _isInited check, so _origin is refreshed every time
         // Init runs.
         _lfe = FindObjectOfType<LightFaceEffect>();
+        if (_lfe == null)
+        {
+            return;
+        }
         _origin.fogColor = _lfe.DayNightManager.FogColor;
         _origin.fogEnd = _lfe.DayNightManager.FogEnd;
         _origin.fogFadeEnd = _lfe.DayNightManager.FogFadeEnd;
@@ -212,10 +225,6 @@ public class FogArea : MonoBehaviour
             return;
         }
         _isInited = true;
-        if (_lfe == null)
-        {
-            return;
-        }
         target.fogColor = _lfe.DayNightManager.FogColor;
         target.fogEnd = _lfe.DayNightManager.FogEnd;
         target.fogFadeEnd = _lfe.DayNightManager.FogFadeEnd;
