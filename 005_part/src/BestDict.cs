@@ -2,8 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A multimap: one key holds every value added under it, in order. Keys are matched with Equals
-/// by a linear scan, since a key's hash may not follow its Equals (ChunkLodPair hashes per
-/// reference). Reading an absent key gives an empty sequence.
+/// by a linear scan. Reading an absent key gives an empty sequence.
 /// </summary>
 public class BestDict<K, V>
 {

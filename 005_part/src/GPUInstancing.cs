@@ -335,8 +335,7 @@ public class ChunkLodPair
 
     public override int GetHashCode()
     {
-        // The hash is per-reference while equality compares fields, so equal pairs can hash
-        // differently.
-        return base.GetHashCode();
+        // The hash is built from the same fields that equality compares.
+        return chunkID * 31 + lod.GetHashCode();
     }
 }
