@@ -74,7 +74,7 @@ public class LightAreaObject : MonoBehaviour
     }
 
     /// <summary>
-    /// Writes to sharedMaterials, so every object using the same material takes on this tint.
+    /// Writes through a MaterialPropertyBlock, so only this object's renderers take on this tint.
     /// </summary>
     private void SetAreaLight()
     {
@@ -86,7 +86,11 @@ public class LightAreaObject : MonoBehaviour
                 {
                     if (mRendererArray[i].sharedMaterials[j].HasProperty("_LColor"))
                     {
-                        mRendererArray[i].sharedMaterials[j].SetColor("_LColor", mLightArea.mLightColor);
+                        MaterialPropertyBlock block = new MaterialPropertyBlock();
+                        mRendererArray[i].GetPropertyBlock(block);
+                        block.SetColor("_LColor", mLightArea.mLightColor);
+                        mRendererArray[i].SetPropertyBlock(block);
+                        break;
                     }
                 }
             }
@@ -103,7 +107,11 @@ public class LightAreaObject : MonoBehaviour
                 {
                     if (mRendererArray[i].sharedMaterials[j].HasProperty("_LColor"))
                     {
-                        mRendererArray[i].sharedMaterials[j].SetColor("_LColor", mLightColor);
+                        MaterialPropertyBlock block = new MaterialPropertyBlock();
+                        mRendererArray[i].GetPropertyBlock(block);
+                        block.SetColor("_LColor", mLightColor);
+                        mRendererArray[i].SetPropertyBlock(block);
+                        break;
                     }
                 }
             }

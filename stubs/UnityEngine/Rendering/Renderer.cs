@@ -52,6 +52,10 @@ namespace UnityEngine
 			get { var r = new Material[m_Shared.Length]; for (int i = 0; i < r.Length; i++) r[i] = Instance(i); return r; }
 			set { sharedMaterials = value; for (int i = 0; i < m_Instanced.Length; i++) m_Instanced[i] = true; }
 		}
+		PropertyStore m_Block;
+		/// <summary>Copies this renderer's per-renderer overrides into the block.</summary>
+		public void GetPropertyBlock(MaterialPropertyBlock properties) { properties.values.Clear(); if (m_Block != null) m_Block.CopyTo(properties.values); }
+		public void SetPropertyBlock(MaterialPropertyBlock properties) { m_Block = new PropertyStore(); if (properties != null) properties.values.CopyTo(m_Block); }
 		Material Instance(int i)
 		{
 			if (i >= m_Shared.Length || m_Shared[i] == null) return null;
