@@ -64,6 +64,7 @@ public class LightFaceElement : MonoBehaviour
         mat.CopyPropertiesFromMaterial(meshRenderer.sharedMaterial);
         element.renderer = meshRenderer;
         element.material = mat;
+        mat.SetFloat("_Density", _density);
         lightEffect.mConst.CustomRenderPiplineAddElement(rtType, element);
         // Hard-coded layer 23, presumably kept out of the normal camera so the custom pass draws
         // it.
