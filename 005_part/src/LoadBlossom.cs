@@ -30,8 +30,8 @@ public class LoadBlossom : MonoBehaviour
     {
         mCurTime = 0;
         mTarTime = time;
-        // The scale captured here must be the full size; enabling mid-grow would capture a partial
-        // scale as the new target.
+        // OnDisable puts back the full size, so the scale captured here is the full size even after
+        // a disable mid-grow.
         mTarScale = this.transform.localScale;
         Open = true;
     }
@@ -39,7 +39,7 @@ public class LoadBlossom : MonoBehaviour
     {
         mCurTime = 0;
         mTarTime = time;
-        mTarScale = this.transform.localScale;
+        this.transform.localScale = mTarScale;
         Open = true;
     }
 }
