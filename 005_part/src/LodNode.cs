@@ -186,11 +186,13 @@ class LodNode
 			{
 				TransformInfoList infoList      = _layoutInfo.record[_prefabNameList[i]];
 
-				// Resetting Current lets a later LoadCell place every instance again.
+				// Resetting Current, LoadIndex and isChecked lets a later LoadCell place every instance again.
 				if (infoList.Current != 0)
 				{
 					infoList.Current        = 0;
 				}
+				infoList.LoadIndex          = 0;
+				infoList.isChecked          = false;
 			}
 
 			_currentLoadedCount     = 0;
