@@ -131,16 +131,21 @@ class PariticleObjectPool
             }
         }
         int count = tempList.Count;
-        // The pool only grows; extra instances beyond count are left where they were last placed.
+        // The pool only grows; extra instances beyond count are hidden until needed again.
         CheckPoolLength(count);
 
         for (int i = 0; i < count; i++)
         {
+            _particlesPool[i].SetActive(true);
             var t = _particlesPool[i].transform;
             var d = tempList[i];
             t.localScale = d.scale;
             t.localRotation = d.rotation;
             t.localPosition = d.position;
+        }
+        for (int i = count; i < _particlesPool.Count; i++)
+        {
+            _particlesPool[i].SetActive(false);
         }
         tempList.Clear();
     }
@@ -152,6 +157,7 @@ class PariticleObjectPool
         CheckPoolLength(count);
         for (int i = 0; i < count; i++)
         {
+            _particlesPool[i].SetActive(true);
             var t = _particlesPool[i].transform;
             var data = datas[i];
             t.localScale = data.scale;
