@@ -161,13 +161,15 @@ public class SandBoxWeatherManager : MonoBehaviour
 
     void UpdateRain(float realPercent)
     {
-        // snowPercent itself is never lowered here, so each pass fades from the stored peak toward
-        // 0 rather than compounding.
+        // snowPercent is only cleared once the fade completes, so each pass fades from the stored
+        // peak toward 0 rather than compounding.
         if (snowPercent >= 0.01f)
         {
 
             var newSnowPercent = Mathf.Lerp(snowPercent, 0, realPercent);
             Shader.SetGlobalFloat("_SnowPercent", newSnowPercent);
+            if (realPercent >= 1f)
+                snowPercent = 0f;
         }
         rainPercent = Mathf.Lerp(0f, maxRainPercent, realPercent);
         // The shader value is offset by 1, so no rain sends 1 and full rain sends 1 +
@@ -187,13 +189,16 @@ public class SandBoxWeatherManager : MonoBehaviour
         {
             var newSnowPercent = Mathf.Lerp(snowPercent, 0, realPercent);
             Shader.SetGlobalFloat("_SnowPercent", newSnowPercent);
-
+            if (realPercent >= 1f)
+                snowPercent = 0f;
         }
 
         if (rainPercent >= 0.01f)
         {
             var newrainPercent = Mathf.Lerp(rainPercent, 0, realPercent);
             Shader.SetGlobalFloat("_RainSmoothAdd", 1 + newrainPercent);
+            if (realPercent >= 1f)
+                rainPercent = 0f;
         }
     }
 
