@@ -177,13 +177,13 @@ internal static class SceneChunkCache
 
 	public static void Clear()
 	{
-		for (int i = 0; i < _cacheName.Count; i++)
+		foreach (KeyValuePair<string, ChunkCacheData> item in _cacheDic)
 		{
 			// Releases once per outstanding bundle ref, so a count of 3 gives three ReleaseAsset
 			// calls for that name.
-			for (int j = 0; j < _cacheDic[_cacheName[i]].bundleRefCount; j++)
+			for (int j = 0; j < item.Value.bundleRefCount; j++)
 			{
-				BundleLoader.ReleaseAsset(_cacheName[i], null);
+				BundleLoader.ReleaseAsset(item.Key, null);
 			}
 		}
 		_cacheDic.Clear();
