@@ -163,5 +163,18 @@ public class TransparentArea : MonoBehaviour
 
     private void OnDestroy()
     {
+        // The renderers get their own materials back before the copies are destroyed.
+        ToSolid();
+        foreach (var materials in mNewMatDic.Values)
+        {
+            for (int i = 0; i < materials.Length; i++)
+            {
+                if (materials[i] != null)
+                    Destroy(materials[i]);
+            }
+        }
+        mNewMatDic.Clear();
+        if (mMaterial != null)
+            Destroy(mMaterial);
     }
 }
