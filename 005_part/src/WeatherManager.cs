@@ -103,6 +103,8 @@ public class WeatherManager : MonoBehaviour {
 
     Flash mFlash;
 
+    bool isPrepared = false;
+
     public List<GameObject> flashQuadList;   
     
 
@@ -169,6 +171,10 @@ public class WeatherManager : MonoBehaviour {
 
     private void Start() {
 
+        if (isPrepared) {
+            return;
+        }
+        isPrepared = true;
         preparePublic();
         prepareRain();
         prepareFlash();
@@ -242,7 +248,8 @@ public class WeatherManager : MonoBehaviour {
                     break;
                 default:
                     cleanRain();
-
+                    this.timeScale = timeScale;
+                    isSpeedUp = true;
                     break;
             }
         }
@@ -650,9 +657,9 @@ public class WeatherManager : MonoBehaviour {
             isSpeedUp = false;
             return;
         }
-        // -1000 marks that no time was given; mTarTime is used then.
+        // -1000 marks that no time was given; the end of the countdown is used then.
         if (time1 + 1000 < 0.001f) {
-            time1 = mTarTime;
+            time1 = 0f;
         }
         mTarCurTime = time1;
 
