@@ -98,4 +98,23 @@ public class SceneTests
 		finally { Object.Destroy(walker.gameObject); }
 		EngineLoop.Step();
 	}
+
+	[Fact]
+	public void TheMainCameraLeavesTheUiAndLightFaceLayersOutAndKeepsTheFakeShadowsAfterAPause()
+	{
+		Camera cam = Camera.main;
+		int mask = cam.cullingMask;
+		try
+		{
+			Lfe.enabled = false;
+			Lfe.enabled = true;
+			Assert.Equal(0, cam.cullingMask & (1 << LayerDef.UI | 1 << LayerDef.Light_Face));
+			Assert.NotEqual(0, cam.cullingMask & 1 << LayerDef.FakeShadow);
+		}
+		finally
+		{
+			cam.cullingMask = mask;
+			Lfe.mConst.CheckPostEffectRender();
+		}
+	}
 }
