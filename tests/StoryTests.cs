@@ -307,4 +307,35 @@ public class StoryTests : IDisposable
 		Assert.Equal(intensity, sun.intensity);
 		Assert.Equal(rotation, sun.transform.rotation);
 	}
+
+	[Fact]
+	public void TheHsvEffectKeepsRunningAtTheMidTierWhenTheMotionBlurStops()
+	{
+		QualityType before = MURoot.MUQualityMgr.CurQualityType();
+		HSVShader hsv = StoryEffectManager.Instance.HSV;
+		MotionBlurShader blur = StoryEffectManager.Instance.MotionBlur;
+		try
+		{
+			MURoot.MUQualityMgr.MidQuality();
+			hsv.EnableShader();
+			blur.EnableShader();
+			blur.DisableShader();
+			lock (Graphics.calls) Graphics.calls.Clear();
+			EngineLoop.Step();
+			Assert.Contains(Graphics.Calls("Blit"), c => (c[2] as Material)?.shader.name == "GOE/Story/ColorHSV");
+		}
+		finally
+		{
+			blur.DisableShader();
+			hsv.DisableShader();
+			switch (before)
+			{
+				case QualityType.Wonderful: MURoot.MUQualityMgr.WonderfulQuality(); break;
+				case QualityType.Hight: MURoot.MUQualityMgr.HeightQuality(); break;
+				case QualityType.Low: MURoot.MUQualityMgr.LowQuality(); break;
+				case QualityType.Mid: MURoot.MUQualityMgr.FakeMidQuality(); break;
+				default: MURoot.MUQualityMgr.MidQuality(); break;
+			}
+		}
+	}
 }
