@@ -238,11 +238,11 @@ public class StoryTests : IDisposable
 		Idle();
 		Assert.Equal("OnLoadStarted 8|OnPrePlayStarted 8|OnPlayStarted 8|OnPrePlayFinished 8|OnPlayFinished 8", Log);
 
-		// A file newer than the module is not read; as the module does, no finish notice follows.
+		// A file newer than the module is not read; the request ends with a finish notice.
 		MURoot.ResMgr.RegisterAsset("newer.story.json", new TextAsset(Keyed.Replace("1.0.1.0", "1.0.2.0")));
 		Play("newer", 9);
 		Idle();
-		Assert.Equal("OnLoadStarted 9", Log);
+		Assert.Equal("OnLoadStarted 9|OnPlayFinished 9", Log);
 	}
 
 	[Fact]
