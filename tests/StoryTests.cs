@@ -246,6 +246,19 @@ public class StoryTests : IDisposable
 	}
 
 	[Fact]
+	public void AStoryWhoseCameraHasNoTimelineStartsAsSoonAsItHasLoaded()
+	{
+		// The game's stories load terrain along their camera's paths; this camera has no timeline to walk.
+		MURoot.ResMgr.RegisterAsset("still.story.json", new TextAsset(Sun.Replace("\"sun\"", "\"still\"")
+			.Replace("\"ID\" : 1 }", "\"ID\" : 1 }, { \"$type\" : \"PrilaTia.Story.JsonCamera\", \"ID\" : 2 }")));
+		Play("still", 11);
+		Assert.True(GameHost.Until(() => Seq != null && Seq.IsPlaying, 30));
+		Lua("StoryManager.Skip()");
+		Idle();
+		Assert.EndsWith("OnPlayFinished 11 skipped", Log);
+	}
+
+	[Fact]
 	public void AStorySavedWithSerializeReadsBackToTheSameStory()
 	{
 		string file = File.ReadAllText(Path.Combine(Application.contentPath, "story.bundle", "sample.story.json"));
