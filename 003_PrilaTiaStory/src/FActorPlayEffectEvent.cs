@@ -105,6 +105,7 @@ namespace PrilaTia.Story
             // added to its position.
             Vector3 vec3 = ActorOwner.Rotation * Offset;
             Vector3 position = ActorOwner.Position + vec3;
+            DestroyEffect ();
             attachedEffect = MURoot.Scene.AddEffect (FullName, position, ActorOwner.Rotation, 1.0f, -1);
 
             // In edit mode the effect may finish loading while the timeline is paused, so on load
