@@ -94,6 +94,51 @@ public class ServicesTests
 	}
 
 	[Fact]
+	public void AFileUploadsWithoutItsMd5AndAFileThatCannotBeReadIsNotUploaded()
+	{
+		string key = "svc/" + Guid.NewGuid().ToString("N");
+		var mgr = OssAssistManager.GetInstance();
+		Lua(Prelude);
+		var put = new Dictionary<string, OssAssistErrorCode>();
+		mgr.StartPutObject("rgtest", key + "-plain", TempFile(new byte[] { 4, 5, 6 }), false, null, (k, e) => put[k] = e);
+		mgr.StartPutObject("rgtest", key + "-missing", Path.Combine(GameHost.DataFolder, "svc-none.bin"), true, null, (k, e) => put[k] = e);
+		Assert.True(Wait(() => put.Count == 2));
+		Assert.Equal(OssAssistErrorCode.OK, put[key + "-plain"]);
+		Assert.Equal(OssAssistErrorCode.Other, put[key + "-missing"]);
+
+		var got = new Dictionary<string, OssAssistErrorCode>();
+		byte[] plain = null;
+		mgr.StartGetObject("rgtest", key + "-plain", (k, e, b) => { got[k] = e; plain = b; });
+		mgr.StartGetObject("rgtest", key + "-missing", (k, e, b) => got[k] = e);
+		Assert.True(Wait(() => got.Count == 2));
+		Assert.Equal(new byte[] { 4, 5, 6 }, plain);
+		Assert.Equal(OssAssistErrorCode.ResNotFound, got[key + "-missing"]);
+		bool deleted = false;
+		mgr.StartDeleteObject("rgtest", key + "-plain", (k, e) => deleted = true);
+		Assert.True(Wait(() => deleted));
+	}
+
+	[Fact]
+	public void EachCallerOfTheSameObjectTaskInOneFrameIsAnswered()
+	{
+		string prefix = "svc/" + Guid.NewGuid().ToString("N") + "/", src = TempFile(new byte[] { 7 });
+		var mgr = OssAssistManager.GetInstance();
+		Lua(Prelude);
+		var answers = new List<string>();
+		// Two callers, each with its own callback, ask for the same task before a frame runs it.
+		for (int i = 0; i < 2; i++) { int n = i; mgr.StartPutObject("rgtest", prefix + "a", src, true, null, (k, e) => answers.Add("put " + e + " " + n)); }
+		Assert.True(Wait(() => answers.Count == 2));
+		for (int i = 0; i < 2; i++) { int n = i; mgr.StartGetObject("rgtest", prefix + "a", (k, e, b) => answers.Add("get " + e + " " + n)); }
+		for (int i = 0; i < 2; i++) { int n = i; mgr.StartListObjects("rgtest", prefix, true, l => answers.Add("list " + l.ObjectSummaries.Count + " " + n), null, 100); }
+		Assert.True(Wait(() => answers.Count == 6));
+		for (int i = 0; i < 2; i++) { int n = i; mgr.StartDeleteObject("rgtest", prefix + "a", (k, e) => answers.Add("delete " + e + " " + n)); }
+		for (int i = 0; i < 2; i++) { int n = i; mgr.StartDeleteObjects("rgtest", new List<string> { prefix + "b" }, failed => answers.Add("deletes " + failed.Count + " " + n)); }
+		Assert.True(Wait(() => answers.Count == 10));
+		answers.Sort(StringComparer.Ordinal);
+		Assert.Equal(new[] { "delete OK 0", "delete OK 1", "deletes 0 0", "deletes 0 1", "get OK 0", "get OK 1", "list 1 0", "list 1 1", "put OK 0", "put OK 1" }, answers);
+	}
+
+	[Fact]
 	public void PicturesAreFetchedAndJudgedAgainstTheBlockedFolderAtOnceAndByTask()
 	{
 		// The stand-in's blocked folder holds photo_1001.png of the image stand-in, not avatar_1001.png.
@@ -125,6 +170,9 @@ public class ServicesTests
 		{
 			Lua("SvcR.moved = PelvaVio.LuaAliyun.GetInstance():UploadPicToTest('http://127.0.0.1:7104/avatar_1001.png')");
 			Assert.Equal("", R("moved"));
+			// A scan by task that cannot be sent answers at once, empty as well.
+			Lua("PelvaVio.LuaAliyun.GetInstance():UploadPicToTestByTask('http://127.0.0.1:7104/avatar_1001.png', function(url, json) SvcR.movedTask = json end)");
+			Assert.Equal("", R("movedTask"));
 		}
 		finally { Aliyun.Green.Service.HttpClient.Address = was; }
 	}
