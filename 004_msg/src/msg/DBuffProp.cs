@@ -10,13 +10,17 @@ namespace msg
         public DBuffProp() {}
         
         /// <summary>
-        /// Copies buffKey only when target has it set.
+        /// Copies buffKey and buffValue, each only when target has it set.
         /// </summary>
         public void UpdateDBuffProp(DBuffProp target)
         {
             if(target.buffKeySpecified)
             {
                 this._buffKey = target.buffKey;
+            }
+            if(target.buffValueSpecified)
+            {
+                this._buffValue = target.buffValue;
             }
         }
         private string _buffKey;
