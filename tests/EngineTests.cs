@@ -130,6 +130,22 @@ public class EngineTests
 	}
 
 	[Fact]
+	public void AnActorMadeOnADeletedActorsWrapperGetsTheFootEffectLuaAsksFor()
+	{
+		MUActorEntity first = AddActor("EF", 0);
+		Lua("EF:AddPlayerComponent(7, 'weapon_blank')");
+		Assert.True(GameHost.Until(() => first.GetBindPoint("weapon_blank") != null, 10));
+		Lua("PelvaVio.LuaRoot.Scene:DelEntity(EF)");
+		MUActorEntity next = AddActor("EF", 0);
+		try
+		{
+			Lua("EF:AddPlayerComponent(7, 'weapon_blank')");
+			Assert.True(GameHost.Until(() => next.GetBindPoint("weapon_blank") != null, 10));
+		}
+		finally { Lua("PelvaVio.LuaRoot.Scene:DelEntity(EF)"); }
+	}
+
+	[Fact]
 	public void AWeaponHangsOnTheBindPointLuaNamed()
 	{
 		MUActorEntity actor = AddActor("EW", 0);
