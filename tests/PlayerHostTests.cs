@@ -103,6 +103,34 @@ public class PlayerHostTests
 	}
 
 	[Fact]
+	public void TheAutoMoveReadsAPathFileWhoseLastRouteHasOnePoint()
+	{
+		var web = new HttpListener();
+		var free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		int port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		web.Prefixes.Add($"http://127.0.0.1:{port}/");
+		web.Start();
+		System.Threading.Tasks.Task.Run(() =>
+		{
+			byte[] body = Encoding.UTF8.GetBytes("[\n{\"sceneName\":\"Town\",\"sn\":1003,\"time\":20,\"posList\":[\"4_4\"]}\n]\n");
+			try { while (true) { HttpListenerContext c = web.GetContext(); c.Response.OutputStream.Write(body, 0, body.Length); c.Response.Close(); } }
+			catch (Exception) { }
+		});
+		string dir = Path.Combine(GameHost.DataFolder, "path-" + Guid.NewGuid().ToString("N")), lua = Path.Combine(dir, "profile.lua");
+		try
+		{
+			Directory.CreateDirectory(dir);
+			File.WriteAllText(lua, @"
+				PelvaVio.LuaInputMod.Instance():InitInput({ onTempSwitchScene = function(self, sn) print('scene ' .. sn) end })
+				PelvaVio.LuaRoot.AutoProfileLua(nil)");
+			Assert.Contains("scene 1003", Player($"--frames 90 --realtime --host profiler.example=127.0.0.1:{port} --data \"{dir}\" --lua \"{lua}\""));
+		}
+		finally { web.Close(); Directory.Delete(dir, true); }
+	}
+
+	[Fact]
 	public void ALargePatchOnACarrierNetworkAsksFirst()
 	{
 		var web = new HttpListener();
