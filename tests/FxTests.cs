@@ -184,6 +184,14 @@ public class FxTests
 			EngineLoop.Run(50);
 			Assert.Equal(1L, Convert.ToInt64(Get("FxAuto")));
 			Assert.Equal(TerrainXQualityLevel.Low, LightFaceEffect.GetQuality());
+			// A pause leaves out only its own time: 1.5 s of slow frames before it and 1 s after it close a slow window.
+			Lua("FxAuto = nil; PelvaVio.LuaRoot.AutoQualityStart()");
+			EngineLoop.Run(14);
+			Lua("PelvaVio.LuaRoot.AutoQualityPause()");
+			EngineLoop.Run(30);
+			Lua("PelvaVio.LuaRoot.AutoQualityRestart()");
+			EngineLoop.Run(9);
+			Assert.Equal(1L, Convert.ToInt64(Get("FxAuto")));
 		}
 		finally
 		{
