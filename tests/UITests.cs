@@ -146,6 +146,27 @@ public class UIControlTests : IDisposable
 		UIView.Lua("UIT.num:SetProperty(10, '3')");
 		Assert.Equal(1f, number.color.a);
 	}
+
+	[Fact]
+	public void AnActorAvatarNamedWhileHiddenLoadsThatActorWhenShown()
+	{
+		view = UIView.Open("UI-Controls.prefab", @"
+			UIT.avatar = panel:LMake('GameActorAvatar', 'Label')
+			function UITAvatar() return UIT.avatar end");
+		var avatar = (GameActorAvatar)GameHost.Call("UITAvatar");
+		bool loaded = false;
+		avatar.OnLoadAction = () => loaded = true;
+		try
+		{
+			avatar.Visible = false;
+			avatar.PrefabName = "actor_blank";
+			avatar.Visible = true;
+			Assert.True(GameHost.Until(() => loaded, 30));
+			// The model is shown under the avatar's own view.
+			Assert.True(avatar.getBindPoint("t_head").IsChildOf(view.transform.Find("Label")));
+		}
+		finally { avatar.Dispose(); }
+	}
 }
 
 /// <summary>UISampleList and UISampleLoopList filled from Lua and scrolled by the pointer.</summary>
@@ -263,6 +284,30 @@ public class UIChatTests : IDisposable
 		float longHeight = -y[4] - 255f - 5f;
 		Assert.True(longHeight > 80f, "wrapped line " + longHeight);
 		Assert.Equal(255f + longHeight + 5f + 55f, float.Parse(parts[1]));
+	}
+
+	[Fact]
+	public void AnOldChatListRefreshedKeepsOneViewPerShownLine()
+	{
+		view = UIView.Open("UI-Chat.prefab", @"
+			UIT.bound = {}
+			UIT.chat = panel:LMake('GameChatList', 'ChatList:Mask:Content')
+			UIT.chat:SetUICreateListener(function(typeid, name, ui)
+				ui._Bind = function(id) UIT.bound[id] = (UIT.bound[id] or 0) + 1 end
+				ui._Unbind = function(id) UIT.bound[id] = UIT.bound[id] - 1 end
+			end)
+			for i = 1, 3 do UIT.chat:AddItem(3, 'notice ' .. i) end
+			UIT.chat:BeginUpdate()
+			function UITBound() return tostring(UIT.bound[1]) .. ' ' .. tostring(UIT.bound[2]) .. ' ' .. tostring(UIT.bound[3]) end");
+		Assert.True(GameHost.Until(() => (string)GameHost.Call("UITBound") == "1 1 1"));
+		UIView.Lua("UIT.chat:Refresh()");
+		EngineLoop.Run(5);
+		// Each line is shown by one view: the views bound before the refresh are let go first.
+		Assert.Equal("1 1 1", GameHost.Call("UITBound"));
+		Transform content = view.transform.Find("ChatList/Mask/Content");
+		int shown = 0;
+		foreach (Transform t in content) if (t.name.StartsWith("template") && t.gameObject.activeSelf) shown++;
+		Assert.Equal(3, shown);
 	}
 }
 
