@@ -361,6 +361,37 @@ public class UIDrawLineTests : IDisposable
 	}
 }
 
+/// <summary>ScrathGameTexture on UI-Images.prefab: a scratch card over a background, scratched by itself.</summary>
+public class UIScratchTests : IDisposable
+{
+	GameObject view;
+	public void Dispose() { if (view != null) Object.Destroy(view); EngineLoop.Step(); }
+
+	[Fact]
+	public void AScratchCardResetWhileAutoScratchingGoesOnCountingCells()
+	{
+		view = UIView.Open("UI-Images.prefab", @"
+			UIT.bg = panel:LMake('ScrathGameTexture', 'WWWImage')
+			UIT.card = panel:LMake('ScrathGameTexture', 'Scratch')
+			UIT.card.OnScrathState = function(s) UIT.log(s) end
+			UIT.bg.TextureName = 'map_btn_city.png'
+			UIT.card.TextureName = 'map_btn_city_open.png'
+			UIT.card:SetBackground(UIT.bg)
+			function UITPercent() return UIT.card.Percent end");
+		try
+		{
+			Assert.True(GameHost.Until(() => UIView.Log().Contains("-1")));
+			UIView.Lua("UIT.card:AutoState(true)");
+			EngineLoop.Run(5);
+			// The reset empties the grid of cells; the auto scratch goes on and counts cells again.
+			UIView.Lua("UIT.card:Reset()");
+			EngineLoop.Run(5);
+			Assert.True(Convert.ToDouble(GameHost.Call("UITPercent")) > 0);
+		}
+		finally { UIView.Lua("UIT.card:ScrathState(false)"); }
+	}
+}
+
 /// <summary>Taps, swipes and the joystick fed through the Input stand-in reach LuaInputMod's Lua handlers.</summary>
 public class UIInputTests : IDisposable
 {
