@@ -253,6 +253,25 @@ public class UIListTests : IDisposable
 		UIView.Wheel(over, 60f);
 		Assert.Equal("4 5 6 7 8 9 3", GameHost.Call("UITRows"));
 	}
+
+	[Fact]
+	public void ALoopListScrolledToItsEndAndBackNearItsTopGivesEveryRowAnEntryOfTheList()
+	{
+		view = UIView.Open("UI-Lists.prefab", @"
+			UIT.rows = {}
+			UIT.loop = panel:LMake('UISampleLoopList', 'LoopScroll:LoopList')
+			UIT.loop:InitListView('Item', 100, 7, nil, function(id, index) UIT.rows[id] = index end)
+			function UITRows() return table.concat(UIT.rows, ' ') end");
+		Vector2 over = UIView.At(view.transform.Find("LoopScroll"));
+		// 100 rows of 60 in a 300-high view: the seven rows end at the last entry, 99.
+		UIView.Wheel(over, -6000f);
+		EngineLoop.Run(60);
+		Assert.Equal("93 94 95 96 97 98 99", GameHost.Call("UITRows"));
+		// Back up to half a row below the top: the rows start at the first entry, 0.
+		UIView.Wheel(over, 5670f);
+		EngineLoop.Run(60);
+		Assert.Equal("0 1 2 3 4 5 6", GameHost.Call("UITRows"));
+	}
 }
 
 /// <summary>NewGameChatList filled from Lua: the views it binds and where it puts them.</summary>
