@@ -528,4 +528,30 @@ public class UIMap2DTests : IDisposable
 		UIView.Click(UIView.At(buttons[1].transform, cam));
 		Assert.Equal("loaded button 101 adventure 101 message 1901022 button 102", UIView.Log());
 	}
+
+	[Fact]
+	public void ACityOpenedWhereTheCameraRestsTakesItsImageAndTheMapTakesTapsAgainAfterTheTour()
+	{
+		UIView.Lua(UIView.Prelude + @"
+			local map = {}
+			function map:OnShowMessage(id) UIT.log('message ' .. id) end
+			function map:OnClickMap2DBtnFunc(id) UIT.log('button ' .. id) end
+			PelvaVio.LuaMap2DInterface.InitCS2Lua(map)
+			PelvaVio.LuaMap2DInterface.ShowMap2D('worldmap.json', function() UIT.log('loaded') end)");
+		Assert.True(GameHost.Until(() => UIView.Log() == "loaded"));
+		Button[] buttons = null;
+		Assert.True(GameHost.Until(() => (buttons = canvas.GetComponentsInChildren<Button>()).Length == 2));
+		Camera cam = Map2DManager.Inst.MainCamera2D;
+		// The camera is put on the forest, then the forest opens: it changes at once.
+		UIView.Lua("PelvaVio.LuaMap2DInterface.SetMapUIBtnState(102, 1, 'map_btn_forest') PelvaVio.LuaMap2DInterface.SetMp2DPos(102)");
+		UIView.Lua("PelvaVio.LuaMap2DInterface.PlayUIBtnOpenEffect(102, 'map_btn_city_open', '')");
+		Map2DUIButton forest = Map2DManager.Inst.NowMap.GetUIButtonByData(102);
+		Assert.Equal("map_btn_city_open", forest.ImageName);
+		// The tour ends with the camera back at the origin (there is no hero).
+		Assert.True(GameHost.Until(() => cam.transform.localPosition == Vector3.zero, 120));
+		// A city this map doesn't have, opened with the camera where the tour ends: the tour ends at once.
+		UIView.Lua("PelvaVio.LuaMap2DInterface.PlayUIBtnOpenEffect(999, 'map_btn_city_open', '') PelvaVio.LuaMap2DInterface.SetOperateSate(false)");
+		UIView.Click(UIView.At(buttons[1].transform, cam));
+		Assert.Equal("loaded message 1901022 button 102", UIView.Log());
+	}
 }
