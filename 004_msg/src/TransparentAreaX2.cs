@@ -200,6 +200,13 @@ public class TransparentAreaX2 : MonoBehaviour {
     }
 
     void OnDestroy() {
-
+        ToSolid();
+        foreach (var mNewMatArray in mNewMatDic.Values) {
+            for (int i = 0; i < mNewMatArray.Length; ++i) {
+                if (mNewMatArray[i] != null) Destroy(mNewMatArray[i]);
+            }
+        }
+        mNewMatDic.Clear();
+        if (mMaterial != null) Destroy(mMaterial);
     }
 }
