@@ -76,6 +76,7 @@ public class SnowComp : Weather.WeatherComp
     public override void OnDuration(float percent)
     {
         float p = snowIntensityCurve.Evaluate(percent);
+        nowSnowIntensity = snowIntensity;
         SetSnowDensity(snowIntensity);
 
         //设置粒子的颜色和发射范围。
