@@ -158,6 +158,32 @@ public class FxTests
 	}
 
 	[Fact]
+	public void FxWeatherFadesOutFromTheDensityItShows()
+	{
+		Transform cam = Camera.main.transform;
+		try
+		{
+			// snow set at once, then blended to clear: it starts fading from full
+			Lua("PelvaVio.LuaRoot.InitWeather('snow')");
+			var snow = cam.Find("PASnow(Clone)").GetComponent<SimpleParticle>();
+			Assert.Equal(1f, snow.ParticleCountMask);
+			Lua("PelvaVio.LuaRoot.DoChangeWeather('clear', 0, 1)"); // over 1 s (30 frames)
+			Assert.InRange(snow.ParticleCountMask, 0.9f, 1f);
+
+			// rain broken off part way in: it stands at full, and fades out from there
+			Lua("PelvaVio.LuaRoot.InitWeather('clear')");
+			Lua("PelvaVio.LuaRoot.DoChangeWeather('rain', 0, 1)");
+			EngineLoop.Run(9);
+			Lua("PelvaVio.LuaRoot.DoChangeWeather('snow', 0, 1)");
+			Assert.InRange(Shader.GetGlobalFloat("_RainDensity"), 0.9f, 1f);
+		}
+		finally
+		{
+			Lua("PelvaVio.LuaRoot.InitWeather('clear')");
+		}
+	}
+
+	[Fact]
 	public void FxAutoQualityDropsTheTierOnSlowFrames()
 	{
 		// what InitInput replaces and subscribes again, put back afterwards (as BridgeTests does)
