@@ -29,7 +29,7 @@ public class FxTests
 	static void MoveTo(string a, Vector3 from, float x, float z) =>
 		Lua(a + ".MoveSpeed = 300; " + a + ":MoveTo({ {x=" + from.x + ",y=0,z=" + from.z + "}, {x=" + x + ",y=0,z=" + z + "} }, function() end)");
 
-	static string Tier() => "PelvaVio.LuaRoot.MUQualityMgr:" + new[] { "LowQuality(false)", "MidQuality()", "MidQuality()", "HeightQuality()", "WonderfulQuality()" }[(int)MURoot.MUQualityMgr.CurQualityType()];
+	internal static string Tier() => "PelvaVio.LuaRoot.MUQualityMgr:" + new[] { "LowQuality(false)", "MidQuality()", "MidQuality()", "HeightQuality()", "WonderfulQuality()" }[(int)MURoot.MUQualityMgr.CurQualityType()];
 
 	[Fact]
 	public void FxQualityFromLuaSetsThePostEffectMaterials()

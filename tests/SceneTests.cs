@@ -32,8 +32,11 @@ public class SceneTests
 		target.position = cam.transform.position + cam.transform.forward * 50f;
 		var rays = cam.gameObject.AddComponent<GRLightCamera>();
 		rays.SunDistance = 0; rays.SunHeight = 0; rays.lensData = new Texture[0];
+		// At the high tier the final effects run whatever the machine's own tier is.
+		string tier = FxTests.Tier();
 		try
 		{
+			GameHost.Lua("PelvaVio.LuaRoot.MUQualityMgr:HeightQuality()");
 			Lfe.LookAtTarget = target;
 			EngineLoop.Step();
 			lock (Graphics.calls) Graphics.calls.Clear();
@@ -53,6 +56,7 @@ public class SceneTests
 			Object.DestroyImmediate(rays);
 			Object.Destroy(target.gameObject);
 			Lfe.LookAtTarget = look0;
+			GameHost.Lua(tier);
 		}
 	}
 
