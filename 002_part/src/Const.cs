@@ -1287,7 +1287,7 @@ public class Const
 
 		
 
-		mMainCamera.cullingMask &= ~(1 << 23);
+		mMainCamera.cullingMask &= ~(1 << LayerDef.Light_Face);
 
 
 
@@ -1464,14 +1464,14 @@ public class Const
 
 
 
-		mMainCamera.cullingMask &=  ~(1 << 23);
+		mMainCamera.cullingMask &=  ~(1 << LayerDef.Light_Face);
 
-		mMainCamera.cullingMask &=  ~(1 << 15);
+		mMainCamera.cullingMask &=  ~(1 << LayerDef.UI);
 
 		
 
 		// Layer 27 is added to the mask, as LightFaceEffect.LightSettingInit does.
-		mMainCamera.cullingMask |= (1 << 27);
+		mMainCamera.cullingMask |= (1 << LayerDef.FakeShadow);
 
 	}
 
