@@ -1258,11 +1258,7 @@ public class Const
 
 			{
 
-				Vector3 dir = new Vector3();
-
-				dir = lights[i].transform.forward;
-
-				mCameraDir = dir;
+				mCameraDir = lights[i].transform.forward;
 
 			}
 
