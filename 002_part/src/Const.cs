@@ -1072,13 +1072,13 @@ public class Const
 
 		// Entries are keyed by method name only. Two different delegates to methods with the same
 		// name share one entry, which stays until none of them is chained.
-		string str = effect.Method.Name;
+		string methodName = effect.Method.Name;
 
-		if (!_thirdEffectRef.Contains(str))
+		if (!_thirdEffectRef.Contains(methodName))
 
 		{
 
-			_thirdEffectRef.Add(str);
+			_thirdEffectRef.Add(methodName);
 
 		}
 
@@ -1096,15 +1096,15 @@ public class Const
 
 
 
-		string str = effect.Method.Name;
+		string methodName = effect.Method.Name;
 
 		bool stillChained = false;
 		if (mThirdEffect != null)
 			foreach (Delegate d in mThirdEffect.GetInvocationList())
-				if (d.Method.Name == str)
+				if (d.Method.Name == methodName)
 					stillChained = true;
 		if (!stillChained)
-			_thirdEffectRef.Remove(str);
+			_thirdEffectRef.Remove(methodName);
 
 		                       
 
