@@ -2531,19 +2531,19 @@ public class Const
 
 		xaxis = xaxis.normalized; yaxis =yaxis.normalized; zaxis = -zaxis.normalized;
 
-		Matrix4x4 val = new Matrix4x4();
+		Matrix4x4 viewMatrix = new Matrix4x4();
 
 		
 
-		val.SetColumn(0, new Vector4(xaxis.x, yaxis.x, zaxis.x, 0));
+		viewMatrix.SetColumn(0, new Vector4(xaxis.x, yaxis.x, zaxis.x, 0));
 
-		val.SetColumn(1, new Vector4(xaxis.y, yaxis.y, zaxis.y, 0));
+		viewMatrix.SetColumn(1, new Vector4(xaxis.y, yaxis.y, zaxis.y, 0));
 
-		val.SetColumn(2, new Vector4(xaxis.z, yaxis.z, zaxis.z, 0));
+		viewMatrix.SetColumn(2, new Vector4(xaxis.z, yaxis.z, zaxis.z, 0));
 
-		val.SetColumn(3, new Vector4(-Vector3.Dot(xaxis, eye), -Vector3.Dot(yaxis, eye),-Vector3.Dot(zaxis, eye), 1));
+		viewMatrix.SetColumn(3, new Vector4(-Vector3.Dot(xaxis, eye), -Vector3.Dot(yaxis, eye),-Vector3.Dot(zaxis, eye), 1));
 
-		return val;
+		return viewMatrix;
 
 	}
 
