@@ -428,7 +428,7 @@ public class Const
 
 	private Vector4 LastFrameActorPosition = Vector4.zero;
 
-	private Vector4 _p = Vector4.zero;
+	private Vector4 _rolePosition = Vector4.zero;
 
 
 
@@ -1483,7 +1483,7 @@ public class Const
 
 		{
 
-			_p = new Vector4(mLookAtTarget.transform.position.x, mLookAtTarget.transform.position.y, 
+			_rolePosition = new Vector4(mLookAtTarget.transform.position.x, mLookAtTarget.transform.position.y, 
 
 				mLookAtTarget.transform.position.z, 1);
 
@@ -1493,7 +1493,7 @@ public class Const
 
 		{
 
-			_p = Vector4.zero;		
+			_rolePosition = Vector4.zero;		
 
 		}
 
@@ -1502,9 +1502,9 @@ public class Const
 		// included.
 		Shader.SetGlobalVector("_LastFrameWorldSpaceRolePosition", LastFrameActorPosition);
 
-		Shader.SetGlobalVector("_WorldSpaceRolePosition", _p);
+		Shader.SetGlobalVector("_WorldSpaceRolePosition", _rolePosition);
 
-		LastFrameActorPosition = _p;
+		LastFrameActorPosition = _rolePosition;
 
 	}
 
