@@ -320,13 +320,13 @@ public class Const
 
 			{
 
-				Shader mScreenBlendShader = Shader.Find("BRITEREN/Blend_New");
+				Shader screenBlendShader = Shader.Find("BRITEREN/Blend_New");
 
-				if (mScreenBlendShader!=null)
+				if (screenBlendShader!=null)
 
 				{
 
-					mScreenBlend=new Material(mScreenBlendShader);
+					mScreenBlend=new Material(screenBlendShader);
 
 				}
 
@@ -526,13 +526,13 @@ public class Const
 
 			{
 
-				Shader mDOFShader = Shader.Find("BRITEREN/dof");
+				Shader dofShader = Shader.Find("BRITEREN/dof");
 
-				if (mDOFShader!=null)
+				if (dofShader!=null)
 
 				{
 
-					mDOFMaterail=new Material(mDOFShader);
+					mDOFMaterail=new Material(dofShader);
 
 				}
 
