@@ -47,9 +47,9 @@ public sealed class MobileToneMapping
         {
             // Without the shader m2DBakerMat stays null, and the LUT path will then fail when it
             // sets parameters.
-            var CreateShader = Shader.Find("BRITEREN/BakeLut2D");
-            if(CreateShader != null)
-                m2DBakerMat = new Material(CreateShader);
+            var bakeShader = Shader.Find("BRITEREN/BakeLut2D");
+            if(bakeShader != null)
+                m2DBakerMat = new Material(bakeShader);
         }
     }
 
