@@ -123,8 +123,8 @@ public class MainLightFace : MonoBehaviour
       // Queue 5000 is the largest value Unity allows, so this material draws after every other
       // queue.
       mMaskMainLightFaceMaterial.renderQueue = 5000;
-      Texture2D texture2D = Resources.Load("LightFaceHelp/LightFaceMask") as Texture2D;
-      mMaskMainLightFaceMaterial.SetTexture("_MainTex", texture2D);
+      Texture2D maskTexture = Resources.Load("LightFaceHelp/LightFaceMask") as Texture2D;
+      mMaskMainLightFaceMaterial.SetTexture("_MainTex", maskTexture);
     }
   }
 }
