@@ -124,7 +124,7 @@ namespace PrilaTia.Story
 
         void IUniformKeyFrameEvent.UniformKeyFrames(int start, int end)
         {
-            PositionTrace.UniformAllKeyFrames((int)start, (int)end);
+            PositionTrace.UniformAllKeyFrames(start, end);
         }
 
         Vector3[] ICameraMoveEvent.GetCameraPathNode()

@@ -204,7 +204,7 @@ namespace PrilaTia.Story
         {
             // Only the position trace is respaced here; this method never sets IsDirty, so
             // rotation curves are not rebuilt by it.
-            PositionTrace.UniformAllKeyFrames((int)start, (int)end);
+            PositionTrace.UniformAllKeyFrames(start, end);
         }
 
         Vector3[] ICameraMoveEvent.GetCameraPathNode()
