@@ -184,9 +184,9 @@ namespace PrilaTia.Story
                     zValue = StoryUtility.GetFormatedAngleValue(zRotationNodes[i - 1].Value, zValue);
                 }
                 // The frame is truncated to int for the curve node.
-                xRotationNodes.Add(new FCurveNode((int)KeyFrames[i].Frame, xValue, KeyFrames[i].EasingType));
-                yRotationNodes.Add(new FCurveNode((int)KeyFrames[i].Frame, yValue, KeyFrames[i].EasingType));
-                zRotationNodes.Add(new FCurveNode((int)KeyFrames[i].Frame, zValue, KeyFrames[i].EasingType));
+                xRotationNodes.Add(new FCurveNode(KeyFrames[i].Frame, xValue, KeyFrames[i].EasingType));
+                yRotationNodes.Add(new FCurveNode(KeyFrames[i].Frame, yValue, KeyFrames[i].EasingType));
+                zRotationNodes.Add(new FCurveNode(KeyFrames[i].Frame, zValue, KeyFrames[i].EasingType));
             }
 
             xRotationCurve = new FKeyFrameCurve(xRotationNodes);

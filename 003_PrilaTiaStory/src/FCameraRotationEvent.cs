@@ -98,9 +98,9 @@ namespace PrilaTia.Story
                     yValue = StoryUtility.GetFormatedAngleValue(tempYValues[i - 1].Value, yValue);
                     zValue = StoryUtility.GetFormatedAngleValue(tempZValues[i - 1].Value, zValue);
                 }
-                tempXValues.Add(new FCurveNode((int)KeyFrames[i].Frame, xValue, KeyFrames[i].EasingType));
-                tempYValues.Add(new FCurveNode((int)KeyFrames[i].Frame, yValue, KeyFrames[i].EasingType));
-                tempZValues.Add(new FCurveNode((int)KeyFrames[i].Frame, zValue, KeyFrames[i].EasingType));
+                tempXValues.Add(new FCurveNode(KeyFrames[i].Frame, xValue, KeyFrames[i].EasingType));
+                tempYValues.Add(new FCurveNode(KeyFrames[i].Frame, yValue, KeyFrames[i].EasingType));
+                tempZValues.Add(new FCurveNode(KeyFrames[i].Frame, zValue, KeyFrames[i].EasingType));
             }
 
             xValueCurve = new FKeyFrameCurve(tempXValues);
