@@ -157,7 +157,7 @@ public static class MUUtility
 	{
 		if (gameObj == null)
 		{
-			return (T)((object)null);
+			return null;
 		}
 		T t = gameObj.GetComponent<T>();
 		if (t == null)
