@@ -120,7 +120,7 @@ public static class MUUtility
 
 	public static List<Type> GetAllTypesWithAttribute(Type attributeType)
 	{
-		List<Type> list = new List<Type>();
+		List<Type> matchingTypes = new List<Type>();
 		List<Type> allTypes = MUUtility.GetAllTypes();
 		for (int i = 0; i < allTypes.Count; i++)
 		{
@@ -128,10 +128,10 @@ public static class MUUtility
 			// Inherit is false, so only types that declare the attribute themselves are matched.
 			if (type.GetCustomAttributes(attributeType, false).Length > 0)
 			{
-				list.Add(type);
+				matchingTypes.Add(type);
 			}
 		}
-		return list;
+		return matchingTypes;
 	}
 
 	public static string UTF8ToBase64(string utf8Text)
@@ -159,12 +159,12 @@ public static class MUUtility
 		{
 			return null;
 		}
-		T t = gameObj.GetComponent<T>();
-		if (t == null)
+		T component = gameObj.GetComponent<T>();
+		if (component == null)
 		{
-			t = gameObj.AddComponent<T>();
+			component = gameObj.AddComponent<T>();
 		}
-		return t;
+		return component;
 	}
 
 	public static string ComputeMD5(string fullPath)
@@ -184,13 +184,13 @@ public static class MUUtility
 			// exception is caught and an empty string is returned.
 			using (FileStream fileStream = new FileStream(fullPath, FileMode.Open, FileAccess.Read))
 			{
-				byte[] array = new MD5CryptoServiceProvider().ComputeHash(fileStream);
+				byte[] hash = new MD5CryptoServiceProvider().ComputeHash(fileStream);
 				StringBuilder stringBuilder = new StringBuilder();
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < hash.Length; i++)
 				{
 					// Each byte is written as two lowercase hex digits, giving 32 characters for
 					// the 16-byte hash.
-					stringBuilder.AppendFormat("{0:x2}", array[i]);
+					stringBuilder.AppendFormat("{0:x2}", hash[i]);
 				}
 				result = stringBuilder.ToString();
 			}
@@ -217,36 +217,36 @@ public static class MUUtility
 		{
 			return string.Empty;
 		}
-		List<Transform> list = new List<Transform>();
-		Transform transform = node;
+		List<Transform> path = new List<Transform>();
+		Transform current = node;
 		// Walks up to and including root, so the path starts with root's own name, for example
 		// "Root/Arm/Hand". If node is not under root, the walk reaches null and an empty string is
 		// returned.
-		while (transform != root.parent)
+		while (current != root.parent)
 		{
-			if (transform == null)
+			if (current == null)
 			{
 				return string.Empty;
 			}
-			list.Insert(0, transform);
-			transform = transform.parent;
+			path.Insert(0, current);
+			current = current.parent;
 		}
-		string[] array = new string[list.Count];
-		for (int i = 0; i < array.Length; i++)
+		string[] names = new string[path.Count];
+		for (int i = 0; i < names.Length; i++)
 		{
-			array[i] = list[i].name;
+			names[i] = path[i].name;
 		}
-		return string.Join("/", array);
+		return string.Join("/", names);
 	}
 
 	[Conditional("UNITY_EDITOR"), Conditional("UNITY_STANDALONE_WIN")]
 	public static void Log(object format, params object[] paramList)
 	{
 		// Only string formats go through string.Format; any other object is logged as it is.
-		string text = format as string;
-		if (text != null)
+		string formatText = format as string;
+		if (formatText != null)
 		{
-			UnityEngine.Debug.Log(string.Format(text, paramList));
+			UnityEngine.Debug.Log(string.Format(formatText, paramList));
 		}
 		else
 		{
@@ -257,10 +257,10 @@ public static class MUUtility
 	[Conditional("UNITY_EDITOR"), Conditional("UNITY_STANDALONE_WIN")]
 	public static void Warning(object format, params object[] paramList)
 	{
-		string text = format as string;
-		if (text != null)
+		string formatText = format as string;
+		if (formatText != null)
 		{
-			UnityEngine.Debug.LogWarning(string.Format(text, paramList));
+			UnityEngine.Debug.LogWarning(string.Format(formatText, paramList));
 		}
 		else
 		{
@@ -271,10 +271,10 @@ public static class MUUtility
 	[Conditional("UNITY_EDITOR"), Conditional("DEBUG_LEVEL_ERROR"), Conditional("UNITY_STANDALONE_WIN")]
 	public static void Error(object format, params object[] paramList)
 	{
-		string text = format as string;
-		if (text != null)
+		string formatText = format as string;
+		if (formatText != null)
 		{
-			UnityEngine.Debug.LogError(string.Format(text, paramList));
+			UnityEngine.Debug.LogError(string.Format(formatText, paramList));
 		}
 		else
 		{
