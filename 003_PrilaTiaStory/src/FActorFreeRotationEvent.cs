@@ -67,8 +67,7 @@ namespace PrilaTia.Story
 			// Euler angles are lerped component by component rather than slerped, so turns larger
 			// than 180 degrees between keys are kept. Going from 0 to 270, the halfway value is
 			// 135.
-			var result = Vector3.Lerp(leftKeyFrame.Value, rightKeyFrame.Value, percent);
-			return result;
+			return Vector3.Lerp(leftKeyFrame.Value, rightKeyFrame.Value, percent);
 		}
 
 		protected override void OnUpdateUsingValue(Vector3 value)
