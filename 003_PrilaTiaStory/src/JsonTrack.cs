@@ -56,9 +56,7 @@ namespace PrilaTia.Story
 
             Type trackType = this.OnGetTrackType();
 
-            FTrack FTrack = go.AddComponent(trackType) as FTrack;
-
-            return FTrack;
+            return go.AddComponent(trackType) as FTrack;
         }
 
         protected virtual Type OnGetTrackType()
