@@ -360,8 +360,7 @@ namespace PrilaTia.Story
 		/// <returns>The an empty database.</returns>
 		private static StoryDatabase CreateEmptyDatabase ()
 		{
-			StoryDatabase instance = new StoryDatabase ();
-			return instance;
+			return new StoryDatabase ();
 		}
 	}
 
