@@ -136,10 +136,10 @@ namespace PrilaTia.Story
                 byte g = byte.Parse(colorString.Substring(2, 2), NumberStyles.HexNumber);
                 byte b = byte.Parse(colorString.Substring(4, 2), NumberStyles.HexNumber);
                 if (colorString.Length == 6) {
-                    color = (Color32)(new Color32(r, g, b, 255));
+                    color = new Color32(r, g, b, 255);
                 } else {
                     byte a = byte.Parse(colorString.Substring(6, 2), NumberStyles.HexNumber);
-                    color = (Color32)(new Color32(r, g, b, a));
+                    color = new Color32(r, g, b, a);
                 }
             } catch {
                 color = Color.white;
