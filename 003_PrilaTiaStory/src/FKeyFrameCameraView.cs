@@ -97,22 +97,22 @@ namespace PrilaTia.Story
         {
             // Views are reused by index. Only the count is matched, and each view is then given
             // the keyframe at the same index.
-            int dealt = keyViews.Count - KeyFrameEvent.KeyFrames.Count;
+            int surplus = keyViews.Count - KeyFrameEvent.KeyFrames.Count;
 
-            if (dealt > 0)
+            if (surplus > 0)
             {
-                for (int i = 0; i < dealt; i++)
+                for (int i = 0; i < surplus; i++)
                 {
                     // Extra views are removed from the front; because every view is reassigned
                     // below, which ones go does not matter.
-                    var obj = keyViews[0];
+                    var extraView = keyViews[0];
                     keyViews.RemoveAt(0);
-                    Destroy(obj.gameObject);
+                    Destroy(extraView.gameObject);
                 }
             }
-            else if (dealt < 0)
+            else if (surplus < 0)
             {
-                for (int i = 0; i < -1 * dealt; i++)
+                for (int i = 0; i < -1 * surplus; i++)
                 {
                     FKeyFrameCameraNodeView view = FKeyFrameCameraNodeView.Create();
                     view.gameObject.transform.SetParent(gameObject.transform);
@@ -130,9 +130,9 @@ namespace PrilaTia.Story
         {
             while (tweenSpheres.Count > 0)
             {
-                GameObject obj = tweenSpheres[0];
+                GameObject sphere = tweenSpheres[0];
                 tweenSpheres.RemoveAt(0);
-                Destroy(obj);
+                Destroy(sphere);
             }
 
 
@@ -143,15 +143,15 @@ namespace PrilaTia.Story
                 // multiple of 20.
                 for (int i = KeyFrameEvent.FirstKeyFrame.Frame; i <= KeyFrameEvent.LastKeyFrame.Frame; i += 20)
                 {
-                    GameObject obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
+                    GameObject sphere = GameObject.CreatePrimitive(PrimitiveType.Sphere);
                     // NotEditable keeps the samples from being changed in the inspector, since
                     // they are rebuilt on every refresh.
-                    obj.hideFlags |= HideFlags.NotEditable;
-                    obj.transform.position = KeyFrameEvent.GetValueAt(i).Position;
-                    obj.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                    obj.transform.SetParent(gameObject.transform);
+                    sphere.hideFlags |= HideFlags.NotEditable;
+                    sphere.transform.position = KeyFrameEvent.GetValueAt(i).Position;
+                    sphere.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
+                    sphere.transform.SetParent(gameObject.transform);
 
-                    tweenSpheres.Add(obj);
+                    tweenSpheres.Add(sphere);
                 }
             }
         }

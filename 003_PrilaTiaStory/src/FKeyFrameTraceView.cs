@@ -120,20 +120,20 @@ namespace PrilaTia.Story
         {
             // Views are reused by index; only the count is matched before each view gets the
             // keyframe at its index.
-            int dealt = keyViews.Count - KeyFrameEvent.KeyFrames.Count;
+            int surplus = keyViews.Count - KeyFrameEvent.KeyFrames.Count;
 
-            if (dealt > 0)
+            if (surplus > 0)
             {
-                for (int i = 0; i < dealt; i++)
+                for (int i = 0; i < surplus; i++)
                 {
-                    var obj = keyViews[0];
+                    var extraView = keyViews[0];
                     keyViews.RemoveAt(0);
-                    Destroy(obj.gameObject);
+                    Destroy(extraView.gameObject);
                 }
             }
-            else if (dealt < 0)
+            else if (surplus < 0)
             {
-                for (int i = 0; i < -1 * dealt; i++)
+                for (int i = 0; i < -1 * surplus; i++)
                 {
                     FKeyFrameTraceNodeView view = FKeyFrameTraceNodeView.Create();
                     view.gameObject.transform.SetParent(gameObject.transform);
@@ -151,9 +151,9 @@ namespace PrilaTia.Story
         {
             while (tweenSpheres.Count > 0)
             {
-                GameObject obj = tweenSpheres[0];
+                GameObject sphere = tweenSpheres[0];
                 tweenSpheres.RemoveAt(0);
-                Destroy(obj);
+                Destroy(sphere);
             }
 
 
@@ -163,13 +163,13 @@ namespace PrilaTia.Story
                 // 5, 25 and 45.
                 for (int i = KeyFrameEvent.FirstKeyFrame.Frame; i <= KeyFrameEvent.LastKeyFrame.Frame; i += 20)
                 {
-                    GameObject obj = GameObject.CreatePrimitive(PrimitiveType.Sphere);
-                    obj.hideFlags |= HideFlags.NotEditable;
-                    obj.transform.position = KeyFrameEvent.GetValueAt(i).Position;
-                    obj.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
-                    obj.transform.SetParent(gameObject.transform);
+                    GameObject sphere = GameObject.CreatePrimitive(PrimitiveType.Sphere);
+                    sphere.hideFlags |= HideFlags.NotEditable;
+                    sphere.transform.position = KeyFrameEvent.GetValueAt(i).Position;
+                    sphere.transform.localScale = new Vector3(0.15f, 0.15f, 0.15f);
+                    sphere.transform.SetParent(gameObject.transform);
 
-                    tweenSpheres.Add(obj);
+                    tweenSpheres.Add(sphere);
                 }
             }
         }
