@@ -19,7 +19,7 @@ namespace PrilaTia.Story
         /// <summary>
         /// This shares priority 100 with the jump-to event and stays below free rotation at 101.
         /// </summary>
-        public override int UpdatePriority { get { return 100; } }
+        public override int UpdatePriority { get { return FEventUpdateOrder.ActorPosition; } }
         public string JumpAnimation { get { return _jumpAnimation; } set { _jumpAnimation = value; } }
         public override string Text { get { return string.Format("动画:{0}, 移动至:{1}", JumpAnimation ?? string.Empty, TargetPosition); } }
         public FActorFlyJumpEventView ControlView { get { return _controlView; } }

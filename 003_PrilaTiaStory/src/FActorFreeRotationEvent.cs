@@ -11,7 +11,7 @@ namespace PrilaTia.Story
 		private Quaternion initRotation;
 		public StoryActor ActorOwner { get { return Track.Timeline.StoryOwner as StoryActor; } }
 		//自由朝向应当高于普通的看向事件
-		public override int UpdatePriority { get { return 101; } }
+		public override int UpdatePriority { get { return FEventUpdateOrder.ActorRotation; } }
 
 		protected override void OnSaveInitState()
 		{

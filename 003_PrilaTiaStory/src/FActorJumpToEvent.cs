@@ -21,7 +21,7 @@ namespace PrilaTia.Story
         private float actualTurnDuration;
         private Quaternion targetRotation;
         public StoryActor ActorOwner { get { return Track.Timeline.StoryOwner as StoryActor; } }
-        public override int UpdatePriority { get { return 100; } }
+        public override int UpdatePriority { get { return FEventUpdateOrder.ActorPosition; } }
         public override string Text { get { return string.Format("跳跃至{0}", TargetPosition); } }
         public FActorJumpToEventView ControlView { get { return _controlView; } }
         FEventControlView IVisualizedEvent.ControlView { get { return ControlView; } }

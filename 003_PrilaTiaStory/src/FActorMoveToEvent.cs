@@ -74,7 +74,7 @@ namespace PrilaTia.Story
         {
             // 100 makes this run after lower-priority events in the same frame, so its position
             // wins over theirs.
-            get { return 100; }
+            get { return FEventUpdateOrder.ActorPosition; }
         }
 
         public override string Text

@@ -21,7 +21,7 @@ namespace PrilaTia.Story
         {
             // This runs late, so keyframed positions override other position events in the same
             // frame.
-            get { return 100; }
+            get { return FEventUpdateOrder.ActorPosition; }
         }
 
         /// <summary>

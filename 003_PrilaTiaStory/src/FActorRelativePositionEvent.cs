@@ -23,7 +23,7 @@ namespace PrilaTia.Story
             get
             {
                 // A high priority, presumably so this runs after events that move the target.
-                return 102;
+                return FEventUpdateOrder.ActorRelativePosRot;
             }
         }
 

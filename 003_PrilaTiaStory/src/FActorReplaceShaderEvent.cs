@@ -27,7 +27,7 @@ namespace PrilaTia.Story
         {
             // Lower than the material property events at 121, so the shader is replaced before
             // their values are applied on the same frame.
-            get { return 120; }
+            get { return FEventUpdateOrder.ActorReplaceShader; }
         }
 
         public string MaterialName

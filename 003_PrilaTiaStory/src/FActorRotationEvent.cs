@@ -16,7 +16,7 @@ namespace PrilaTia.Story
         //重载函数
         public override int UpdatePriority
         {
-            get { return 101; }
+            get { return FEventUpdateOrder.ActorRotation; }
         }
 
         protected override void OnSaveInitState()

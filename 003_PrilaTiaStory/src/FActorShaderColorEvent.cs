@@ -21,7 +21,7 @@ namespace PrilaTia.Story
         {
             // Higher than the shader swap at 120, so when both share a frame the colour is written
             // after any shader change.
-            get { return 121; }
+            get { return FEventUpdateOrder.ActorModifyShaderProperty; }
         }
 
         public StoryActor ActorOwner

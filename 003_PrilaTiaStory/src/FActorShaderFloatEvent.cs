@@ -21,7 +21,7 @@ namespace PrilaTia.Story
         {
             // Runs after the shader swap at 120 so a value set on the same frame applies to the
             // replacement shader.
-            get { return 121; }
+            get { return FEventUpdateOrder.ActorModifyShaderProperty; }
         }
 
         public StoryActor ActorOwner

@@ -22,7 +22,7 @@ namespace PrilaTia.Story
         public override int UpdatePriority
         {
             // 121 runs after the actor position events, which use 100.
-            get { return 121; }
+            get { return FEventUpdateOrder.ActorModifyShaderProperty; }
         }
 
         public StoryActor ActorOwner

@@ -19,7 +19,7 @@ namespace PrilaTia.Story
         public override int UpdatePriority
         {
             // Same priority as the other material property events, after the shader swap at 120.
-            get { return 121; }
+            get { return FEventUpdateOrder.ActorModifyShaderProperty; }
         }
 
         public StoryActor ActorOwner

@@ -37,7 +37,7 @@ namespace PrilaTia.Story
         public override int UpdatePriority
         {
             // Same priority as the keyed rotation event.
-            get { return 101; }
+            get { return FEventUpdateOrder.ActorRotation; }
         }
 
         [NotifyChange]

@@ -15,7 +15,7 @@ namespace PrilaTia.Story
         public override int UpdatePriority
         {
             // Priority 0 makes this update before position and material events.
-            get { return 0; }
+            get { return FEventUpdateOrder.Visible; }
         }
 
         public override string Text
