@@ -51,7 +51,7 @@ namespace PrilaTia.Story
         /// Same priority as the other rotation-writing camera events; the position-only keyframe
         /// event uses 200.
         /// </summary>
-        public override int UpdatePriority { get { return 201; } }
+        public override int UpdatePriority { get { return FEventUpdateOrder.CameraRotation; } }
 
         public override string Text { get { return StoryUtility.GetTargetEventText(this); } }
 

@@ -20,7 +20,7 @@ namespace PrilaTia.Story
 
         public StoryCamera CameraOwner { get { return Track.Timeline.StoryOwner as StoryCamera; } }
 
-        public override int UpdatePriority { get { return 200; } }
+        public override int UpdatePriority { get { return FEventUpdateOrder.CameraPosition; } }
 
         public FKeyFrameTraceView ControlView{get { return _controlView; }}
 

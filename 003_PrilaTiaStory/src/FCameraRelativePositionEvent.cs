@@ -39,7 +39,7 @@ namespace PrilaTia.Story
         // 拥有者
         public StoryCamera CameraOwner { get { return Track.Timeline.StoryOwner as StoryCamera; } }
         // 优先级
-        public override int UpdatePriority { get { return 200; } }
+        public override int UpdatePriority { get { return FEventUpdateOrder.CameraPosition; } }
         // 是否使用世界坐标作为目标点
         public bool UsePositionAsTarget { get { return false; } set { } }
         // 目标角色

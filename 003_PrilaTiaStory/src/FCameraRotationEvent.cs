@@ -20,7 +20,7 @@ namespace PrilaTia.Story
 
         public StoryCamera CameraOwner { get { return Track.Timeline.StoryOwner as StoryCamera; } }
 
-        public override int UpdatePriority { get { return 201; } }
+        public override int UpdatePriority { get { return FEventUpdateOrder.CameraRotation; } }
 
         #region Methods
         protected override void OnSaveInitState()

@@ -19,7 +19,7 @@ namespace PrilaTia.Story
 
         public override int UpdatePriority
         {
-            get { return 301; }
+            get { return FEventUpdateOrder.CameraParticle; }
         }
 
         public string ResourceName

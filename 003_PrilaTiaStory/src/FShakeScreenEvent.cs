@@ -23,7 +23,7 @@ namespace PrilaTia.Story
 
         public override int UpdatePriority
         {
-            get { return 300; }
+            get { return FEventUpdateOrder.ShakeScreen; }
         }
 
         /// <summary>
