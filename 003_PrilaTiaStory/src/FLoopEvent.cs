@@ -11,7 +11,7 @@ namespace PrilaTia.Story {
 		#region Properties
 		public override int UpdatePriority {
 			get {
-				return 400;
+				return FEventUpdateOrder.Loop;
 			}
 		}
 

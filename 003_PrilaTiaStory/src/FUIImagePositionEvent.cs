@@ -21,7 +21,7 @@ namespace PrilaTia.Story
         /// </summary>
         public override int UpdatePriority
         {
-            get { return 100; }
+            get { return FEventUpdateOrder.UIPosition; }
         }
 
         private Vector2 initPosition;

@@ -27,7 +27,7 @@ namespace PrilaTia.Story
         {
             get
             {
-                return 300;
+                return FEventUpdateOrder.ShakeUI;
             }
         }
 

@@ -19,7 +19,7 @@ namespace PrilaTia.Story
         /// Priority 100 is below the shake at 300, so the shake layers its offset on this position.
         /// </summary>
         public override int UpdatePriority {
-            get { return 100; }
+            get { return FEventUpdateOrder.UIPosition; }
         }
 
         private Vector2 initPosition;

@@ -35,7 +35,7 @@ namespace PrilaTia.Story
         /// </summary>
         public override int UpdatePriority
         {
-            get { return 300; }
+            get { return FEventUpdateOrder.ShakeUI; }
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace PrilaTia.Story
         {
             get
             {
-                return 0;
+                return FEventUpdateOrder.Visible;
             }
         }
 
