@@ -198,18 +198,18 @@ namespace PelvaVio
         /// </summary>
         protected void EnsureSize2<T>(int count) where T : GameUIComponent, new()
         {
-            int num = this.childList.Count;
-            if (num < count)
+            int currentCount = this.childList.Count;
+            if (currentCount < count)
             {
-                int num2 = count - num;
-                for (int i = 0; i < num2; i++)
+                int addCount = count - currentCount;
+                for (int i = 0; i < addCount; i++)
                 {
                     var _ = this.AddChild<T>();
                 }
             }
             else
             {
-                for (int j = num - 1; j >= count; j--)
+                for (int j = currentCount - 1; j >= count; j--)
                 {
                     this.RemoveChild2<T>(j);
                 }
@@ -242,12 +242,12 @@ namespace PelvaVio
         public GameUIComponent[] LEnsureSize(int count)
         {
             this.EnsureSize2<GameUIComponent>(count);
-            GameUIComponent[] array = new GameUIComponent[count];
+            GameUIComponent[] children = new GameUIComponent[count];
             for (int i = 0; i < count; i++)
             {
-                array[i] = this.GetChild<GameUIComponent>(i);
+                children[i] = this.GetChild<GameUIComponent>(i);
             }
-            return array;
+            return children;
         }
     }
 }
