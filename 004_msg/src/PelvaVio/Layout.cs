@@ -104,13 +104,13 @@ namespace PelvaVio
 
 		public override bool CheckDeltaChange(out bool isScrollEnd)
 		{
-			float num = System.Math.Abs(mAnchoredPosition.x - mLast);
+			float delta = System.Math.Abs(mAnchoredPosition.x - mLast);
 			// True above 3 units of movement since the last call, and at an end below 2. Between 2
 			// and 3 it is neither.
-			bool flag = num > 3;
+			bool changed = delta > 3;
 			this.mLast = mAnchoredPosition.x;
-			isScrollEnd = num < 2;
-			return flag;
+			isScrollEnd = delta < 2;
+			return changed;
 		}
 
 		public override void SetAnchoredPosition(ItemUI cur)
@@ -211,11 +211,11 @@ namespace PelvaVio
 
 		public override bool CheckDeltaChange(out bool isScrollEnd)
 		{
-			float num = System.Math.Abs(mAnchoredPosition.y - mLast);
-			bool flag = num > 3;
+			float delta = System.Math.Abs(mAnchoredPosition.y - mLast);
+			bool changed = delta > 3;
 			this.mLast = mAnchoredPosition.y;
-			isScrollEnd = num < 2;
-			return flag;
+			isScrollEnd = delta < 2;
+			return changed;
 		}
 
 		public override void SetAnchoredPosition(ItemUI cur)
