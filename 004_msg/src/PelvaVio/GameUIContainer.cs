@@ -79,14 +79,14 @@ namespace PelvaVio
 				templateObj1.SetActive (false);
 				templateObj1.transform.SetParent (cachedTransform.parent);
 
-				GameObject obj = new GameObject ();
-				obj.name = POOLOBJECT1;
+				GameObject poolRoot = new GameObject ();
+				poolRoot.name = POOLOBJECT1;
 
 				// The pool root is inactive, so anything parked under it is hidden.
-				obj.SetActive (false);
-				poolTransform1 = obj.transform;
+				poolRoot.SetActive (false);
+				poolTransform1 = poolRoot.transform;
 				poolTransform1.SetParent (cachedTransform.parent);
-				GameObject.DontDestroyOnLoad (obj);
+				GameObject.DontDestroyOnLoad (poolRoot);
 			}
 
 			if (templateObj2 != null)
@@ -94,13 +94,13 @@ namespace PelvaVio
 				templateObj2.gameObject.SetActive (false);
 				templateObj2.transform.SetParent (cachedTransform.parent);
 
-				GameObject obj = new GameObject ();
-				obj.name = POOLOBJECT2;
+				GameObject poolRoot = new GameObject ();
+				poolRoot.name = POOLOBJECT2;
 
-				obj.SetActive (false);
-				poolTransform2 = obj.transform;
+				poolRoot.SetActive (false);
+				poolTransform2 = poolRoot.transform;
 				poolTransform2.SetParent (cachedTransform.parent);
-				GameObject.DontDestroyOnLoad (obj);
+				GameObject.DontDestroyOnLoad (poolRoot);
 			}
 
 			// Either component may be absent, and then the scroll methods below do nothing.
@@ -163,12 +163,12 @@ namespace PelvaVio
 
 			// SetParent keeps world position by default, which would change the local values. They
 			// are saved and restored so a reused object looks the same.
-			Vector3 temp = child.transform.localScale;
-			Vector3 temp2 = child.transform.localPosition;
+			Vector3 localScale = child.transform.localScale;
+			Vector3 localPosition = child.transform.localPosition;
 			child.transform.SetParent (info.pool);
 			info.poolList.Add (child);
-			child.transform.localScale = temp;
-			child.transform.localPosition = temp2;
+			child.transform.localScale = localScale;
+			child.transform.localPosition = localPosition;
 			return comp;
 		}
 		private Transform GetEnterTransform()
@@ -206,11 +206,11 @@ namespace PelvaVio
 				child.SetActive(true);
 			}
 
-			Vector3 temp = child.transform.localScale;
-			Vector3 temp2 = child.transform.localPosition;
+			Vector3 localScale = child.transform.localScale;
+			Vector3 localPosition = child.transform.localPosition;
 			child.transform.SetParent (GetEnterTransform ());
-			child.transform.localScale = temp;
-			child.transform.localPosition = temp2;
+			child.transform.localScale = localScale;
+			child.transform.localPosition = localPosition;
 			return child;
 		}
 		private GameObject AddEle()
@@ -228,11 +228,11 @@ namespace PelvaVio
 				child = CALTATRATools.AddChild(cachedTransform.gameObject, templateObj2);
 				child.SetActive(true);
 			}
-			Vector3 temp = child.transform.localScale;
-			Vector3 temp2 = child.transform.localPosition;
+			Vector3 localScale = child.transform.localScale;
+			Vector3 localPosition = child.transform.localPosition;
 			child.transform.SetParent (cachedTransform);
-			child.transform.localScale = temp;
-			child.transform.localPosition = temp2;
+			child.transform.localScale = localScale;
+			child.transform.localPosition = localPosition;
 			return child;
 		}
 		private T AddChild<T>(int type) where T : GameUIComponent, new()
