@@ -181,11 +181,11 @@ namespace PelvaVio
             {
                 case EffectType.EffectType_Blur_Radial_Fast:
                     {
-                        MonoBehaviour temp = null;
+                        MonoBehaviour effect = null;
                         CameraFilterPack_Blur_Radial_Fast  blur_fast = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blur_Radial_Fast, out temp))
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blur_Radial_Fast, out effect))
                         {
-                            blur_fast = temp as CameraFilterPack_Blur_Radial_Fast;
+                            blur_fast = effect as CameraFilterPack_Blur_Radial_Fast;
                             blur_fast.enabled = true;
                         }
                         else
@@ -197,48 +197,48 @@ namespace PelvaVio
                     break;
                 case EffectType.EffectType_HardLight:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_HardLight, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_HardLight, out effect))
                         {
-                            temp.enabled = true;
+                            effect.enabled = true;
                         }
                         else
                         {
-                            temp = m_cacheGameObj.AddComponent<CameraFilterPack_HardLight>();
-                            allMonoBehaviour[EffectType.EffectType_HardLight] = temp;
+                            effect = m_cacheGameObj.AddComponent<CameraFilterPack_HardLight>();
+                            allMonoBehaviour[EffectType.EffectType_HardLight] = effect;
                         }
                     }
                     break;
                 case EffectType.EffectType_Blood:
                     {
-                        MonoBehaviour temp = null;
-                        CameraFilterPack_Vision_Blood temp1;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blood, out temp))
+                        MonoBehaviour effect = null;
+                        CameraFilterPack_Vision_Blood blood;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blood, out effect))
                         {
-                            temp.enabled = true;
-                            temp1 = temp as CameraFilterPack_Vision_Blood;
+                            effect.enabled = true;
+                            blood = effect as CameraFilterPack_Vision_Blood;
                         }
                         else
                         {
-                            temp1 = m_cacheGameObj.AddComponent<CameraFilterPack_Vision_Blood>();
-                            allMonoBehaviour[EffectType.EffectType_Blood] = temp1;
+                            blood = m_cacheGameObj.AddComponent<CameraFilterPack_Vision_Blood>();
+                            allMonoBehaviour[EffectType.EffectType_Blood] = blood;
                         }
-                        temp1.HoleSize = value[0];
-                        temp1.HoleSmooth = value[1];
+                        blood.HoleSize = value[0];
+                        blood.HoleSmooth = value[1];
                     }
                     break;
 
                 case EffectType.EffectType_RGBChange:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_RGBChange, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_RGBChange, out effect))
                         {
-                            temp.enabled = true;
+                            effect.enabled = true;
                         }
                         else
                         {
-                            temp = m_cacheGameObj.AddComponent<CameraFilterPack_Color_RGB>();
-                            allMonoBehaviour[EffectType.EffectType_RGBChange] = temp;
+                            effect = m_cacheGameObj.AddComponent<CameraFilterPack_Color_RGB>();
+                            allMonoBehaviour[EffectType.EffectType_RGBChange] = effect;
                         }
 
                     }
@@ -262,39 +262,39 @@ namespace PelvaVio
             {
                 case EffectType.EffectType_Blur_Radial_Fast:
                     {
-                        MonoBehaviour temp = null;
+                        MonoBehaviour effect = null;
                         CameraFilterPack_Blur_Radial_Fast blur_fast = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blur_Radial_Fast, out temp))
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blur_Radial_Fast, out effect))
                         {
-                            blur_fast = temp as CameraFilterPack_Blur_Radial_Fast;
+                            blur_fast = effect as CameraFilterPack_Blur_Radial_Fast;
                             blur_fast.enabled = false;
                         }
                     }
                     break;
                 case EffectType.EffectType_HardLight:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_HardLight, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_HardLight, out effect))
                         {
-                            temp.enabled = false;
+                            effect.enabled = false;
                         }
                     }
                     break;
                 case EffectType.EffectType_Blood:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blood, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blood, out effect))
                         {
-                            temp.enabled = false;
+                            effect.enabled = false;
                         }
                     }
                     break;
                 case EffectType.EffectType_RGBChange:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_RGBChange, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_RGBChange, out effect))
                         {
-                            temp.enabled = false;
+                            effect.enabled = false;
                         }
                     }
                     break;
@@ -317,33 +317,33 @@ namespace PelvaVio
             }
             // This becomes false when the component was already enabled, so an effect that is
             // already active is not counted twice.
-            bool value = true;      
+            bool countActivation = true;      
             switch (effectType)
             {
                 case EffectType.EffectType_Blur_Radial_Fast:
                 {
-                    MonoBehaviour temp = null;
-                    if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blur_Radial_Fast, out temp))
+                    MonoBehaviour effect = null;
+                    if (allMonoBehaviour.TryGetValue(EffectType.EffectType_Blur_Radial_Fast, out effect))
                     {
-                        if (temp.enabled)
+                        if (effect.enabled)
                         {
-                            value = false;
+                            countActivation = false;
                         }
                         else
                         {
-                            temp.enabled = true;
+                            effect.enabled = true;
                         }   
                     }
                     else
                     {
                         var blur_fast = m_cacheGameObj.AddComponent<CameraFilterPack_Blur_Radial_Fast>();
                         allMonoBehaviour[EffectType.EffectType_Blur_Radial_Fast] = blur_fast;
-                        temp = blur_fast;
+                        effect = blur_fast;
                     }
-                    updateClass.SetParameter((behaviour, vlaue) => {
-                        CameraFilterPack_Blur_Radial_Fast blur_fast = temp as CameraFilterPack_Blur_Radial_Fast;
-                        blur_fast.Intensity = vlaue;
-                    }, temp, runTime, from, to);
+                    updateClass.SetParameter((behaviour, fadeValue) => {
+                        CameraFilterPack_Blur_Radial_Fast blur_fast = effect as CameraFilterPack_Blur_Radial_Fast;
+                        blur_fast.Intensity = fadeValue;
+                    }, effect, runTime, from, to);
 
                     if (endCloseEffect)
                     {
@@ -353,53 +353,53 @@ namespace PelvaVio
                 break;
                 case EffectType.EffectType_HardLight:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_HardLight, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_HardLight, out effect))
                         {
-                            if (temp.enabled)
+                            if (effect.enabled)
                             {
-                                value = false;
+                                countActivation = false;
                             }
                             else
                             {
-                                temp.enabled = true;
+                                effect.enabled = true;
                             }
                         }
                         else
                         {
                             CameraFilterPack_HardLight hardLight = m_cacheGameObj.AddComponent<CameraFilterPack_HardLight>();
                             allMonoBehaviour[EffectType.EffectType_HardLight] = hardLight;
-                            temp = hardLight;
+                            effect = hardLight;
                         }
-                        updateClass.SetParameter((behaviour, vlaue) =>
+                        updateClass.SetParameter((behaviour, fadeValue) =>
                         {
-                            CameraFilterPack_HardLight hardLight = temp as CameraFilterPack_HardLight;                            hardLight.BlendFX = vlaue;                        }, temp, runTime, from, to);                        if (endCloseEffect)                        {                            updateClass.SetEndCloseType(effectType);                        }                    }
+                            CameraFilterPack_HardLight hardLight = effect as CameraFilterPack_HardLight;                            hardLight.BlendFX = fadeValue;                        }, effect, runTime, from, to);                        if (endCloseEffect)                        {                            updateClass.SetEndCloseType(effectType);                        }                    }
                     break;
 
                 case EffectType.EffectType_RGBChange:
                     {
-                        MonoBehaviour temp = null;
-                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_RGBChange, out temp))
+                        MonoBehaviour effect = null;
+                        if (allMonoBehaviour.TryGetValue(EffectType.EffectType_RGBChange, out effect))
                         {
-                            if (temp.enabled)
+                            if (effect.enabled)
                             {
-                                value = false;
+                                countActivation = false;
                             }
                             else
                             {
-                                temp.enabled = true;
+                                effect.enabled = true;
                             }
                         }
                         else
                         {
-                            CameraFilterPack_Color_RGB  hardLight = m_cacheGameObj.AddComponent<CameraFilterPack_Color_RGB>();
-                            allMonoBehaviour[EffectType.EffectType_RGBChange] = hardLight;
-                            temp = hardLight;
+                            CameraFilterPack_Color_RGB  rgb = m_cacheGameObj.AddComponent<CameraFilterPack_Color_RGB>();
+                            allMonoBehaviour[EffectType.EffectType_RGBChange] = rgb;
+                            effect = rgb;
                         }
-                        updateClass.SetParameter((behaviour, vlaue) => {
-                            CameraFilterPack_Color_RGB hardLight = behaviour as CameraFilterPack_Color_RGB;
-                            hardLight.value = vlaue;
-                        }, temp, runTime, from, to);
+                        updateClass.SetParameter((behaviour, fadeValue) => {
+                            CameraFilterPack_Color_RGB rgb = behaviour as CameraFilterPack_Color_RGB;
+                            rgb.value = fadeValue;
+                        }, effect, runTime, from, to);
 
                         if (endCloseEffect)
                         {
@@ -408,9 +408,9 @@ namespace PelvaVio
                     }
                     break;
             }
-            // Types with no case here (such as Blood) start no fade, but value stays true, so an
+            // Types with no case here (such as Blood) start no fade, but countActivation stays true, so an
             // activation is still counted.
-            if (value)
+            if (countActivation)
             {
                 ActivationOnce();
             }
