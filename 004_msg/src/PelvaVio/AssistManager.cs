@@ -41,9 +41,7 @@ namespace PelvaVio {
 
 	public  string GetPath()
 	{
-		string str;
-		str = Application.persistentDataPath + "/" + this.uid + "/";
-		return str;
+		return Application.persistentDataPath + "/" + this.uid + "/";
 	}
 
 	public  void Init(float miniSize)
@@ -139,11 +137,9 @@ namespace PelvaVio {
 
 	public  bool FileExists(string filename)
 	{
-		bool flag;
 		string path;
 		path = this.GetPath() + filename;
-		flag = File.Exists(path);
-		return flag;
+		return File.Exists(path);
 	}
 
 	/// <summary>
