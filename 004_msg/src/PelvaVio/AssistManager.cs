@@ -116,7 +116,7 @@ namespace PelvaVio {
 		string pathPictures = Application.persistentDataPath + "/" + this.uid + "/";
 		DirectoryInfo di = new DirectoryInfo(pathPictures);
 		files = di.GetFiles();
-		for (i = 0; i < (int)files.Length; i++)
+		for (i = 0; i < files.Length; i++)
 		{
 			file = files[i];
 			current = DateTime.Now.ToLocalTime();
