@@ -30,9 +30,9 @@ namespace PelvaVio
         public static Vector3 GetRotateDir(float x, float y, float z, Vector3 src)
         {
             mat.SetTRS(Vector3.zero, Quaternion.Euler(x, y, z), Vector3.one);
-            Vector3 vector = mat.MultiplyVector(src);
-            vector.Normalize();
-            return vector;
+            Vector3 dir = mat.MultiplyVector(src);
+            dir.Normalize();
+            return dir;
         }
 
         /// <summary>
