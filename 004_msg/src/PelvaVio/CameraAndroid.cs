@@ -34,9 +34,9 @@ namespace PelvaVio
         {
             if (instance == null)
             {
-                GameObject obj2 = new GameObject("CameraAndroid");
-                DontDestroyOnLoad(obj2);
-                instance = obj2.AddComponent<CameraAndroid>();
+                GameObject holder = new GameObject("CameraAndroid");
+                DontDestroyOnLoad(holder);
+                instance = holder.AddComponent<CameraAndroid>();
             }
             return instance;
         }

@@ -36,9 +36,9 @@ namespace PelvaVio
         {
             if (instance == null)
             {
-                GameObject obj2 = new GameObject("CameraIOS");
-                DontDestroyOnLoad(obj2);
-                instance = obj2.AddComponent<CameraIOS>();
+                GameObject holder = new GameObject("CameraIOS");
+                DontDestroyOnLoad(holder);
+                instance = holder.AddComponent<CameraIOS>();
             }
             return instance;
         }
