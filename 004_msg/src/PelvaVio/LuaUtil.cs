@@ -133,12 +133,12 @@ namespace PelvaVio
             {
                 return GameObject.Find(path);
             }
-            GameObject obj2 = GameObject.Find(path.Substring(0, index));
-            if (obj2 == null)
+            GameObject rootObject = GameObject.Find(path.Substring(0, index));
+            if (rootObject == null)
             {
                 return null;
             }
-            Transform transform = obj2.transform.Find(path.Substring(index + 1));
+            Transform transform = rootObject.transform.Find(path.Substring(index + 1));
             if (transform == null)
             {
                 return null;
