@@ -266,14 +266,14 @@ namespace PelvaVio
             // Only the table's keyed entries go into the hashtable; entries that are not
             // GameObjects become null slots in the array.
             var hashtable = filters.ToDictTable().ToHashtable();
-            GameObject[] array = new GameObject[hashtable.Count];
+            GameObject[] filterObjects = new GameObject[hashtable.Count];
             int i = 0;
             foreach (var item in hashtable.Values)
             {
-                array[i] = item as GameObject;
+                filterObjects[i] = item as GameObject;
                 ++i;
             }
-            blackGameComponent.SceneBlack(time, array);
+            blackGameComponent.SceneBlack(time, filterObjects);
         }
 
         /// <summary>

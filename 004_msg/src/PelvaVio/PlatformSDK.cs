@@ -643,15 +643,15 @@ class PlatformSDKCallback : MonoBehaviour
 		mSDK.LogPhone("C# SDKCallbackUnity type = " + logType);
 		// "battery_receiver:battery=80" gives type "battery_receiver" and the map {battery: 80}.
 		// Only the first ':' separates type from payload, so later ':' characters stay in the payload.
-		string[] array = param.Split(new char[] {':'}, 2, StringSplitOptions.RemoveEmptyEntries);
-		string type = array[0];
+		string[] typeAndPayload = param.Split(new char[] {':'}, 2, StringSplitOptions.RemoveEmptyEntries);
+		string type = typeAndPayload[0];
 
 		Dictionary<string, string> mapParam = null;
 		// With no payload, the map stays null, and any handler that indexes it throws.
-		if(array.Length > 1)
+		if(typeAndPayload.Length > 1)
 		{
             mapParam = new Dictionary<string, string>();
-			string[] token = array[1].Split(',');
+			string[] token = typeAndPayload[1].Split(',');
 			foreach (string str in token)
 			{
                 // A pair without '=' throws IndexOutOfRangeException. For "a=b=c" the value is
