@@ -21,9 +21,9 @@ namespace PelvaVio
             return MyAC;
         }
 
-        private static float[] ConvertByteToFloat(byte[] array)
+        private static float[] ConvertByteToFloat(byte[] bytes)
         {
-            float[] floatArr = new float[array.Length / 4];
+            float[] floatArr = new float[bytes.Length / 4];
 
             for (int i = 0; i < floatArr.Length; i++)
             {
@@ -31,8 +31,8 @@ namespace PelvaVio
                 // place. The input is therefore read as big-endian 32-bit integers and stays reordered
                 // afterwards.
                 if (System.BitConverter.IsLittleEndian)
-                    System.Array.Reverse(array, i * 4, 4);
-                floatArr[i] = System.BitConverter.ToInt32(array, i * 4) / (float)0x80000000;
+                    System.Array.Reverse(bytes, i * 4, 4);
+                floatArr[i] = System.BitConverter.ToInt32(bytes, i * 4) / (float)0x80000000;
             }
             return floatArr;
         }

@@ -163,10 +163,10 @@ namespace PelvaVio {
 				Transform trans = mTplRoot.GetChild (i);
 				RectTransform rect = trans.GetComponent<RectTransform> ();
 				Vector2 	  size = rect.rect.size;
-				float   tmp = size.x * size.y;
+				float   area = size.x * size.y;
 
-				if(max_val > tmp){ 
-					max_val = tmp;
+				if(max_val > area){ 
+					max_val = area;
 					max_idx = i;
 				}
 				tpl_list.Add (trans.gameObject);

@@ -82,24 +82,24 @@ namespace PelvaVio
             // Expected format is segments separated by '|', each holding
             // "time,value,inTangent,outTangent". Split always returns at least one element, so any
             // non-empty string clears the default keys.
-            string[] ss = strCurve.Split('|');
-            if(ss.Length > 0)
+            string[] segments = strCurve.Split('|');
+            if(segments.Length > 0)
             {
                 listCurve.Clear();
-                for(int i=0;i<ss.Length;i++)
+                for(int i=0;i<segments.Length;i++)
                 {
-                    string[] s1 = ss[i].Split(',');
+                    string[] parts = segments[i].Split(',');
                     // Segments with fewer than four fields are skipped and extra fields are
                     // ignored. If no segment qualifies, the curve ends up with no keys.
-                    if (s1.Length>3)
+                    if (parts.Length>3)
                     {
                         Keyframe light = new Keyframe();
                         // float.Parse throws on a malformed number, so one bad segment makes the
                         // constructor throw.
-                        light.time = float.Parse( s1[0], CultureInfo.InvariantCulture);
-                        light.value = float.Parse(s1[1], CultureInfo.InvariantCulture);
-                        light.inTangent = float.Parse(s1[2], CultureInfo.InvariantCulture);
-                        light.outTangent = float.Parse(s1[3], CultureInfo.InvariantCulture);
+                        light.time = float.Parse( parts[0], CultureInfo.InvariantCulture);
+                        light.value = float.Parse(parts[1], CultureInfo.InvariantCulture);
+                        light.inTangent = float.Parse(parts[2], CultureInfo.InvariantCulture);
+                        light.outTangent = float.Parse(parts[3], CultureInfo.InvariantCulture);
                         listCurve.Add(light);
                     }
                 }

@@ -85,23 +85,23 @@ namespace PelvaVio
             FormatInfo cur = buffer[0];
             for (int i = 0; i < dataChars.Length; i++)
             {
-                char tmp = dataChars[i];
+                char ch = dataChars[i];
                 if (!bInFormatInfo)
                 {
-                    if (tmp == '{')
+                    if (ch == '{')
                     {
                         bInFormatInfo = true;
                         tmpParam = new StringBuilder();
                         continue;
                     }
-                    else if (tmp == '$')
+                    else if (ch == '$')
                     {
                         cur.NeedNumberFormat = true;
                     }
                 }
                 else
                 {
-                    if (tmp == ',')
+                    if (ch == ',')
                     {
                         switch (curFieldID)
                         {
@@ -115,7 +115,7 @@ namespace PelvaVio
                         curFieldID++;
                         tmpParam = new StringBuilder();
                     }
-                    else if (tmp == '}')
+                    else if (ch == '}')
                     {
                         // A non-numeric ID or format ID throws from int.Parse.
                         cur.ID = int.Parse(tmpParam.ToString());
@@ -130,7 +130,7 @@ namespace PelvaVio
                         cur = buffer[cnt];
                         cur.NeedNumberFormat = false;
                     }
-                    else if (tmp == '$')
+                    else if (ch == '$')
                     {
                         cur.NumberFormatID = int.Parse(tmpParam.ToString());
                         bInFormatInfo = false;
@@ -141,7 +141,7 @@ namespace PelvaVio
                     }
                     else
                     {
-                        tmpParam.Append(tmp);
+                        tmpParam.Append(ch);
                     }
                 }
             }

@@ -85,9 +85,9 @@ namespace PelvaVio
         {
             // The count is taken once so that requests re-queued below are not visited again in
             // this pass.
-            int num = mRunnningList.Count;
+            int count = mRunnningList.Count;
             float now = Time.realtimeSinceStartup;
-            for (int i = 0; i < num; ++i)
+            for (int i = 0; i < count; ++i)
             {
                 RequestNode request = mRunnningList.Dequeue();
                 WWW www = request.www;
