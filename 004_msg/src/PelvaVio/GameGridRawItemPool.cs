@@ -152,10 +152,10 @@ namespace PelvaVio {
 		}
 
 		private void BuildTemplate( Transform container_trans) {
-			int max_idx = -1;
+			int min_idx = -1;
 			// Templates with area 99999 or more are never picked. If all of them are that large,
 			// the pool size stays 20.
-			float max_val = 99999f;
+			float min_area = 99999f;
 			List<GameObject> tpl_list = new List<GameObject> ();
 
 			// 从模板根节点下获取模板节点，并根据最小的模板计算缓冲池的大小
@@ -165,23 +165,23 @@ namespace PelvaVio {
 				Vector2 	  size = rect.rect.size;
 				float   area = size.x * size.y;
 
-				if(max_val > area){ 
-					max_val = area;
-					max_idx = i;
+				if(min_area > area){ 
+					min_area = area;
+					min_idx = i;
 				}
 				tpl_list.Add (trans.gameObject);
 			}
 
-			if (max_idx < 0) {
+			if (min_idx < 0) {
 				mPoolSize = 20;
 			} else {
 				RectTransform rect = container_trans.GetComponent<RectTransform>();
 				Vector2 size = rect.rect.size;
-				float tmp_cnt = size.x * size.y;
+				float container_area = size.x * size.y;
 				// The pool holds twice the number of smallest items that fit in the container, and
 				// never fewer than 20. For an 800x600 container and a smallest template of
 				// 100x100: 480000 * 2 / 10000 = 96.
-				mPoolSize = (int)(tmp_cnt * 2f / max_val);
+				mPoolSize = (int)(container_area * 2f / min_area);
 				mPoolSize = mPoolSize < 20?20:mPoolSize;
 			}
 			mTplList = tpl_list.ToArray ();
