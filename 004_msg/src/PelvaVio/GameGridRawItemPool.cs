@@ -145,7 +145,7 @@ namespace PelvaVio {
 
 		private void ReleaseUI( GameUIComponent ui)
 		{
-			GameObject go = (ui as GameUIComponent).gameObject;
+			GameObject go = ui.gameObject;
 			ui.Dispose();
 			if( go != null )
 				UnityEngine.GameObject.Destroy(go); // 删除物体
