@@ -158,29 +158,29 @@ namespace PelvaVio
 
 			if (doing)
 			{
-				Vector2 v2 = SysUtil.GetLocalPointInRectangle(gameObject.transform as RectTransform);
+				Vector2 point = SysUtil.GetLocalPointInRectangle(gameObject.transform as RectTransform);
 				// Runs before the bounds checks, so cells are counted even when the pointer is
 				// outside the panel.
-				CalculatePercent(v2.x,v2.y);
-				if (v2.x < -Width / 2 || v2.x > Width / 2)
+				CalculatePercent(point.x,point.y);
+				if (point.x < -Width / 2 || point.x > Width / 2)
 				{
 					return;
 				}
 
-				if (v2.y < -Height / 2 || v2.y > Height / 2)
+				if (point.y < -Height / 2 || point.y > Height / 2)
 				{
 					return;
 				}
 				
-				v2.x += Width / 2;
-				v2.x = v2.x / Width;
-				v2.y += Height / 2;
-				v2.y = v2.y / Height;
+				point.x += Width / 2;
+				point.x = point.x / Width;
+				point.y += Height / 2;
+				point.y = point.y / Height;
 				
-				float detalX = v2.x - inputBefore.x;
-				float absDX = Mathf.Abs(detalX);
-				float detalY = v2.y - inputBefore.y;
-				float absDY = Mathf.Abs(detalY);
+				float deltaX = point.x - inputBefore.x;
+				float absDX = Mathf.Abs(deltaX);
+				float deltaY = point.y - inputBefore.y;
+				float absDY = Mathf.Abs(deltaY);
 				
 				// A fast drag can jump farther than one brush between ticks, so extra stamps fill
 				// the gap; a 0.23 move with Brush 0.05 gives 4 stamps spaced 0.0575 apart, then
@@ -192,16 +192,16 @@ namespace PelvaVio
 					for (int i = 0; i < count; i++)
 					{
 						Vector2 v = Vector2.zero;
-						v.x = inputBefore.x + i * (detalX / count);
-						v.y = inputBefore.y + i * (detalY / count);
+						v.x = inputBefore.x + i * (deltaX / count);
+						v.y = inputBefore.y + i * (deltaY / count);
 						st.Scrath(v);						
 					}
 				}
 				
-				inputBefore.x = v2.x;
-				inputBefore.y = v2.y;
+				inputBefore.x = point.x;
+				inputBefore.y = point.y;
 				
-				st.Scrath(v2);
+				st.Scrath(point);
 			}
 		}
 
