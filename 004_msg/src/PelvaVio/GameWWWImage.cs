@@ -146,8 +146,7 @@ namespace PelvaVio
 
         private void SetTextureRectSize(float size)
         {
-            Vector2 temp = mTexRT.sizeDelta * size;
-            mTexRT.sizeDelta = temp;
+            mTexRT.sizeDelta = mTexRT.sizeDelta * size;
         }
 
         protected override bool SetPropertyImpl(UIProperty key, object val)
