@@ -18,8 +18,8 @@ namespace PelvaVio {
 	{
 		byte[] _bytes = new byte[(int)this.stream.Length];
 		// Rewinds before reading. The read leaves the position at the end, so later writes append.
-		this.stream.Position = (long) 0;
-		this.stream.Read(_bytes, 0, (int)_bytes.Length);
+		this.stream.Position = 0;
+		this.stream.Read(_bytes, 0, _bytes.Length);
 		return _bytes;
 	}
 
