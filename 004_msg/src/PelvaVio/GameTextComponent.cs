@@ -153,7 +153,7 @@ namespace PelvaVio
         // 字体大小
         public int FontSize
         {
-            get { return (int)label.fontSize; }
+            get { return label.fontSize; }
             set { label.fontSize = value; }
         }
 
