@@ -66,7 +66,7 @@ namespace PelvaVio {
 	public  string CaptureScreenshot(Action<string, string, string> callback)
 	{
 		string screenshot_name;
-		screenshot_name = this.CaptureScreenshotByRect((float) 0, (float) 0, (float) Screen.width, (float) Screen.height, callback);
+		screenshot_name = this.CaptureScreenshotByRect(0, 0, Screen.width, Screen.height, callback);
 		return screenshot_name;
 	}
 
