@@ -453,12 +453,12 @@ namespace PelvaVio
             // layers can be picked by taps.
             LayerMask layerMask = 0;
             layerMask |= (1 << 8);
-            layerMask |= (1 << 14);
-            layerMask |= (1 << 24);
-            layerMask |= (1 << 29);
-            layerMask |= (1 << 22);
-            layerMask |= (1 << 21);
-            layerMask |= (1 << 28);
+            layerMask |= (1 << LayerDef.ProJector);
+            layerMask |= (1 << LayerDef.Walk_Surface);
+            layerMask |= (1 << LayerDef.Effect);
+            layerMask |= (1 << LayerDef.Collider);
+            layerMask |= (1 << LayerDef.Main_Player);
+            layerMask |= (1 << LayerDef.Player);
 
             // Initialize runs before any handler is attached.
             InputManager.Inst.Initialize();
