@@ -55,10 +55,10 @@ namespace PelvaVio
                 {
                     // Moves the actor to layer 28 before returning it to the scene so it stops
                     // drawing on the UI layer set in OnLoadRes.
-                    actor.Layer = 28;
+                    actor.Layer = LayerDef.Player;
                     if (actor.GameObject != null)
                     {
-                        GameObjectUtil.SetLayer(actor.GameObject, 28, true);
+                        GameObjectUtil.SetLayer(actor.GameObject, LayerDef.Player, true);
                     }
                 }
                 MURoot.Scene.DelEntity(actor);
