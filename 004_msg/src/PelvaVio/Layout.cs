@@ -107,7 +107,7 @@ namespace PelvaVio
 			float delta = System.Math.Abs(mAnchoredPosition.x - mLast);
 			// True above 3 units of movement since the last call, and at an end below 2. Between 2
 			// and 3 it is neither.
-			bool changed = delta > 3;
+			bool changed = delta > GameCommonList.CHECK_DELTA;
 			this.mLast = mAnchoredPosition.x;
 			isScrollEnd = delta < 2;
 			return changed;
@@ -212,7 +212,7 @@ namespace PelvaVio
 		public override bool CheckDeltaChange(out bool isScrollEnd)
 		{
 			float delta = System.Math.Abs(mAnchoredPosition.y - mLast);
-			bool changed = delta > 3;
+			bool changed = delta > GameCommonList.CHECK_DELTA;
 			this.mLast = mAnchoredPosition.y;
 			isScrollEnd = delta < 2;
 			return changed;
