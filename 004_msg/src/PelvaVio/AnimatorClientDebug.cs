@@ -11,8 +11,7 @@ namespace PelvaVio
     {
         public Animator GetAnimator()
         {
-            var animator = this.gameObject.GetComponent<Animator>();
-            return animator;
+            return this.gameObject.GetComponent<Animator>();
         }
 
         public int GetEntityID()
@@ -28,8 +27,7 @@ namespace PelvaVio
 
         public Entity GetEntity()
         {
-            var entity = MURoot.Scene.GetEntityByGameObject(this.gameObject);
-            return entity;
+            return MURoot.Scene.GetEntityByGameObject(this.gameObject);
         }
 
         public void EnableBound()

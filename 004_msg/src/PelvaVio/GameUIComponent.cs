@@ -1929,8 +1929,7 @@ namespace PelvaVio
 		/// <returns></returns>
 		public T[] GetComponents<T>() where T : Component
 		{
-			T[] comps = gameObject.GetComponentsInChildren<T>(true);
-			return comps;
+			return gameObject.GetComponentsInChildren<T>(true);
 		}
 
         /// <summary>

@@ -285,8 +285,7 @@ namespace PelvaVio
         {
             // The key is the index as a decimal string (3 reads key "3"). A missing key reads as
             // 0.
-            int val = PlayerPrefs.GetInt(index.ToString());
-            return val;
+            return PlayerPrefs.GetInt(index.ToString());
         }
 
         public static int ScreenWidth

@@ -19,8 +19,7 @@ namespace PelvaVio
             string data = txtAsset.text;
             if (data.Length > 0)
             {
-                Map2DData mapData = JsonUtility.FromJson<Map2DData>(data);
-                return mapData;
+                return JsonUtility.FromJson<Map2DData>(data);
             }
             return null;
         }

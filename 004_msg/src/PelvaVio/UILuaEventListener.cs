@@ -124,20 +124,17 @@ namespace PelvaVio
         {
             // The as cast yields null rather than throwing if the factory returns another delegate
             // type.
-            EventTriggerListener.VoidDelegate del = DelegateFactory.CreateDelegate(typeof(EventTriggerListener.VoidDelegate), func) as EventTriggerListener.VoidDelegate;
-            return del;
+            return DelegateFactory.CreateDelegate(typeof(EventTriggerListener.VoidDelegate), func) as EventTriggerListener.VoidDelegate;
         }
 
         private EventTriggerListener.Vector2Delegate CreateVector2Delegate(LuaInterface.LuaFunction func)
         {
-            EventTriggerListener.Vector2Delegate del = DelegateFactory.CreateDelegate(typeof(EventTriggerListener.Vector2Delegate), func) as EventTriggerListener.Vector2Delegate;
-            return del;
+            return DelegateFactory.CreateDelegate(typeof(EventTriggerListener.Vector2Delegate), func) as EventTriggerListener.Vector2Delegate;
         }
 
         private EventTriggerListener.VectorDelegate CreateVectorDelegate(LuaInterface.LuaFunction func)
         {
-            EventTriggerListener.VectorDelegate del = DelegateFactory.CreateDelegate(typeof(EventTriggerListener.VectorDelegate), func) as EventTriggerListener.VectorDelegate;
-            return del;
+            return DelegateFactory.CreateDelegate(typeof(EventTriggerListener.VectorDelegate), func) as EventTriggerListener.VectorDelegate;
         }
 
         /// <summary>
