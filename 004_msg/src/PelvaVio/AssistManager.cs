@@ -65,9 +65,7 @@ namespace PelvaVio {
 
 	public  string CaptureScreenshot(Action<string, string, string> callback)
 	{
-		string screenshot_name;
-		screenshot_name = this.CaptureScreenshotByRect(0, 0, Screen.width, Screen.height, callback);
-		return screenshot_name;
+		return this.CaptureScreenshotByRect(0, 0, Screen.width, Screen.height, callback);
 	}
 
 	/// <summary>
@@ -76,7 +74,6 @@ namespace PelvaVio {
 	/// </summary>
 	public  string CaptureScreenshotByRect(float x, float y, float w, float h, Action<string, string, string> callback)
 	{
-		string screenshot_name;
 		this.mSreenRect = new Rect(x, y, w, h);
 		string screenShotName = string.Empty;
 		string bigScreenShotName = string.Empty;
@@ -91,8 +88,7 @@ namespace PelvaVio {
 			}
 			return;
 		})));
-		screenshot_name = screenShotName;
-		return screenshot_name;
+		return screenShotName;
 	}
 
 	public  void ClearCache()
