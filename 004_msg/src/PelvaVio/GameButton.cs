@@ -271,7 +271,7 @@ namespace PelvaVio
 				byte.TryParse(hexStr.Substring(3, 2), NumberStyles.HexNumber, null, out g);
 				byte.TryParse(hexStr.Substring(5, 2), NumberStyles.HexNumber, null, out b);
 
-				byte a = (byte)255;
+				byte a = 255;
 
 				Color32 c = new Color32(r,g,b,a);
 				image.color = c;
