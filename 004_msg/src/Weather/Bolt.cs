@@ -127,7 +127,7 @@ namespace Weather
 
         /// <summary>
         /// Scale is the length ratio, e.g. old 20 and new 10 give 0.5. The rotation is axis-angle
-        /// between the old and new directions, and the variable named cos holds the angle itself.
+        /// between the old and new directions.
         /// Position is chosen so the rotated, scaled old end lands on the new end.
         /// </summary>
         private void ChangeTransform(Vector3 oldStart, Vector3 oldEnd, Vector3 newStart, Vector3 newEnd)
@@ -143,8 +143,8 @@ namespace Weather
             Vector3 newVectorNormalized = (newStart - newEnd).normalized;
             //Angle
             Vector3 Xunit = Vector3.Cross(oldVectorNormalized, newVectorNormalized).normalized;
-            float cos = Mathf.Acos(Mathf.Clamp(Vector3.Dot(oldVectorNormalized, newVectorNormalized), -1f, 1f));
-            Quaternion q = new Quaternion(Xunit.x * Mathf.Sin(cos / 2), Xunit.y * Mathf.Sin(cos / 2), Xunit.z * Mathf.Sin(cos / 2), Mathf.Cos(cos / 2));
+            float angle = Mathf.Acos(Mathf.Clamp(Vector3.Dot(oldVectorNormalized, newVectorNormalized), -1f, 1f));
+            Quaternion q = new Quaternion(Xunit.x * Mathf.Sin(angle / 2), Xunit.y * Mathf.Sin(angle / 2), Xunit.z * Mathf.Sin(angle / 2), Mathf.Cos(angle / 2));
             Matrix4x4 m = Matrix4x4.TRS(new Vector3(0, 0, 0), q, new Vector3(1, 1, 1));
 
             //Position
