@@ -9,9 +9,9 @@ public class EffectAutoVisible : MonoBehaviour
 	public void Init()
 	{
 		var _trans = this.transform;
-		var num = _trans.childCount;
-		_children = new GameObject[num];
-		for (var i = 0; i < num; ++i)
+		var childCount = _trans.childCount;
+		_children = new GameObject[childCount];
+		for (var i = 0; i < childCount; ++i)
 		{
 			_children[i] = _trans.GetChild(i).gameObject;
 			_children[i].SetActive(false);
