@@ -202,8 +202,8 @@ public class LoadingScreen : GamePanel
             ReleasUpdateImage();
             MURoot.ResMgr.RemoveProgress();
         }
-        int num = (int)(value * 100);
-        loadLabel.Text = string.Format(formatStr2, num);
+        int percent = (int)(value * 100);
+        loadLabel.Text = string.Format(formatStr2, percent);
     }
 
     public static void InitProgress()
@@ -221,8 +221,8 @@ public class LoadingScreen : GamePanel
 
         Inst.bar.Value = value;
         Inst.loadPercent = value;
-        int num = (int)(value * 100);
-        Inst.loadLabel.Text = string.Format(formatStr2, num);
+        int percent = (int)(value * 100);
+        Inst.loadLabel.Text = string.Format(formatStr2, percent);
         // Megabytes done = this phase's share plus the phases already finished. Example:
         // needLoadSize 4194304, loadedSize 2097152, value 0.5 gives 2 + 2 = "4.00M".
         float doneSize = Inst.needLoadSize * value / 1024f / 1024f + Inst.loadedSize / 1024f / 1024f;
@@ -243,11 +243,11 @@ public class LoadingScreen : GamePanel
                 // Phases that are neither patch nor download hide the bar. The caption is picked
                 // by percent: up to 50, up to 90, then above.
                 Inst.bar.Visible = false;
-                if (num <= 50)
+                if (percent <= 50)
                 {
                     Inst.tipsLabel.Text = "正在進行遊戲初始化（不消耗流量）";
                 }
-                else if (num <= 90)
+                else if (percent <= 90)
                 {
                     Inst.tipsLabel.Text = "正在整理遊戲資源（不消耗流量）";
                 }
@@ -286,8 +286,8 @@ public class LoadingScreen : GamePanel
     {
         if (Inst == null) return;
 
-        int num = (int)(value * 100);
-        Inst.tipsLabel.Text = string.Format(formatStr1, name, num);
+        int percent = (int)(value * 100);
+        Inst.tipsLabel.Text = string.Format(formatStr1, name, percent);
     }
 
     public static void ShowLoading(string title = "")
