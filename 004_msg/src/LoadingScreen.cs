@@ -112,29 +112,29 @@ public class LoadingScreen : GamePanel
 		// does not alter entries already in the list.
 		LoadingScreen.SUpdateImageDate item;
 		Texture2D tex = Resources.Load("Gui/GameGUINew/UpdateImage/guochangtupian1") as Texture2D;
-		item.sp = Sprite.Create(tex, new Rect(0f, 0f, (float)tex.width, (float)tex.height), Vector2.zero);
+		item.sp = Sprite.Create(tex, new Rect(0f, 0f, tex.width, tex.height), Vector2.zero);
 		item.des = "神鵰俠侶六大門派，唯美3D武俠世界";
 		this.imgUpdate[1].GetSprite().sprite = item.sp;
 		this.lbUpdate.Text = item.des;
 		this.listUpdateImageData.Add(item);
 
 		tex = Resources.Load("Gui/GameGUINew/UpdateImage/guochangtupian2") as Texture2D;
-		item.sp = Sprite.Create(tex, new Rect(0f, 0f, (float)tex.width, (float)tex.height), Vector2.zero);
+		item.sp = Sprite.Create(tex, new Rect(0f, 0f, tex.width, tex.height), Vector2.zero);
 		item.des = "海量經典劇情，武俠世界在你手中開啟";
 		this.listUpdateImageData.Add(item);
 
 		tex = Resources.Load("Gui/GameGUINew/UpdateImage/guochangtupian3") as Texture2D;
-		item.sp = Sprite.Create(tex, new Rect(0f, 0f, (float)tex.width, (float)tex.height), Vector2.zero);
+		item.sp = Sprite.Create(tex, new Rect(0f, 0f, tex.width, tex.height), Vector2.zero);
 		item.des = "創新策略回合制戰鬥，一招一式還原武俠精髓";
 		this.listUpdateImageData.Add(item);
 
 		tex = Resources.Load("Gui/GameGUINew/UpdateImage/guochangtupian4") as Texture2D;
-		item.sp = Sprite.Create(tex, new Rect(0f, 0f, (float)tex.width, (float)tex.height), Vector2.zero);
+		item.sp = Sprite.Create(tex, new Rect(0f, 0f, tex.width, tex.height), Vector2.zero);
 		item.des = "原著豪俠江湖隨行，可愛寵物朝夕陪伴";
 		this.listUpdateImageData.Add(item);
 
 		tex = Resources.Load("Gui/GameGUINew/UpdateImage/guochangtupian5") as Texture2D;
-		item.sp = Sprite.Create(tex, new Rect(0f, 0f, (float)tex.width, (float)tex.height), Vector2.zero);
+		item.sp = Sprite.Create(tex, new Rect(0f, 0f, tex.width, tex.height), Vector2.zero);
 		item.des = "海量時裝搭配組合，各種風格任君挑選";
 		this.listUpdateImageData.Add(item);
 
