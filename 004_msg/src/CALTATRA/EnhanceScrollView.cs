@@ -84,12 +84,12 @@ namespace CALTATRA
         // Use this for initialization
         void Start()
         {
-            MyUGUIEnhanceItem[] array = gameObject.GetComponentsInChildren<MyUGUIEnhanceItem>();
+            MyUGUIEnhanceItem[] foundItems = gameObject.GetComponentsInChildren<MyUGUIEnhanceItem>();
 
             int offsetLoopCount = 2;
-            if (array != null && array.Length > 0)
+            if (foundItems != null && foundItems.Length > 0)
             {
-                listEnhanceItems = new List<MyUGUIEnhanceItem>(array);
+                listEnhanceItems = new List<MyUGUIEnhanceItem>(foundItems);
                 listEnhanceItems.Sort(SortSibling);
                 // Sets the scale of the farthest items: 7 items give (7-1)/2 = 3, so those items
                 // shrink to 1/3. With 6 or fewer items the minimum is 1/2.
