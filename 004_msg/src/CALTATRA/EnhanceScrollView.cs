@@ -351,8 +351,7 @@ namespace CALTATRA
 
         float GetScaleValue(float sliderValue, float added)
         {
-            float scaleValue = scaleCurve.Evaluate(sliderValue + added);
-            return scaleValue;
+            return scaleCurve.Evaluate(sliderValue + added);
         }
 
         float GetXPosValue(float sliderValue, float added)
