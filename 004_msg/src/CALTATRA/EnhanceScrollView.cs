@@ -121,7 +121,7 @@ namespace CALTATRA
 
             int lengthCount = listEnhanceItems.Count;
             // Rounded to four decimals: 3 items give 0.3333, 4 give 0.25.
-            dFactor = Mathf.RoundToInt((1f / (float)lengthCount) * 10000) * 0.0001f;
+            dFactor = Mathf.RoundToInt((1f / lengthCount) * 10000) * 0.0001f;
 
             // Offsets fall by dFactor per sibling from last to first; 5 items give 0.4, 0.2, 0,
             // -0.2, -0.4.
