@@ -193,7 +193,7 @@ namespace Weather
             int numSegs = group.Segments.Count - group.StartIndex;
             // Width tapers linearly from half LineWidth to EndWidthMultiplier of that. For
             // example, 0.25 down to 0.0625 over 32 segments gives a step of about 0.0059.
-            float widthDelta = (currentWidth - (currentWidth * p.EndWidthMultiplier)) / (float)(numSegs);
+            float widthDelta = (currentWidth - (currentWidth * p.EndWidthMultiplier)) / numSegs;
             float lifeTimeOffset = 0.0f;
             Vector4 Peak = new Vector4(lifeTimeOffset, lifeTimeOffset + group.PeakStart, lifeTimeOffset + group.PeakEnd, 1f);
 
@@ -205,7 +205,7 @@ namespace Weather
             {
                 // Shifts the peak start per segment to look like a travelling wave. For example,
                 // 0.5 / 32 × 0.3 ≈ 0.0047 per segment.
-                waveTime = group.LifeTime / (float)(numSegs) * p.GrowthMultiplier;
+                waveTime = group.LifeTime / numSegs * p.GrowthMultiplier;
                 waveNormalize = 0.0f;
             }
             else
