@@ -32,7 +32,7 @@ namespace Weather
         public int ForkednessCalculated
         {
             // Rounded up: 0.7 × 5 = 3.5 gives 4 forking passes.
-            get { return (int)Mathf.Ceil(Forkedness * (float)Generations); }
+            get { return (int)Mathf.Ceil(Forkedness * Generations); }
         }
 
         public float GrowthMultiplier
