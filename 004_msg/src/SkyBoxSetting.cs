@@ -392,7 +392,7 @@ public class SkyBoxSetting : ScriptableObject
                 sun_v3.x = curTime * 180 / nightTime + degree;
             }
         }
-        sun_v3.y = (float)Longitude;
+        sun_v3.y = Longitude;
         sunTrans.localEulerAngles = sun_v3;
         //太阳角度
         SkyMaterial.SetMatrix("_SunMatrix", sunTrans.worldToLocalMatrix);
@@ -419,14 +419,14 @@ public class SkyBoxSetting : ScriptableObject
             return;
         if (MoonNight)
         {
-            SetSunPositionByDegree(curTime, (float)SunInitDegree.Evaluate(curTime));
+            SetSunPositionByDegree(curTime, SunInitDegree.Evaluate(curTime));
             UpdateMooonAlpha(curTime);
         }
         else
         {
             //此处需要特别说明下，天空原来的太阳位置是从南向北的曲线，应该对应正午12点时的太阳方向
             sun_v3.x = curTime * 360f / 24 - 90;
-            sun_v3.y = (float)Longitude;
+            sun_v3.y = Longitude;
             sun2_v3.x = sun_v3.x;
             sunTrans.localEulerAngles = sun_v3;
             // The sun and eclipse directions are pushed only during the day state.
@@ -435,7 +435,7 @@ public class SkyBoxSetting : ScriptableObject
                 SkyMaterial.SetVector("_SunDir", -sunTrans.forward);
                 if (EclipseScene)
                 {
-                    sun2_v3.y = (float)Longitude2;
+                    sun2_v3.y = Longitude2;
                     // The eclipse disc shares the sun's x angle and differs only by Longitude2.
                     eclipseTrans.localEulerAngles = sun2_v3;
                     SkyMaterial.SetVector("_SunDir2", -eclipseTrans.forward);
