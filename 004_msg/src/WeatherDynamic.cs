@@ -30,7 +30,7 @@ public class WeatherDynamic : MonoBehaviour {
 		// 主角光照效果随着天气变化
 		LightFaceEffect tmpLightEffec = Camera.main.GetComponent<LightFaceEffect> ();
 		if (tmpLightEffec) {
-			tmpLightEffec.WeatherManager = (MonoBehaviour)this;
+			tmpLightEffec.WeatherManager = this;
 		}
 	}
 
