@@ -82,16 +82,16 @@ public class FixRectMask2D : RectMask2D
     private void RegetClipTarget()
     {
         m_ClipTargets.Clear();
-        MaskableGraphic[] i = this.GetComponentsInChildren<MaskableGraphic>(true);
-        for (int j = 0; j < i.Length; j++)
+        MaskableGraphic[] graphics = this.GetComponentsInChildren<MaskableGraphic>(true);
+        for (int j = 0; j < graphics.Length; j++)
         {
-            (i[j] as Graphic).material.EnableKeyword("UNITY_UI_CLIP_RECT");
-            AddClippable(i[j]);
+            (graphics[j] as Graphic).material.EnableKeyword("UNITY_UI_CLIP_RECT");
+            AddClippable(graphics[j]);
 
-            var ttt = i[j] as CALTATRA.AdvancedText;
-            if (ttt)
+            var advancedText = graphics[j] as CALTATRA.AdvancedText;
+            if (advancedText)
             {
-                ttt.Mask = this;
+                advancedText.Mask = this;
             }
         }
         _updateFrame = 0;
