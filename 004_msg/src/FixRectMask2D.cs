@@ -85,7 +85,7 @@ public class FixRectMask2D : RectMask2D
         MaskableGraphic[] graphics = this.GetComponentsInChildren<MaskableGraphic>(true);
         for (int j = 0; j < graphics.Length; j++)
         {
-            (graphics[j] as Graphic).material.EnableKeyword("UNITY_UI_CLIP_RECT");
+            graphics[j].material.EnableKeyword("UNITY_UI_CLIP_RECT");
             AddClippable(graphics[j]);
 
             var advancedText = graphics[j] as CALTATRA.AdvancedText;
