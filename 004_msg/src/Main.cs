@@ -74,9 +74,9 @@ public class Main : MonoBehaviour
         // frequency is used.
         int pcFre = pcCpu > 0 ? pcCpu : SystemInfo.processorFrequency;
         //内存
-        int t = (int)PlatformSDK.GetInstance().GetRAM();
+        int sdkRam = (int)PlatformSDK.GetInstance().GetRAM();
         // Takes the larger of the SDK and Unity RAM figures.
-        int pcRam = t > SystemInfo.systemMemorySize ? t : SystemInfo.systemMemorySize;
+        int pcRam = sdkRam > SystemInfo.systemMemorySize ? sdkRam : SystemInfo.systemMemorySize;
         // Either a slow CPU or little RAM forces Low. For example, 2400 with 1400 RAM gives Low.
         if (pcFre < 1500 || pcRam <= 1500)
         {
