@@ -121,9 +121,9 @@ public class Main : MonoBehaviour
         
         // Requires at least one child. The child is activated and moved to the scene root, so it
         // no longer follows this object's hierarchy.
-        Transform temp = this.gameObject.transform.GetChild(0);
-        temp.gameObject.SetActive(true);
-        temp.parent = null;
+        Transform firstChild = this.gameObject.transform.GetChild(0);
+        firstChild.gameObject.SetActive(true);
+        firstChild.parent = null;
 
 
         Application.targetFrameRate = 30;
