@@ -53,7 +53,7 @@ public class PlayerControl : MonoBehaviour
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			RaycastHit hit;
 			// Only hits on layer 24 within 1024 units start a walk.
-			if (Physics.Raycast (ray, out hit, 1024, 1 << 24))
+			if (Physics.Raycast (ray, out hit, 1024, 1 << LayerDef.Walk_Surface))
 			{
 				float dis = Vector3.Distance (hit.point, this.transform.position);
 				// Walk time is distance over speed: 10 units at 5 takes 2 s.

@@ -186,7 +186,7 @@ public class ProfilerAutoMove : MonoBehaviour
         Ray ray = new Ray(position, direction);
         int distance = 1024;
 
-        RaycastHit[] terrainHits = Physics.RaycastAll(ray, distance, 1 << 24);
+        RaycastHit[] terrainHits = Physics.RaycastAll(ray, distance, 1 << LayerDef.Walk_Surface);
 
         float minDis = distance;
         Vector3 point = Vector3.zero;
