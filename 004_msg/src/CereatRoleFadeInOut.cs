@@ -57,7 +57,7 @@ public class CereatRoleFadeInOut : MonoBehaviour {
 			return;
 		}
 
-		matGameObject.layer = 28;
+		matGameObject.layer = LayerDef.Player;
 		mRenderer.sharedMaterial = mOriginalMat;
 
 	} 
