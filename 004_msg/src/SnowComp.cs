@@ -122,7 +122,6 @@ public class SnowComp : Weather.WeatherComp
         float angle = cam.fieldOfView * 0.017453292f / 2.0f;
         float sizez = part.FieldSize.z;
         // Example: FieldSize.z 10 and fov 60 give 5 / tan(30°) ≈ 8.66, minus FieldSize.x.
-        float CamFrontZ = sizez / 2 / Mathf.Tan(angle) - part.FieldSize.x;
-        return CamFrontZ;
+        return sizez / 2 / Mathf.Tan(angle) - part.FieldSize.x;
     }
 }
