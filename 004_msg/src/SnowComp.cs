@@ -119,7 +119,7 @@ public class SnowComp : Weather.WeatherComp
     {
         float fov = cam.fieldOfView;
         // Degrees to radians, halved: a 60 degree fov gives about 0.5236 rad.
-        float angle = cam.fieldOfView * 0.017453292f / 2.0f;
+        float angle = cam.fieldOfView * Mathf.Deg2Rad / 2.0f;
         float sizez = part.FieldSize.z;
         // Example: FieldSize.z 10 and fov 60 give 5 / tan(30°) ≈ 8.66, minus FieldSize.x.
         return sizez / 2 / Mathf.Tan(angle) - part.FieldSize.x;
