@@ -297,8 +297,7 @@ namespace CloudXSystem
         /// </summary>
         public float HeightToVerticalFactor(float a_Height)
         {
-            float v = (a_Height - m_VerticalColorBottom) * m_VerticalColorInverseHeight;
-            return v;
+            return (a_Height - m_VerticalColorBottom) * m_VerticalColorInverseHeight;
         }
 
         /// <summary>
