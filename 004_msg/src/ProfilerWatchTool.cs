@@ -113,8 +113,8 @@ public class ProfilerWatchTool : MonoBehaviour {
         // this scene. Samples 0–5 of each 300-sample block are skipped (for example 300–305).
         if (ScreenTimer > 5 && TexNum < MAX_TEXCOUNT && (dataCounter % DATACACHE_FREQ) > 5)
         {
-            var ftemp = realtimeFps < goalDeviveBottom;
-            if (ftemp)
+            var belowFpsFloor = realtimeFps < goalDeviveBottom;
+            if (belowFpsFloor)
             {
                 StartCoroutine(SetScreenTexture());
                 ScreenTimer = 0;
