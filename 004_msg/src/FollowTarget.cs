@@ -52,12 +52,12 @@ public class FollowTarget : MonoBehaviour
             dt = fMaxDT;
         }
         DrawLine();
-        var ftemp = mPitch*2.0*System.Math.PI/360.0; //换算成弧度
+        var pitchRad = mPitch*2.0*System.Math.PI/360.0; //换算成弧度
         // Pitch -45 at distance 7 gives horizontal -4.95 and vertical +4.95. Pitch -90 is level,
         // and below -90 the camera drops under the focus point.
-        var fdis_h =  mDistance * System.Math.Sin(ftemp);
+        var fdis_h =  mDistance * System.Math.Sin(pitchRad);
         var fdeg = mDegree*2.0 *System.Math.PI / 360.0;
-        var fdis_v = mDistance * System.Math.Cos(ftemp);//垂直方向的
+        var fdis_v = mDistance * System.Math.Cos(pitchRad);//垂直方向的
         var fdis_h2 = fdis_h * System.Math.Sin(fdeg);//水平方向的
         var fdis_h3 = fdis_h * System.Math.Cos(fdeg);//水平方向的
 
