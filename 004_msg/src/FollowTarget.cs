@@ -155,13 +155,13 @@ public class FollowTarget : MonoBehaviour
            
             if (fmovedX != 0 || fmovedY != 0)
             {
-                var ftime = rotateSpeedX * fmovedX;
-                ftime *= dt;
-                mTargetDegree += ftime;
+                var degreeStep = rotateSpeedX * fmovedX;
+                degreeStep *= dt;
+                mTargetDegree += degreeStep;
 
-                var ftime_y = rotateSpeedY * fmovedY;
-                ftime_y *= dt;
-                mTargetPitch -= ftime_y;
+                var pitchStep = rotateSpeedY * fmovedY;
+                pitchStep *= dt;
+                mTargetPitch -= pitchStep;
                 // Pitch is kept between -150 and -1, so the camera never reaches -0 or beyond.
                 mTargetPitch = Mathf.Clamp(mTargetPitch, -150, -1);
             }
@@ -183,12 +183,12 @@ public class FollowTarget : MonoBehaviour
             if (Input.GetMouseButton(1) && Input.mousePosition != mousePosRot)
             {
                 Vector3 moved = Input.mousePosition - mousePosRot;
-                var ftime = rotateSpeed * moved.x;
-                ftime *= dt;
-                mDegree += ftime;
-                var ftime_y = rotateSpeed * moved.y;
-                ftime_y *= dt;
-                mPitch -= ftime_y;
+                var degreeStep = rotateSpeed * moved.x;
+                degreeStep *= dt;
+                mDegree += degreeStep;
+                var pitchStep = rotateSpeed * moved.y;
+                pitchStep *= dt;
+                mPitch -= pitchStep;
                 mPitch = Mathf.Clamp(mPitch, -150, -1);
             }
         }
