@@ -47,7 +47,7 @@ namespace Weather
 
         private void AddSegment(Vector3 start, Vector3 end, float radius, Color32 color, float lineIntensity, Vector4 lifeTime, float glowWidthMultiplier, float glowIntensity)
         {
-            int v = vertices.Count;
+            int firstVertex = vertices.Count;
             Vector3 dir = end - start;
             for (int i = 0; i < 4; i++)
             {
@@ -59,8 +59,8 @@ namespace Weather
                 colors.Add(color);
                 lifeTimes.Add(new Vector4(lifeTime.x + timeOffset, lifeTime.y + timeOffset, lifeTime.z + timeOffset, lifeTime.w));
             }
-            triangles.Add(v); triangles.Add(v + 1); triangles.Add(v + 2);
-            triangles.Add(v + 2); triangles.Add(v + 1); triangles.Add(v + 3);
+            triangles.Add(firstVertex); triangles.Add(firstVertex + 1); triangles.Add(firstVertex + 2);
+            triangles.Add(firstVertex + 2); triangles.Add(firstVertex + 1); triangles.Add(firstVertex + 3);
         }
 
         /// <summary>
@@ -86,18 +86,18 @@ namespace Weather
         {
             float delta = time - timeOffset;
             timeOffset = time;
-            Vector4[] t = mesh.tangents;
-            for (int i = 0; i < t.Length; i++)
+            Vector4[] tangents = mesh.tangents;
+            for (int i = 0; i < tangents.Length; i++)
             {
-                t[i].x += delta;
-                t[i].y += delta;
-                t[i].z += delta;
+                tangents[i].x += delta;
+                tangents[i].y += delta;
+                tangents[i].z += delta;
             }
             for (int i = 0; i < lifeTimes.Count; i++)
             {
                 lifeTimes[i] = new Vector4(lifeTimes[i].x + delta, lifeTimes[i].y + delta, lifeTimes[i].z + delta, lifeTimes[i].w);
             }
-            mesh.tangents = t;
+            mesh.tangents = tangents;
         }
 
         public void Reset()
