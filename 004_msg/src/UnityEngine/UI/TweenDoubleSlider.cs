@@ -240,10 +240,10 @@ namespace UnityEngine.UI
             }
 
             //并计算差值，得到动画播放应该播放多少时间
-            float tempvalue = Mathf.Abs(_tempvalue - _curvalue);
+            float distance = Mathf.Abs(_tempvalue - _curvalue);
             // Duration scales with distance. On a 0 to 1 range with maxtime 1.5, a 0.2 move takes
             // 0.3 s.
-            _needtm = tempvalue / _maxlen * maxtime;
+            _needtm = distance / _maxlen * maxtime;
             _curtm = 0;
 
             _isUpdate = true;
@@ -281,8 +281,8 @@ namespace UnityEngine.UI
                 curfillImage.fillAmount = _curvalue;
             _oldvalue = _curvalue;
             //并计算差值，得到动画播放应该播放多少时间
-            float tempvalue = Mathf.Abs(_tempvalue - _curvalue);
-            _needtm = tempvalue / _maxlen * maxtime;
+            float distance = Mathf.Abs(_tempvalue - _curvalue);
+            _needtm = distance / _maxlen * maxtime;
             _curtm = 0;
         }
 
