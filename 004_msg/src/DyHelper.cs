@@ -24,9 +24,9 @@ public class DyHelper : MonoBehaviour
         {
             return;
         }
-        foreach (var v in _dynamicBones)
+        foreach (var dynamicBone in _dynamicBones)
         {
-            v.enabled = true;
+            dynamicBone.enabled = true;
         }
     }
 
@@ -36,9 +36,9 @@ public class DyHelper : MonoBehaviour
         {
             return;
         }
-        foreach (var v in _dynamicBones)
+        foreach (var dynamicBone in _dynamicBones)
         {
-            v.enabled = false;
+            dynamicBone.enabled = false;
         }
     }
 }
