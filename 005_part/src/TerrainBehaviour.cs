@@ -85,11 +85,11 @@ public class TerrainBehaviour : MonoBehaviour
 		}
 		// Example: mChunkSize 64 and x - min 130 gives column 2. Results are clamped so a point on
 		// the max edge still maps to the last column.
-		int num = (int)(position.x - _sizeMin.x) / mChunkSize;
-		int num2 = (int)(position.z - _sizeMin.z) / mChunkSize;
-		num = Mathf.Clamp(num, 0, mHorizontalChunkNum - 1);
-		num2 = Mathf.Clamp(num2, 0, mVerticalChunkNum - 1);
-		return num2 * mHorizontalChunkNum + num;
+		int column = (int)(position.x - _sizeMin.x) / mChunkSize;
+		int row = (int)(position.z - _sizeMin.z) / mChunkSize;
+		column = Mathf.Clamp(column, 0, mHorizontalChunkNum - 1);
+		row = Mathf.Clamp(row, 0, mVerticalChunkNum - 1);
+		return row * mHorizontalChunkNum + column;
 	}
 
 	public void UpdateChunkCircle(Vector3 position)
@@ -100,8 +100,8 @@ public class TerrainBehaviour : MonoBehaviour
 		centerY = Mathf.Clamp(centerY, 0, mVerticalChunkNum - 1);
 		pairList.Clear();
 		// Ring i is streamed at mChunkLodArray[i]; ring 0 is the centre chunk alone.
-		int num = mChunkLodArray.Length;
-		for (int i = 0; i < num; i++)
+		int ringCount = mChunkLodArray.Length;
+		for (int i = 0; i < ringCount; i++)
 		{
 			int[] chunkCircle = GetChunkCircle(centerX, centerY, i);
 			SimpleSort(ref chunkCircle);
@@ -115,45 +115,45 @@ public class TerrainBehaviour : MonoBehaviour
 	}
 
 	/// <summary>
-	/// num is a ring count: zero or less means every ring but the centre, otherwise num - 1 outer
+	/// ringCount is a ring count: zero or less means every ring but the centre, otherwise ringCount - 1 outer
 	/// rings. The centre loads at LOD_3, the rings at lod, and observers get lod capped by the
 	/// quality LOD.
 	/// </summary>
-	public void FastLoadCenterChunks(Vector3 position, int num = -1, ELod lod = ELod.LOD_1)
+	public void FastLoadCenterChunks(Vector3 position, int ringCount = -1, ELod lod = ELod.LOD_1)
 	{
 		if (mChunkSize != 0)
 		{
-			int num2 = (int)(position.x - _sizeMin.x) / mChunkSize;
-			int num3 = (int)(position.z - _sizeMin.z) / mChunkSize;
-			num2 = Mathf.Clamp(num2, 0, mHorizontalChunkNum - 1);
-			num3 = Mathf.Clamp(num3, 0, mVerticalChunkNum - 1);
-			if (num <= 0)
+			int centerColumn = (int)(position.x - _sizeMin.x) / mChunkSize;
+			int centerRow = (int)(position.z - _sizeMin.z) / mChunkSize;
+			centerColumn = Mathf.Clamp(centerColumn, 0, mHorizontalChunkNum - 1);
+			centerRow = Mathf.Clamp(centerRow, 0, mVerticalChunkNum - 1);
+			if (ringCount <= 0)
 			{
-				num = mChunkLodArray.Length - 1;
+				ringCount = mChunkLodArray.Length - 1;
 			}
 			else
 			{
-				num--;
+				ringCount--;
 			}
-			ELod eLod = lod;
+			ELod observerLod = lod;
 			if (lod > _currentVisibleLod)
 			{
-				eLod = _currentVisibleLod;
+				observerLod = _currentVisibleLod;
 			}
 			pairList.Clear();
-			int num4 = num3 * mHorizontalChunkNum + num2;
+			int centerIndex = centerRow * mHorizontalChunkNum + centerColumn;
 			_node.UpdateVisiableCell(new int[1]
 			{
-				num4
+				centerIndex
 			}, ELod.LOD_3, isFastLoad: true);
-			pairList.Add(new ChunkLodPair(num4, _currentVisibleLod));
-			for (int i = 1; i <= num; i++)
+			pairList.Add(new ChunkLodPair(centerIndex, _currentVisibleLod));
+			for (int i = 1; i <= ringCount; i++)
 			{
-				int[] chunkCircle = GetChunkCircle(num2, num3, i);
+				int[] chunkCircle = GetChunkCircle(centerColumn, centerRow, i);
 				_node.UpdateVisiableCell(chunkCircle, lod, isFastLoad: true);
 				for (int j = 0; j < chunkCircle.Length; j++)
 				{
-					pairList.Add(new ChunkLodPair(chunkCircle[j], eLod));
+					pairList.Add(new ChunkLodPair(chunkCircle[j], observerLod));
 				}
 			}
 			NotifyObservers();
@@ -163,8 +163,8 @@ public class TerrainBehaviour : MonoBehaviour
 	public void LoadAllChunk()
 	{
 		_node.LoadAllCell();
-		int num = _observers.Count;
-		for (int i = 0; i < num; i++)
+		int count = _observers.Count;
+		for (int i = 0; i < count; i++)
 		{
 			_observers[i].ShowAllChunk();
 		}
@@ -213,24 +213,24 @@ public class TerrainBehaviour : MonoBehaviour
 	/// <summary>
 	/// Moves chunks that are a neighbour on the same row (difference 1) or on the next row
 	/// (difference mHorizontalChunkNum) of the last chunk to the front. The XOR swap works only
-	/// because i != num, which the check makes sure of.
+	/// because i != frontIndex, which the check makes sure of.
 	/// </summary>
 	private void SimpleSort(ref int[] indexArray)
 	{
-		int num = 0;
-		int num2 = -1;
-		int num3 = indexArray.Length;
-		for (int i = 1; i < num3; i++)
+		int frontIndex = 0;
+		int distance = -1;
+		int length = indexArray.Length;
+		for (int i = 1; i < length; i++)
 		{
-			if (i != num)
+			if (i != frontIndex)
 			{
-				num2 = Mathf.Abs(indexArray[i] - _lastChunkID);
-				if (num2 == 1 || num2 == mHorizontalChunkNum)
+				distance = Mathf.Abs(indexArray[i] - _lastChunkID);
+				if (distance == 1 || distance == mHorizontalChunkNum)
 				{
-					indexArray[num] ^= indexArray[i];
-					indexArray[i] ^= indexArray[num];
-					indexArray[num] ^= indexArray[i];
-					num++;
+					indexArray[frontIndex] ^= indexArray[i];
+					indexArray[i] ^= indexArray[frontIndex];
+					indexArray[frontIndex] ^= indexArray[i];
+					frontIndex++;
 				}
 			}
 		}
@@ -238,17 +238,17 @@ public class TerrainBehaviour : MonoBehaviour
 
 	private int[] GetChunkCircleForFast(int x1, int y1, int x2, int y2)
 	{
-		int num = 0;
-		int[] array = new int[(x2 - x1 + 1) * (y2 - y1 + 1)];
+		int index = 0;
+		int[] indices = new int[(x2 - x1 + 1) * (y2 - y1 + 1)];
 		for (int i = y1; i <= y2; i++)
 		{
-			int num2 = i * mHorizontalChunkNum;
+			int rowStart = i * mHorizontalChunkNum;
 			for (int j = x1; j <= x2; j++)
 			{
-				array[num++] = num2 + j;
+				indices[index++] = rowStart + j;
 			}
 		}
-		return array;
+		return indices;
 	}
 
 	private void CheckLodArray()
@@ -284,44 +284,44 @@ public class TerrainBehaviour : MonoBehaviour
 			};
 		}
 		List<int> list = new List<int>();
-		int num = centerX - circleN;
-		int num2 = centerX + circleN;
-		int num3 = centerY - circleN;
-		int num4 = centerY + circleN;
-		int num5 = (num < 0) ? 0 : num;
-		int num6 = (num2 >= mHorizontalChunkNum) ? (mHorizontalChunkNum - 1) : num2;
-		int num7 = (num3 < 0) ? 0 : num3;
-		int num8 = (num4 >= mVerticalChunkNum) ? (mVerticalChunkNum - 1) : num4;
-		int num9 = num5;
-		int num10 = num6;
-		if (num >= 0)
+		int minX = centerX - circleN;
+		int maxX = centerX + circleN;
+		int minY = centerY - circleN;
+		int maxY = centerY + circleN;
+		int clampedMinX = (minX < 0) ? 0 : minX;
+		int clampedMaxX = (maxX >= mHorizontalChunkNum) ? (mHorizontalChunkNum - 1) : maxX;
+		int clampedMinY = (minY < 0) ? 0 : minY;
+		int clampedMaxY = (maxY >= mVerticalChunkNum) ? (mVerticalChunkNum - 1) : maxY;
+		int rowStartX = clampedMinX;
+		int rowEndX = clampedMaxX;
+		if (minX >= 0)
 		{
-			for (int i = num7; i <= num8; i++)
+			for (int i = clampedMinY; i <= clampedMaxY; i++)
 			{
-				list.Add(i * mHorizontalChunkNum + num);
+				list.Add(i * mHorizontalChunkNum + minX);
 			}
-			num9++;
+			rowStartX++;
 		}
-		if (num2 < mHorizontalChunkNum)
+		if (maxX < mHorizontalChunkNum)
 		{
-			for (int num11 = num8; num11 >= num7; num11--)
+			for (int y = clampedMaxY; y >= clampedMinY; y--)
 			{
-				list.Add(num11 * mHorizontalChunkNum + num2);
+				list.Add(y * mHorizontalChunkNum + maxX);
 			}
-			num10--;
+			rowEndX--;
 		}
-		if (num3 >= 0)
+		if (minY >= 0)
 		{
-			for (int j = num9; j <= num10; j++)
+			for (int j = rowStartX; j <= rowEndX; j++)
 			{
-				list.Add(num3 * mHorizontalChunkNum + j);
+				list.Add(minY * mHorizontalChunkNum + j);
 			}
 		}
-		if (num4 < mVerticalChunkNum)
+		if (maxY < mVerticalChunkNum)
 		{
-			for (int num12 = num10; num12 >= num9; num12--)
+			for (int x = rowEndX; x >= rowStartX; x--)
 			{
-				list.Add(num4 * mHorizontalChunkNum + num12);
+				list.Add(maxY * mHorizontalChunkNum + x);
 			}
 		}
 		return list.ToArray();
