@@ -58,8 +58,8 @@ internal class ChunkNode
 	public void UpdateVisiableCell(ELod lod, bool isFastLoad = false)
 	{
 		_waitLoadList.Clear();
-		int num = _lodNode.Length;
-		for (int i = 0; i < num; i++)
+		int count = _lodNode.Length;
+		for (int i = 0; i < count; i++)
 		{
 			// Every node whose LOD is at or below the requested one is loaded; fast loads start at
 			// once, others go on the wait list.
@@ -121,8 +121,8 @@ internal class ChunkNode
 		{
 			return;
 		}
-		int num = _lodNode.Length;
-		for (int i = 0; i < num; i++)
+		int count = _lodNode.Length;
+		for (int i = 0; i < count; i++)
 		{
 			_lodNode[i].OnQualityChange();
 		}
@@ -149,8 +149,8 @@ internal class ChunkNode
 		{
 			return;
 		}
-		int num = _lodNode.Length;
-		for (int i = 0; i < num; i++)
+		int count = _lodNode.Length;
+		for (int i = 0; i < count; i++)
 		{
 			if (!_lodNode[i].IsLoaded)
 			{
@@ -172,9 +172,9 @@ internal class ChunkNode
 		}
 		MeshFilter[] componentsInChildren = _chunkObj.GetComponentsInChildren<MeshFilter>();
 		List<GameObject> list = new List<GameObject>();
-		int num = componentsInChildren.Length;
+		int count = componentsInChildren.Length;
 		CannotCombineNode cannotCombineNode = null;
-		for (int i = 0; i < num; i++)
+		for (int i = 0; i < count; i++)
 		{
 			MeshFilter meshFilter = componentsInChildren[i];
 			Mesh sharedMesh = meshFilter.sharedMesh;

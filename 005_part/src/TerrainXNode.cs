@@ -40,8 +40,8 @@ internal class TerrainXNode
 	/// </summary>
 	public void DeleteAllCell(int[] indexArray)
 	{
-		int num = indexArray.Length;
-		for (int i = 0; i < num; i++)
+		int count = indexArray.Length;
+		for (int i = 0; i < count; i++)
 		{
 			_chunkNode[indexArray[i]].UpdateVisiableCell(ELod.LOD_NONE, isFastLoad: false);
 		}
@@ -51,13 +51,13 @@ internal class TerrainXNode
 	{
 		_isFastLoadOver = false;
 		_fastLoadCount = 0;
-		int num = _chunkNode.Length;
-		for (int i = 0; i < num; i++)
+		int count = _chunkNode.Length;
+		for (int i = 0; i < count; i++)
 		{
 			// The expected count of completion callbacks is one for each LOD node of each chunk.
 			_fastLoadCount += _chunkNode[i].LODCount;
 		}
-		for (int j = 0; j < num; j++)
+		for (int j = 0; j < count; j++)
 		{
 			_chunkNode[j].FastLoadCallBack = FastLoadCallBack;
 			_chunkNode[j].ObjCombinedCallBack = ChunkObjCombinedCallBack;
@@ -67,8 +67,8 @@ internal class TerrainXNode
 
 	public void UpdateVisiableCell(int[] indexArray, ELod lod, bool isFastLoad = false)
 	{
-		int num = indexArray.Length;
-		for (int i = 0; i < num; i++)
+		int count = indexArray.Length;
+		for (int i = 0; i < count; i++)
 		{
 			_chunkNode[indexArray[i]].ObjCombinedCallBack = ChunkObjCombinedCallBack;
 			if (isFastLoad)
@@ -100,10 +100,10 @@ internal class TerrainXNode
 			{
 				return;
 			}
-			string text = _delMeshList[0];
+			string meshName = _delMeshList[0];
 			_delMeshList.RemoveAt(0);
-			Mesh mesh = _delMeshDic[text];
-			_delMeshDic.Remove(text);
+			Mesh mesh = _delMeshDic[meshName];
+			_delMeshDic.Remove(meshName);
 			UnityEngine.Object.DestroyImmediate(mesh, true);
 		}
 		else if (_chunkNode[_pendingList[0]].Update())
@@ -117,8 +117,8 @@ internal class TerrainXNode
 		_pendingList.Clear();
 		_delMeshDic.Clear();
 		_delMeshList.Clear();
-		int num = _chunkNode.Length;
-		for (int i = 0; i < num; i++)
+		int count = _chunkNode.Length;
+		for (int i = 0; i < count; i++)
 		{
 			_chunkNode[i].OnDestroy();
 			_chunkNode[i] = null;
@@ -128,8 +128,8 @@ internal class TerrainXNode
 
 	public void OnQualityChange()
 	{
-		int num = _chunkNode.Length;
-		for (int i = 0; i < num; i++)
+		int count = _chunkNode.Length;
+		for (int i = 0; i < count; i++)
 		{
 			_chunkNode[i].OnQualityChange();
 		}
@@ -149,15 +149,15 @@ internal class TerrainXNode
 	{
 		// Meshes named in _canDelMeshRecord are queued for deletion after their countdown reaches
 		// below 1; the dictionary keeps the first mesh seen for each name.
-		int num = _canDelMeshRecord.IndexOf(name);
-		if (num > -1)
+		int recordIndex = _canDelMeshRecord.IndexOf(name);
+		if (recordIndex > -1)
 		{
-			int value = _delCountList[num] - 1;
-			_delCountList[num] = value;
+			int value = _delCountList[recordIndex] - 1;
+			_delCountList[recordIndex] = value;
 			if (value < 1)
 			{
-				_canDelMeshRecord.RemoveAt(num);
-				_delCountList.RemoveAt(num);
+				_canDelMeshRecord.RemoveAt(recordIndex);
+				_delCountList.RemoveAt(recordIndex);
 				_delMeshList.Add(name);
 			}
 		}
