@@ -111,7 +111,7 @@ class LodNode
 		if (!isFastLoad)
 		{
 			//do not load same frame 
-			if (BundleLoader.loadCount > 10)
+			if (BundleLoader.loadCount > BundleLoader.MaxLoadCount)
 			{
 				return;
 			}
@@ -381,7 +381,7 @@ class LodNode
 					//判断是否是闪现
 					if (!isFastLoad)
 					{
-						if (BundleLoader.loadCount > 10)
+						if (BundleLoader.loadCount > BundleLoader.MaxLoadCount)
 						{
 							break;
 						}
