@@ -279,7 +279,7 @@ class InstancingObjectProperty
             
             // A chunk at a given LOD also includes every coarser-numbered level down to 0, so e.g.
             // lod 2 collects levels 2, 1 and 0.
-            for (ELod lod = pair.lod; (int)lod > -1; lod--)
+            for (ELod lod = pair.lod; lod > ELod.LOD_NONE; lod--)
             {
                 tempList.AddRange(_propertyDic[new ChunkLodPair(pair.chunkID, lod)]);
             }

@@ -267,14 +267,14 @@ class LodNode
 		// other levels except VeryLow show nodes above LOD_1.
 		if (TerrainXQualityLevel.Mid == quality || TerrainXQualityLevel.High ==  quality)
 		{
-			if ((int)lod > 1)
+			if (lod > ELod.LOD_1)
 			{
 				loadNodeTrans.gameObject.SetActive(false);
 			}
 		}
 		else if (TerrainXQualityLevel.Wonderful == quality)
 		{
-			if ((int)lod > 2)
+			if (lod > ELod.LOD_2)
 			{
 				loadNodeTrans.gameObject.SetActive(false);
 			}
@@ -285,7 +285,7 @@ class LodNode
 		}
 		else if (TerrainXQualityLevel.Low != quality)
 		{
-			if ((int)lod > 1)
+			if (lod > ELod.LOD_1)
 			{
 				loadNodeTrans.gameObject.SetActive(true);
 			}

@@ -124,7 +124,7 @@ class PariticleObjectPool
         {
             var pair = cullingPairs[i];
 
-            for (ELod lod = pair.lod; (int)lod > -1; lod--)
+            for (ELod lod = pair.lod; lod > ELod.LOD_NONE; lod--)
             {
                 // Same rule as instancing: the visible LOD and every lower level are included.
                 tempList.AddRange(_particleObjects[new ChunkLodPair(pair.chunkID, lod)]);
