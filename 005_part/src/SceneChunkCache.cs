@@ -35,7 +35,7 @@ internal static class SceneChunkCache
 			{
 				return false;
 			}
-			if (Time.timeSinceLevelLoad - lastCheckTime > 30f)
+			if (Time.timeSinceLevelLoad - lastCheckTime > RELEASE_TIME)
 			{
 				return true;
 			}
