@@ -212,12 +212,12 @@ internal static class SceneChunkCache
 			{
 				_checkCursor = 0;
 			}
-			string text = _cacheName[_checkCursor++];
-			ChunkCacheData chunkCacheData = _cacheDic[text];
+			string prefabName = _cacheName[_checkCursor++];
+			ChunkCacheData chunkCacheData = _cacheDic[prefabName];
 			if (chunkCacheData.bundleRefCount > 1)
 			{
 				chunkCacheData.bundleRefCount--;
-				BundleLoader.ReleaseAsset(text, null);
+				BundleLoader.ReleaseAsset(prefabName, null);
 			}
 		}
 	}
