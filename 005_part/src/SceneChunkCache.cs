@@ -188,7 +188,7 @@ internal static class SceneChunkCache
 		}
 		_cacheDic.Clear();
 		_cacheName.Clear();
-		if ((bool)_cacheRoot)
+		if (_cacheRoot)
 		{
 			Object.DestroyImmediate(_cacheRoot, true);
 			_cacheRoot = null;

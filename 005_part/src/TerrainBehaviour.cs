@@ -67,7 +67,7 @@ public class TerrainBehaviour : MonoBehaviour
 			{
 				mHero = LightFaceEffect.MainCamera.transform;
 			}
-			if ((bool)mHero)
+			if (mHero)
 			{
 				CheckLodArray();
 				UpdateChunkCircle(mHero.position);
