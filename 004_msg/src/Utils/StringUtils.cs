@@ -41,12 +41,12 @@ namespace Utils
             else
             {
                 // Integer division truncates. 2,500,000 gives "250万" and 350,000,000 gives "3亿".
-                if (Money < 1000000)
+                if (Money < NeedShowWan)
                     return Money.ToString();
-                else if (Money < 100000000)
-                    return string.Format("{0}万", Money / 10000);
+                else if (Money < NeedShowYi)
+                    return string.Format("{0}万", Money / WanNum);
                 else
-                    return string.Format("{0}亿", Money / 100000000);
+                    return string.Format("{0}亿", Money / YiNum);
             }
         }
 
