@@ -151,14 +151,14 @@ namespace Utils
         /// </summary>
         public static string toTimeString(int sec, bool showHour = true, bool showSecond = true)
         {
-            var num = sec;
-            int hour = num / 3600;
-            int minute = num / 60;
+            var seconds = sec;
+            int hour = seconds / 3600;
+            int minute = seconds / 60;
             minute = minute % 60;
-            num = num % 60;
+            seconds = seconds % 60;
             string timeString = showHour ? (hour < 10 ? "0" : "") + hour + ":" : string.Empty;
             string miniteString = (minute < 10 ? "0" : "") + minute + ":";
-            string secondString = showSecond ? (num < 10 ? "0" : "") + num : string.Empty;
+            string secondString = showSecond ? (seconds < 10 ? "0" : "") + seconds : string.Empty;
             return timeString + miniteString + secondString;
         }
 
