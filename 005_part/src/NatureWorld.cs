@@ -26,15 +26,15 @@ public class NatureWorld : MonoBehaviour {
         if (mCurTime >= 3600 * 24) {
             mCurTime = 0;
         }
-        int start = (int)(mCurTime / 3600f);
+        int hour = (int)(mCurTime / 3600f);
         // Blends from the previous hour into the current one; hour 0 blends with itself.
-        int end = start - 1;
-        end = Mathf.Clamp(end, 0, 23);
+        int previousHour = hour - 1;
+        previousHour = Mathf.Clamp(previousHour, 0, 23);
 
-        float startlight = mTime2Light[end];
-        float endlight = mTime2Light[start];
+        float startlight = mTime2Light[previousHour];
+        float endlight = mTime2Light[hour];
 
-        ratio = mCurTime - start * 3600;
+        ratio = mCurTime - hour * 3600;
         ratio /= 3600f;
 
         mLight = Mathf.Lerp(startlight, endlight, ratio);
