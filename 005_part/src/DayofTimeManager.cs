@@ -7,10 +7,10 @@ public static class DayofTimeManager
     /// </summary>
     public static Color LerpColor(Color a, Color b, float percent)
     {
-        Color tmp = Color.black;
-        tmp.r = Mathf.Lerp(a.r, b.r, percent);
-        tmp.g = Mathf.Lerp(a.g, b.g, percent);
-        tmp.b = Mathf.Lerp(a.b, b.b, percent);
-        return tmp;
+        Color color = Color.black;
+        color.r = Mathf.Lerp(a.r, b.r, percent);
+        color.g = Mathf.Lerp(a.g, b.g, percent);
+        color.b = Mathf.Lerp(a.b, b.b, percent);
+        return color;
     }
 }
