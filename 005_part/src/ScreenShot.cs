@@ -29,19 +29,19 @@ public class ScreenShot : MonoBehaviour
         var temp = RenderTexture.GetTemporary((int)size.x, (int)size.y);
         mBlit(source, temp);
 
-        var destTemp = RenderTexture.active;
+        var previousActive = RenderTexture.active;
         // ReadPixels reads from the active render texture, so temp is made active and the previous
         // target is restored afterwards.
         RenderTexture.active = temp;
         Texture2D t = new Texture2D(temp.width, temp.height, TextureFormat.ARGB32, false);
 		t.ReadPixels(new Rect(0, 0, temp.width, temp.height), 0, 0);
 		t.Apply();
-	    RenderTexture.active = destTemp;
+	    RenderTexture.active = previousActive;
         // Every registered callback gets the same Texture2D each frame; a new one is made per
         // frame.
-        foreach (var VARIABLE in _delegateList.Values)
+        foreach (var callback in _delegateList.Values)
 		{
-			VARIABLE(t);
+			callback(t);
 		}
         RenderTexture.ReleaseTemporary(temp);
 	}
