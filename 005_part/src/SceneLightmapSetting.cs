@@ -23,18 +23,18 @@ public class SceneLightmapSetting : MonoBehaviour {
     public void LightmapSetting() {
         if (lightmapDateArray != null) {
             lightmapIndexOffset = LightmapSettings.lightmaps.Length;
-            LightmapData[] arrayList = new LightmapData[lightmapIndexOffset + lightmapDateArray.Length];
+            LightmapData[] lightmaps = new LightmapData[lightmapIndexOffset + lightmapDateArray.Length];
 
             for (int i = 0; i < LightmapSettings.lightmaps.Length; i++) {
-                arrayList[i] = LightmapSettings.lightmaps[i];
+                lightmaps[i] = LightmapSettings.lightmaps[i];
             }
 
             for (int i = 0; i < lightmapDateArray.Length; i++) {
                 LightmapData lightmapData = new LightmapData();
                 lightmapData.lightmapColor = lightmapDateArray[i];
-                arrayList[lightmapIndexOffset + i] = lightmapData;
+                lightmaps[lightmapIndexOffset + i] = lightmapData;
             }
-            LightmapSettings.lightmaps = arrayList;
+            LightmapSettings.lightmaps = lightmaps;
 
             MeshLightmapSetting[] meshLightmapSetting_LayerList = gameObject.GetComponentsInChildren<MeshLightmapSetting>();
 
