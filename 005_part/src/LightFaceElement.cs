@@ -68,7 +68,7 @@ public class LightFaceElement : MonoBehaviour
         lightEffect.mConst.CustomRenderPiplineAddElement(rtType, element);
         // Hard-coded layer 23, presumably kept out of the normal camera so the custom pass draws
         // it.
-        this.gameObject.layer = 23;
+        this.gameObject.layer = LayerDef.Light_Face;
     }
 
     CustomDrawCall element = new CustomDrawCall();
