@@ -84,9 +84,7 @@ public class InfiniteTerrain
 
         // Row-major index. Example: width 4096 and size 1024 give 4 per row, so ix 1, iz 2 gives
         // index 9.
-        int iHeightmap = (maxTerrainWidth / heightmapSize) * iz + ix;
-
-        return iHeightmap;
+        return (maxTerrainWidth / heightmapSize) * iz + ix;
     }
 
     /// <summary>
