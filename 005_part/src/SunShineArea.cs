@@ -108,8 +108,7 @@ public class SunShineArea : MonoBehaviour
         while (fadeoutTime > 0)
         {
             fadeoutTime -= 0.03f;
-            var f = Mathf.Lerp(0, curSunFactor, fadeoutTime);
-            sunShine.BloomScale = f;
+            sunShine.BloomScale = Mathf.Lerp(0, curSunFactor, fadeoutTime);
             yield return new WaitForSeconds(0.03f);
         }
 
