@@ -67,7 +67,7 @@ public class TerrainXUtils
         }
     }
 
-    public static bool Lurk(Material mat, bool flag)
+    public static bool Lurk(Material mat, bool hide)
     {
         if (mat == null) return false;
         if (mat.shader == null) return false;
@@ -76,7 +76,7 @@ public class TerrainXUtils
         // for hair. Returns false for any other shader.
         if (mat.shader.name == "GOE/PBRHero")
         {
-            if (flag)
+            if (hide)
             {
                 mat.renderQueue = 3010;
                 mat.SetFloat("_BlendFactorY", 1f);
@@ -90,7 +90,7 @@ public class TerrainXUtils
         }
         else if (mat.shader.name == "GOE/PBRHair")
         {
-            if (flag)
+            if (hide)
             {
                 mat.renderQueue = 3010;
                 mat.SetFloat("_BlendFactorY", 1f);
@@ -105,7 +105,7 @@ public class TerrainXUtils
         return false;
     }
 
-    public static void Lurk(GameObject actor, bool flag)
+    public static void Lurk(GameObject actor, bool hide)
     {
         if (actor == null) return;
         Renderer[] rs = actor.GetComponentsInChildren<Renderer>();
@@ -113,7 +113,7 @@ public class TerrainXUtils
         for (int i = 0; i < rs.Length; ++i)
         {
             // sharedMaterial is used, so every object sharing the material is affected.
-            Lurk(rs[i].sharedMaterial, flag);
+            Lurk(rs[i].sharedMaterial, hide);
         }
     }
 }
