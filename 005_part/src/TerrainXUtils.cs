@@ -41,8 +41,7 @@ public class TerrainXUtils
             rate = 1f;
         if (rate <= 0)
             rate = 1f;
-        Vector2 size = new Vector2(Screen.width*rate, Screen.height*rate);
-        script.size = size;
+        script.size = new Vector2(Screen.width*rate, Screen.height*rate);
     }
 
     public static void ScreenShotWithUIDestroy(string key)
