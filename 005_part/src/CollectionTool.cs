@@ -34,12 +34,12 @@ internal class Set<T>
         {
             // Returns a copy trimmed to Count, whereas ToArray returns the backing array including
             // unused slots.
-            T[] Date = new T[_count];
+            T[] data = new T[_count];
             for (int i = 0; i < _count; ++i)
             {
-                Date[i] = _date[i];
+                data[i] = _data[i];
             }
-            return Date;
+            return data;
         }
     }
     public int Count
@@ -51,22 +51,22 @@ internal class Set<T>
     }
     public Set()
     {
-        _date = new T[64];
+        _data = new T[64];
         _count = 0;
     }
-    T[] _date;
+    T[] _data;
     int _count;
 
     //添加新的元素
-    public int Add(T date)
+    public int Add(T value)
     {
         // Returns the index of the matching element if one exists, otherwise the index of the
         // newly appended one.
-        int len = _date.Length;
+        int len = _data.Length;
         for (int i = 0; i < _count; ++i)
         {
             // Stored elements must be non-null, since Equals is called on them.
-            if (_date[i].Equals(date))          //不能重复
+            if (_data[i].Equals(value))          //不能重复
             {
                 return i;
             }
@@ -75,14 +75,14 @@ internal class Set<T>
         if (len <= _count)
         {
             // Capacity doubles when full, e.g. from 64 to 128 on the 65th distinct element.
-            T[] _d = new T[_date.Length * 2];
+            T[] grown = new T[_data.Length * 2];
             for (int i = 0; i < _count; ++i)
             {
-                _d[i] = _date[i];
+                grown[i] = _data[i];
             }
-            _date = _d;
+            _data = grown;
         }
-        _date[_count] = date;
+        _data[_count] = value;
         ++_count;
         return _count - 1;
     }
@@ -90,9 +90,9 @@ internal class Set<T>
     //交换 i j 位置上的值
     public void ExChange(int i, int j)
     {
-        T v = _date[i];
-        _date[i] = _date[j];
-        _date[j] = v;
+        T v = _data[i];
+        _data[i] = _data[j];
+        _data[j] = v;
     }
     public T this[int n]
     {
@@ -103,27 +103,27 @@ internal class Set<T>
             {
                 return default(T);
             }
-            return _date[n];
+            return _data[n];
         }
         set
         {
             if (n < _count)
             {
-                _date[n] = value;
+                _data[n] = value;
             }
         }
     }
 
     public T[] ToArray()
     {
-        return _date;
+        return _data;
     }
     //清空 恢复初始
     public void Clear()
     {
         // Drops back to a fresh 64-slot array rather than keeping the grown one.
-        _date = null;
-        _date = new T[64];
+        _data = null;
+        _data = new T[64];
         _count = 0;
     }
 
@@ -138,7 +138,7 @@ internal class Set<T>
         }
         for (int i = 0; i < set._count; ++i)
         {
-            Add(set._date[i]);
+            Add(set._data[i]);
         }
     }
 
@@ -147,7 +147,7 @@ internal class Set<T>
     {
         for (int i = 0; i < _count; ++i)
         {
-            if (_date[i].Equals(value))
+            if (_data[i].Equals(value))
                 return true;
         }
         return false;
@@ -165,7 +165,7 @@ internal class Set<T>
         // stale value.
         for (int i = n; i < _count - 1; ++i)
         {
-            _date[i] = _date[i + 1];
+            _data[i] = _data[i + 1];
         }
         _count--;
     }
@@ -176,7 +176,7 @@ internal class Set<T>
     {
         for (int i = 0; i < _count; ++i)
         {
-            if (_date[i].Equals(value))
+            if (_data[i].Equals(value))
                 return i;
         }
         return -1;
