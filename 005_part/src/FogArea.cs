@@ -175,34 +175,34 @@ public class FogArea : MonoBehaviour
 
     private void Lerp(FogProperty a, FogProperty b, float rate)
     {
-        LightFaceEffect rme = LFE;
+        LightFaceEffect lfe = LFE;
 
-        if (rme == null)
+        if (lfe == null)
         {
             return;
         }
 
-        rme.DayNightManager.FogColor = Color.Lerp(a.fogColor, b.fogColor, rate);
-        rme.DayNightManager.FogIntensity = Mathf.Lerp(a.fogIntensity, b.fogIntensity, rate);
-        rme.DayNightManager.FogStart = Mathf.Lerp(a.fogStart, b.fogStart, rate);
-        rme.DayNightManager.FogEnd = Mathf.Lerp(a.fogEnd, b.fogEnd, rate);
-        rme.DayNightManager.FogFadeStart = Mathf.Lerp(a.fogFadeStart, b.fogFadeStart, rate);
-        rme.DayNightManager.FogFadeEnd = Mathf.Lerp(a.fogFadeEnd, b.fogFadeEnd, rate);
+        lfe.DayNightManager.FogColor = Color.Lerp(a.fogColor, b.fogColor, rate);
+        lfe.DayNightManager.FogIntensity = Mathf.Lerp(a.fogIntensity, b.fogIntensity, rate);
+        lfe.DayNightManager.FogStart = Mathf.Lerp(a.fogStart, b.fogStart, rate);
+        lfe.DayNightManager.FogEnd = Mathf.Lerp(a.fogEnd, b.fogEnd, rate);
+        lfe.DayNightManager.FogFadeStart = Mathf.Lerp(a.fogFadeStart, b.fogFadeStart, rate);
+        lfe.DayNightManager.FogFadeEnd = Mathf.Lerp(a.fogFadeEnd, b.fogFadeEnd, rate);
     }
 
     private void Back()
     {
-        LightFaceEffect rme = LFE;
-        if (rme == null)
+        LightFaceEffect lfe = LFE;
+        if (lfe == null)
         {
             return;
         }
-        rme.DayNightManager.FogColor = _origin.fogColor;
-        rme.DayNightManager.FogIntensity = _origin.fogIntensity;
-        rme.DayNightManager.FogStart = _origin.fogStart;
-        rme.DayNightManager.FogEnd = _origin.fogEnd;
-        rme.DayNightManager.FogFadeStart = _origin.fogFadeStart;
-        rme.DayNightManager.FogFadeEnd = _origin.fogFadeEnd;
+        lfe.DayNightManager.FogColor = _origin.fogColor;
+        lfe.DayNightManager.FogIntensity = _origin.fogIntensity;
+        lfe.DayNightManager.FogStart = _origin.fogStart;
+        lfe.DayNightManager.FogEnd = _origin.fogEnd;
+        lfe.DayNightManager.FogFadeStart = _origin.fogFadeStart;
+        lfe.DayNightManager.FogFadeEnd = _origin.fogFadeEnd;
     }
 
     private void Init()
