@@ -106,12 +106,12 @@ public class LightmapChanger : MonoBehaviour
         {
             if (_sunLight == null)
             {
-                var gameObject = GameObject.Find("sun");
-                if (gameObject == null)
+                var sun = GameObject.Find("sun");
+                if (sun == null)
                 {
                     return null;
                 }
-                _sunLight = gameObject.GetComponent<Light>();
+                _sunLight = sun.GetComponent<Light>();
             }
             return _sunLight;
         }
@@ -122,37 +122,37 @@ public class LightmapChanger : MonoBehaviour
         SetDayOrNight();
     }
 
-    public void AddTerrainChunk(GameObject chunkObj, int index1, int index2, Vector4 ST1, Vector4 ST2)
+    public void AddTerrainChunk(GameObject chunkObj, int dayIndex, int nightIndex, Vector4 dayST, Vector4 nightST)
     {
         var renderer = chunkObj.GetComponent<MeshRenderer>();
-        var one = new LightmapChangerData(renderer);
-        one.dayLightmapIndex = index1;
-        one.nightLightmapIndex = index2;
-        one.dayScaleOffset = ST1;
-        one.nightScaleOffset = ST2;
-        data.Add(one);
+        var chunkData = new LightmapChangerData(renderer);
+        chunkData.dayLightmapIndex = dayIndex;
+        chunkData.nightLightmapIndex = nightIndex;
+        chunkData.dayScaleOffset = dayST;
+        chunkData.nightScaleOffset = nightST;
+        data.Add(chunkData);
 
         var material = renderer.sharedMaterial;
         if (_isNight)
         {
-            if (one.nightLightmapIndex < 0)
+            if (chunkData.nightLightmapIndex < 0)
                 return;
             // "_LightMap1", the property SetDayOrNight writes.
-            material.SetTexture("_LightMap1", nightLightmaps[index2]);
+            material.SetTexture("_LightMap1", nightLightmaps[nightIndex]);
         }
         else
         {
-            if (one.dayLightmapIndex < 0)
+            if (chunkData.dayLightmapIndex < 0)
                 return;
-            material.SetTexture("_LightMap1", dayLightmaps[index1]);
+            material.SetTexture("_LightMap1", dayLightmaps[dayIndex]);
         }
 
         // Renderer lightmap data is always set from the day values, even at night; a missing day
         // or night index returns early before this.
         if (renderer != null)
         {
-            renderer.lightmapIndex = one.dayLightmapIndex;
-            renderer.lightmapScaleOffset = one.dayScaleOffset;
+            renderer.lightmapIndex = chunkData.dayLightmapIndex;
+            renderer.lightmapScaleOffset = chunkData.dayScaleOffset;
         }
 
         if (_startChange)
