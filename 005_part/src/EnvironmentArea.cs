@@ -111,34 +111,34 @@ public class EnvironmentArea : MonoBehaviour
         // Ratio is 0 at the core and 1 at the outer radius, so zone values win at the centre and
         // scene values at the edge. Example: radius 10, core 5, distance 7.5 gives 0.5, an even
         // mix.
-        var a = Ratio();
+        var ratio = Ratio();
         // Computed but never applied.
-        float lightScale = Mathf.Lerp(this.lightScale, lightScaleScene, a);
-        var roleLightAdjust = Mathf.Lerp(this.roleLightAdjust, roleLightAdjustScene, a);
+        float lightScale = Mathf.Lerp(this.lightScale, lightScaleScene, ratio);
+        var roleLightAdjust = Mathf.Lerp(this.roleLightAdjust, roleLightAdjustScene, ratio);
         lightFace.RoleLightAdjust = roleLightAdjust;
-        Color fogColor = Color.Lerp(this.fogColor, fogColorScene, a);
+        Color fogColor = Color.Lerp(this.fogColor, fogColorScene, ratio);
         lightFace.DayNightManager.FogColor = fogColor;
 
-        var fogIntensity = Mathf.Lerp(this.fogIntensity, fogIntensityScene, a);
+        var fogIntensity = Mathf.Lerp(this.fogIntensity, fogIntensityScene, ratio);
         lightFace.DayNightManager.FogIntensity = fogIntensity;
 
-        var fogStart = Mathf.Lerp(this.fogStart, fogStartScene, a);
+        var fogStart = Mathf.Lerp(this.fogStart, fogStartScene, ratio);
         lightFace.DayNightManager.FogStart = fogStart;
 
 
-        var fogEnd = Mathf.Lerp(this.fogEnd, fogEndScene, a);
+        var fogEnd = Mathf.Lerp(this.fogEnd, fogEndScene, ratio);
         lightFace.DayNightManager.FogEnd = fogEnd;
 
-        var fogFadeStart = Mathf.Lerp(this.fogFadeStart, fogFadeStartScene, a);
+        var fogFadeStart = Mathf.Lerp(this.fogFadeStart, fogFadeStartScene, ratio);
         lightFace.DayNightManager.FogFadeStart = fogFadeStart;
 
-        var fogFadeEnd = Mathf.Lerp(this.fogFadeEnd, fogFadeEndScene, a);
+        var fogFadeEnd = Mathf.Lerp(this.fogFadeEnd, fogFadeEndScene, ratio);
         lightFace.DayNightManager.FogFadeEnd = fogFadeEnd;
 
-        var glowIntensity = Mathf.Lerp(this.glowIntensity, glowIntensityScene, a);
+        var glowIntensity = Mathf.Lerp(this.glowIntensity, glowIntensityScene, ratio);
         lightFace.GlowIntensity = glowIntensity;
 
-        var glowThreshhold = Mathf.Lerp(this.glowThreshhold, glowThreshholdScene, a);
+        var glowThreshhold = Mathf.Lerp(this.glowThreshhold, glowThreshholdScene, ratio);
         lightFace.GlowThreshhold = glowThreshhold;
     }
 
