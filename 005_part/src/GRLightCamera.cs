@@ -283,8 +283,8 @@ public class GRLightCamera : MonoBehaviour {
 		}
 		// Puts the sun SunDistance away on the ground plane along the packed direction, e.g. slope
 		// 0 and distance 50 gives x = ±50, z = 0.
-		var y=Mathf.Sqrt(SunDistance*SunDistance/(1+sunDir.y*sunDir.y))*sunDir.x;
-		var z=y*sunDir.y*sunDir.z;
-		LightPos.position=Target.position+new Vector3(y,SunHeight,z);
+		var x=Mathf.Sqrt(SunDistance*SunDistance/(1+sunDir.y*sunDir.y))*sunDir.x;
+		var z=x*sunDir.y*sunDir.z;
+		LightPos.position=Target.position+new Vector3(x,SunHeight,z);
 	}
 }
