@@ -19,7 +19,7 @@ public class GRLightCamera : MonoBehaviour {
 		get{
 			if(_lightpos==null){
 				_lightpos = new GameObject("light pos").transform;
-				RALRATROLensFlare _ralratro = _lightpos.gameObject.AddComponent<RALRATROLensFlare>();
+				RALRATROLensFlare lensFlare = _lightpos.gameObject.AddComponent<RALRATROLensFlare>();
 				for(int i=0;i<lensData.Length;i++){
 					RALRATROLensFlare.SpotData data = new RALRATROLensFlare.SpotData();
 					data.m_texture = lensData[i];
@@ -27,9 +27,9 @@ public class GRLightCamera : MonoBehaviour {
 					data.m_size = 0.15f-((3-i)*0.03f);
 					data.m_pos = (3-i)*(0.2f);
 					data.m_expose = 5;
-					_ralratro.m_spotsDataList.Add(data);
+					lensFlare.m_spotsDataList.Add(data);
 				}
-				_ralratro.Init();
+				lensFlare.Init();
 			}
 			return _lightpos;
 		}
