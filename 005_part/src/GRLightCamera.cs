@@ -195,19 +195,19 @@ public class GRLightCamera : MonoBehaviour {
 			var pos=Cam.WorldToViewportPoint(LightPos.position);
 			// Distance of the sun from screen centre as a fraction of the centre to corner
 			// distance, minus 0.6; used to fade the rays near the edges.
-			float min = Vector2.Distance(new Vector2(prePos.x,prePos.y),center)/Vector2.Distance(center,Vector2.zero) -0.6f;
-			if(min>0)
-				min = 1 - min*2.5f;
-			else if(min<-0.2f){
+			float fade = Vector2.Distance(new Vector2(prePos.x,prePos.y),center)/Vector2.Distance(center,Vector2.zero) -0.6f;
+			if(fade>0)
+				fade = 1 - fade*2.5f;
+			else if(fade<-0.2f){
 				// At 0.4 or less of the half diagonal, e.g. 0.3 gives (-0.3+0.8)*1.6 = 0.8,
 				// clamped to 0.5..1.
-				min = (min+0.8f)*1.6f;
-				min = Mathf.Clamp(min,0.5f,1.0f);
+				fade = (fade+0.8f)*1.6f;
+				fade = Mathf.Clamp(fade,0.5f,1.0f);
 			}
 			else
-				min = 1;
+				fade = 1;
 			// The shader reads the ray strength from the z component of the light position.
-			pos.z=Expose*min;
+			pos.z=Expose*fade;
 			material.SetVector("ScreenLightPos",pos);
 			RenderTexture lrColorB=RenderTexture.GetTemporary(Screen.width/4,Screen.height/4,0);
 			RenderTexture lrDepthBuffer=RenderTexture.GetTemporary(Screen.width/4,Screen.height/4,0);

@@ -53,18 +53,18 @@ public class LensFlareCS : MonoBehaviour {
 		if(pre.z>0f && pre.x>-m_mainCamera.pixelWidth*0.05f && pre.x<m_mainCamera.pixelWidth*1.1f && pre.y>-m_mainCamera.pixelHeight*0.05f && pre.y<m_mainCamera.pixelHeight*1.1f){
 			
 			Vector2 center=new Vector2(m_mainCamera.pixelWidth*0.5f,m_mainCamera.pixelHeight*0.5f);
-			float min = Vector2.Distance(new Vector2(pre.x,pre.y),center)/Vector2.Distance(center,Vector2.zero) -0.6f;
-			if(min>0)
-				min = 1 - min/0.4f;
+			float fade = Vector2.Distance(new Vector2(pre.x,pre.y),center)/Vector2.Distance(center,Vector2.zero) -0.6f;
+			if(fade>0)
+				fade = 1 - fade/0.4f;
 			else
-				min = 1;
+				fade = 1;
 			
 			GL.PushMatrix();
 			// Quads are placed in 0..1 screen coordinates.
 			GL.LoadOrtho();
 			
 			for(int i=0;i<m_spotsList.Count;i++){
-				RenderSpot(m_spotsList[i],min);
+				RenderSpot(m_spotsList[i],fade);
 			}
 			
 			GL.PopMatrix();
