@@ -30,9 +30,9 @@ public class LensFlareCS : MonoBehaviour {
 	{
 		Matrix4x4 VPMatrix=GL.GetGPUProjectionMatrix(m_mainCamera.projectionMatrix,true)*m_mainCamera.worldToCameraMatrix;
 		
-		Vector3 v3=VPMatrix.MultiplyPoint(m_light.position);
+		Vector3 lightNdc=VPMatrix.MultiplyPoint(m_light.position);
 		
-		m_v4SunUV=new Vector4( 0.5f*v3.x+0.5f, 0.5f*v3.y+0.5f, 0f, 0f );
+		m_v4SunUV=new Vector4( 0.5f*lightNdc.x+0.5f, 0.5f*lightNdc.y+0.5f, 0f, 0f );
 		
 		Vector2 sunUV=Vector2.zero;
 		sunUV.Set(m_v4SunUV.x,m_v4SunUV.y);
@@ -48,12 +48,12 @@ public class LensFlareCS : MonoBehaviour {
 		
 		m_intensity = LinearInterpolate(1f, 0f, dist / m_fadeoutRange) * (cosAngle > 0?1:0);
 		
-		Vector3 pre=m_mainCamera.WorldToScreenPoint(m_light.position);
+		Vector3 lightScreenPos=m_mainCamera.WorldToScreenPoint(m_light.position);
 		
-		if(pre.z>0f && pre.x>-m_mainCamera.pixelWidth*0.05f && pre.x<m_mainCamera.pixelWidth*1.1f && pre.y>-m_mainCamera.pixelHeight*0.05f && pre.y<m_mainCamera.pixelHeight*1.1f){
+		if(lightScreenPos.z>0f && lightScreenPos.x>-m_mainCamera.pixelWidth*0.05f && lightScreenPos.x<m_mainCamera.pixelWidth*1.1f && lightScreenPos.y>-m_mainCamera.pixelHeight*0.05f && lightScreenPos.y<m_mainCamera.pixelHeight*1.1f){
 			
 			Vector2 center=new Vector2(m_mainCamera.pixelWidth*0.5f,m_mainCamera.pixelHeight*0.5f);
-			float fade = Vector2.Distance(new Vector2(pre.x,pre.y),center)/Vector2.Distance(center,Vector2.zero) -0.6f;
+			float fade = Vector2.Distance(new Vector2(lightScreenPos.x,lightScreenPos.y),center)/Vector2.Distance(center,Vector2.zero) -0.6f;
 			if(fade>0)
 				fade = 1 - fade/0.4f;
 			else
