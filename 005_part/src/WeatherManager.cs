@@ -407,7 +407,7 @@ public class WeatherManager : MonoBehaviour {
             WeatherType precwt = this.wt;
             this.wt = (WeatherType)UnityEngine.Random.Range(0, (int)WeatherType.COUNT);
             // Rerolls so rain never follows rain; normal may repeat.
-            while (precwt == this.wt && this.wt != 0) {
+            while (precwt == this.wt && this.wt != WeatherType.normal) {
                 this.wt = (WeatherType)UnityEngine.Random.Range(0, (int)WeatherType.COUNT);
             }
             ChangeWeather();
