@@ -404,10 +404,10 @@ public class WeatherManager : MonoBehaviour {
         }
         if (mCurTime < 0) {
 
-            WeatherType precwt = this.wt;
+            WeatherType previousType = this.wt;
             this.wt = (WeatherType)UnityEngine.Random.Range(0, (int)WeatherType.COUNT);
             // Rerolls so rain never follows rain; normal may repeat.
-            while (precwt == this.wt && this.wt != WeatherType.normal) {
+            while (previousType == this.wt && this.wt != WeatherType.normal) {
                 this.wt = (WeatherType)UnityEngine.Random.Range(0, (int)WeatherType.COUNT);
             }
             ChangeWeather();
@@ -549,15 +549,15 @@ public class WeatherManager : MonoBehaviour {
         // Wetness rises from 1 to rainMaterialSmoothAdd between per 0.1 and 0.2, and waves sit
         // halfway to their targets.
         if (per <= 0.2f && per >= 0.1f) {
-            float ttt = (per - 0.1f) / 0.1f;
-            RainMaterial(ttt * this.rainMaterialSmoothAdd);
+            float ramp = (per - 0.1f) / 0.1f;
+            RainMaterial(ramp * this.rainMaterialSmoothAdd);
             Shader.SetGlobalFloat("_gSwing", Mathf.Lerp(1.0f, WaveStrength, 0.5F));//水波动程度     
             Shader.SetGlobalFloat("_gWindSpeed", Mathf.Lerp(1.0f, WaveSpeed, 0.5F));
         }
 
         if (per >= 0.8f && per <= 0.9f) {
-            float ttt = 1 - (per - 0.8f) / 0.1f;
-            RainMaterial(ttt * this.rainMaterialSmoothAdd);
+            float ramp = 1 - (per - 0.8f) / 0.1f;
+            RainMaterial(ramp * this.rainMaterialSmoothAdd);
             Shader.SetGlobalFloat("_gSwing", Mathf.Lerp(1.0f, WaveStrength, 0.5F));//水波动程度    
             Shader.SetGlobalFloat("_gWindSpeed", Mathf.Lerp(1.0f, WaveSpeed, 0.5F));
         }
@@ -611,12 +611,12 @@ public class WeatherManager : MonoBehaviour {
     /// <summary>
     /// change the weather with tarTime
     /// </summary>
-    public void forceWeather(WeatherType type, float time1, float time2, bool isStay, bool isStopChange, bool isChangeStiffly = true, float timeScale = 1) {
+    public void forceWeather(WeatherType type, float curTime, float tarTime, bool isStay, bool isStopChange, bool isChangeStiffly = true, float timeScale = 1) {
 
         cleanRain();
 
         this.wt = type;
-        ChangeWeather(time1, time2, isChangeStiffly, timeScale);
+        ChangeWeather(curTime, tarTime, isChangeStiffly, timeScale);
 
         if (isChangeStiffly) {
             this.isStay = isStay;
@@ -638,19 +638,19 @@ public class WeatherManager : MonoBehaviour {
     public void forceSameWeather(float percent, float timeScale) {
         isStay = false;
         // Converts the requested progress into a countdown value; progress cannot go backwards.
-        float time1 = mTarTime * (1 - percent);
-        if (time1 > mCurTime) {
+        float tarCurTime = mTarTime * (1 - percent);
+        if (tarCurTime > mCurTime) {
             Debug.LogError("天气不能倒退，要求的天气进度小于当前进度");
             return;
         }
         this.timeScale = timeScale;
         isSpeedUp = true;
-        mTarCurTime = time1;
+        mTarCurTime = tarCurTime;
     }
     /// <summary>
     /// just change the time passing speed, not change the material
     /// </summary>
-    public void forceTimeScale(float timeScale, float time1 = -1000) {
+    public void forceTimeScale(float timeScale, float tarCurTime = -1000) {
         // Any scale at or below about 1 cancels the speed-up.
         if (timeScale - 1 < 0.001f) {
             this.timeScale = 1f;
@@ -658,10 +658,10 @@ public class WeatherManager : MonoBehaviour {
             return;
         }
         // -1000 marks that no time was given; the end of the countdown is used then.
-        if (time1 + 1000 < 0.001f) {
-            time1 = 0f;
+        if (tarCurTime + 1000 < 0.001f) {
+            tarCurTime = 0f;
         }
-        mTarCurTime = time1;
+        mTarCurTime = tarCurTime;
 
         this.timeScale = timeScale;
         isSpeedUp = true;
@@ -683,9 +683,9 @@ public class WeatherManager : MonoBehaviour {
             return;
         // Swaps the arguments if needed so the speed-up always runs toward the lower value.
         if (aCurTime > aTarTime) {
-            float ccc = aCurTime;
+            float swap = aCurTime;
             aCurTime = aTarTime;
-            aTarTime = ccc;
+            aTarTime = swap;
         }
         mgr.forceWeather(WeatherManager.WeatherType.rain, aCurTime, aTarTime, false, false);
 
