@@ -1249,7 +1249,7 @@ public class LightFaceEffect : MonoBehaviour
     }
     public void SetCorrectQuality()
     {
-        bool show = false;
+        bool wasSetBefore = false;
         if (TerrainXQulity == TerrainXQualityLevel.Wonderful)
         {
             SetWonderfulQuality();
@@ -1280,11 +1280,11 @@ public class LightFaceEffect : MonoBehaviour
             // The first time a quality tier is applied, the last setting is still None. In
             // that case tb.OnQualityChange is not called here, because Start already calls it
             // itself.
-            show = _lastQualitySetting != TerrainXQualityLevel.None;
+            wasSetBefore = _lastQualitySetting != TerrainXQualityLevel.None;
             _lastQualitySetting = mTerrainXQuality;
             mConst.TerrainXQulity = mTerrainXQuality;
             mConst.CheckPostEffectRender();
-            if (tb != null && show )
+            if (tb != null && wasSetBefore )
                 tb.OnQualityChange();
         }
 
