@@ -91,12 +91,12 @@ public class FootPrint : MonoBehaviour
         // again.
         for (int i = 0; i < _lengthTemp; i++)
         {
-            Transform tts = footPrints[_showList[i]].transform;
+            Transform printTransform = footPrints[_showList[i]].transform;
             _timeList[i] += Time.deltaTime;
             if (_timeList[i] > 1)
             {
                 _unUsed.Push(_showList[i]);
-                tts.Translate(10000,10000,10000);
+                printTransform.Translate(10000,10000,10000);
                 _showList.RemoveAt(i);
                 _timeList.RemoveAt(i);
                 // After RemoveAt, the index and the count step back so the element moved into slot
@@ -114,9 +114,9 @@ public class FootPrint : MonoBehaviour
         if (_unUsed.Count == 0)
             return;
         int index = _unUsed.Pop();
-        Transform tts = footPrints[index].transform;
-        tts.position = _transform.position;
-        tts.forward = -_transform.forward;
+        Transform printTransform = footPrints[index].transform;
+        printTransform.position = _transform.position;
+        printTransform.forward = -_transform.forward;
         _showList.Add(index);
         _timeList.Add(0);
 
