@@ -681,11 +681,11 @@ namespace msg
 			if (target.dItems.Count > 0)
 			{
 				_dItems.Clear();
-				var targetCollectionconfigItems = target.dItems;
-				var iconfigItems= 0;
-				for (; iconfigItems < targetCollectionconfigItems.Count; iconfigItems++)
+				var targetItems = target.dItems;
+				var itemIndex= 0;
+				for (; itemIndex < targetItems.Count; itemIndex++)
 				{
-					_dItems.Add(targetCollectionconfigItems[iconfigItems]);
+					_dItems.Add(targetItems[itemIndex]);
 				}
 			}
 		}
@@ -1062,11 +1062,11 @@ namespace msg
 			if (target.produces.Count > 0)
 			{
 				_produces.Clear();
-				var targetCollectionconfigProduces = target.produces;
-				var iconfigProduces= 0;
-				for (; iconfigProduces < targetCollectionconfigProduces.Count; iconfigProduces++)
+				var targetProduces = target.produces;
+				var produceIndex= 0;
+				for (; produceIndex < targetProduces.Count; produceIndex++)
 				{
-					_produces.Add(targetCollectionconfigProduces[iconfigProduces]);
+					_produces.Add(targetProduces[produceIndex]);
 				}
 			}
 		}
