@@ -28,10 +28,10 @@ namespace msg
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"petSn", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int petSn
         {
-            get {  global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+            get {  global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? 0 : tmp.Value;  }
             set { _petSn = (global::System.Nullable<int>)value; }
         }
-        public int getPetSn() { global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+        public int getPetSn() { global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? 0 : tmp.Value;  }
         public void setPetSn(int value) { _petSn = (global::System.Nullable<int>)value; }
 
         [global::System.Xml.Serialization.XmlIgnore]

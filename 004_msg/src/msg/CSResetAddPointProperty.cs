@@ -27,10 +27,10 @@ namespace msg
         [global::ProtoBuf.ProtoMember(1, IsRequired = false, Name=@"petSN", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int petSN
         {
-            get {  global::System.Nullable<int> tmp=_petSN; return (tmp == null) ? (int)0 : tmp.Value;  }
+            get {  global::System.Nullable<int> tmp=_petSN; return (tmp == null) ? 0 : tmp.Value;  }
             set { _petSN = (global::System.Nullable<int>)value; }
         }
-        public int getPetSN() { global::System.Nullable<int> tmp=_petSN; return (tmp == null) ? (int)0 : tmp.Value;  }
+        public int getPetSN() { global::System.Nullable<int> tmp=_petSN; return (tmp == null) ? 0 : tmp.Value;  }
         public void setPetSN(int value) { _petSN = (global::System.Nullable<int>)value; }
 
         [global::System.Xml.Serialization.XmlIgnore]

@@ -39,10 +39,10 @@ namespace msg
         {
             // Reads of an unset field return 0, so check petSnSpecified to tell "unset" from an
             // explicit 0.
-            get {  global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+            get {  global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? 0 : tmp.Value;  }
             set { _petSn = (global::System.Nullable<int>)value; }
         }
-        public int getPetSn() { global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+        public int getPetSn() { global::System.Nullable<int> tmp=_petSn; return (tmp == null) ? 0 : tmp.Value;  }
         public void setPetSn(int value) { _petSn = (global::System.Nullable<int>)value; }
 
         [global::System.Xml.Serialization.XmlIgnore]
@@ -68,10 +68,10 @@ namespace msg
         [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name=@"pelletBlockSn", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int pelletBlockSn
         {
-            get {  global::System.Nullable<int> tmp=_pelletBlockSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+            get {  global::System.Nullable<int> tmp=_pelletBlockSn; return (tmp == null) ? 0 : tmp.Value;  }
             set { _pelletBlockSn = (global::System.Nullable<int>)value; }
         }
-        public int getPelletBlockSn() { global::System.Nullable<int> tmp=_pelletBlockSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+        public int getPelletBlockSn() { global::System.Nullable<int> tmp=_pelletBlockSn; return (tmp == null) ? 0 : tmp.Value;  }
         public void setPelletBlockSn(int value) { _pelletBlockSn = (global::System.Nullable<int>)value; }
 
         [global::System.Xml.Serialization.XmlIgnore]
@@ -87,10 +87,10 @@ namespace msg
         [global::ProtoBuf.ProtoMember(3, IsRequired = false, Name=@"pelletSn", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
         public int pelletSn
         {
-            get {  global::System.Nullable<int> tmp=_pelletSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+            get {  global::System.Nullable<int> tmp=_pelletSn; return (tmp == null) ? 0 : tmp.Value;  }
             set { _pelletSn = (global::System.Nullable<int>)value; }
         }
-        public int getPelletSn() { global::System.Nullable<int> tmp=_pelletSn; return (tmp == null) ? (int)0 : tmp.Value;  }
+        public int getPelletSn() { global::System.Nullable<int> tmp=_pelletSn; return (tmp == null) ? 0 : tmp.Value;  }
         public void setPelletSn(int value) { _pelletSn = (global::System.Nullable<int>)value; }
 
         [global::System.Xml.Serialization.XmlIgnore]
