@@ -566,17 +566,17 @@ class LodNode
 	{
 
 		Transform target = null;
-		Transform tmpTrans = null;
+		Transform current = null;
 		var stack = new Stack<Transform>();
 		stack.Push(t);
 		while (stack.Count > 0)
 		{
-			tmpTrans = stack.Pop();
-			target = tmpTrans.Find(childName);
+			current = stack.Pop();
+			target = current.Find(childName);
 			if(target)break;
-			for (int i = 0; i < tmpTrans.childCount; i++)
+			for (int i = 0; i < current.childCount; i++)
 			{
-				stack.Push(tmpTrans.GetChild(i));
+				stack.Push(current.GetChild(i));
 			}
 		}
 		return target;
