@@ -8,3 +8,10 @@ namespace RedDotNS { }
 namespace Game.UI { }
 namespace Game.Scene { }
 namespace Game.Data { }
+namespace EngineScript { }
+namespace EngineScript.Serialization { }
+namespace MUHelper { }
+// The terrain and light-face types themselves are global.
+namespace TerrainX { }
+namespace LightFace { }
+namespace LightFace.Core { }
