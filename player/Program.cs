@@ -1,5 +1,5 @@
 // The player: does Unity's part for the game. It reads the settings, builds the boot scene that
-// Main (004_msg/src/Main.cs) expects, and runs the player loop for a number of frames or until the game quits.
+// Main (game/Main.cs) expects, and runs the player loop for a number of frames or until the game quits.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-// Stands in for the QR-code login and pay service of PCScanCodeLogin (004_msg/src/PelvaVio/PCScanCodeLogin.cs): a plain sign-in stand-in served by the web server.
+// Stands in for the QR-code login and pay service of PCScanCodeLogin (game/PelvaVio/PCScanCodeLogin.cs): a plain sign-in stand-in served by the web server.
 using System;
 using System.Collections.Concurrent;
 using System.Net;
