@@ -12,7 +12,7 @@ namespace msg
         public void UpdateCSActivityFlag(CSActivityFlag target)
         {
         }
-        public override int _msgid() { return 5023; }
+        public override int _msgid() { return MsgDef.CSActivityFlag; }
     }
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCActivityFlag")]
     public class SCActivityFlag : Utils.msg_base
@@ -33,7 +33,7 @@ namespace msg
         {
             _canObtain = target.canObtain;
         }
-        public override int _msgid() { return 5024; }
+        public override int _msgid() { return MsgDef.SCActivityFlag; }
     }
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSDetailActive")]
     public class CSDetailActive : Utils.msg_base
@@ -54,7 +54,7 @@ namespace msg
         {
             _activitySN = target.activitySN;
         }
-        public override int _msgid() { return 5020; }
+        public override int _msgid() { return MsgDef.CSDetailActive; }
     }
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCDetailActive")]
     public class SCDetailActive : Utils.msg_base
@@ -106,6 +106,6 @@ namespace msg
                 }
             }
         }
-        public override int _msgid() { return 5025; }
+        public override int _msgid() { return MsgDef.SCDetailActive; }
     }
 }

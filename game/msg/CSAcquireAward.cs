@@ -31,7 +31,7 @@ namespace msg
     }
     public override int _msgid()
     {
-        return 7602;
+        return MsgDef.CSAcquireAward;
     }
   }
   

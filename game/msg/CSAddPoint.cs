@@ -67,7 +67,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2740;
+            return MsgDef.CSAddPoint;
         }
     
     }

@@ -104,7 +104,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 4703;
+			return MsgDef.CSApplyForTeam;
 		}
 		
 	}

@@ -11,7 +11,7 @@ namespace msg{
 		}
 		
 		public override int _msgid(){
-			return 7306;
+			return MsgDef.CSBloodlineEachKey;
 		}
     }
 }

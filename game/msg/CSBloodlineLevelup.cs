@@ -29,7 +29,7 @@ namespace msg{
 		/// Protocol id for the level-up request; its reply is decoded as SCBloodlineLevelupResult.
 		/// </summary>
 		public override int _msgid(){
-			return 7303;
+			return MsgDef.CSBloodlineLevelup;
 		}
     }
 }

@@ -59,7 +59,7 @@ namespace msg
         private void Resetsn() { this.snSpecified = false; }
         public override int _msgid()
         {
-            return 1805;
+            return MsgDef.CSBuffDispelByHuman;
         }
     }
 }

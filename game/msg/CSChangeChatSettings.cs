@@ -48,5 +48,5 @@ public class CSChangeChatSettings : msg_base
         {
             _settings = value;
         }
-	public override int _msgid(){ return 1512;}
+	public override int _msgid(){ return MsgDef.CSChangeChatSettings;}
 } }

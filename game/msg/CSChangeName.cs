@@ -37,7 +37,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2301;
+			return MsgDef.CSChangeName;
 		}
 	}
 }

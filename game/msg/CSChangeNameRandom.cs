@@ -19,7 +19,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2304;
+			return MsgDef.CSChangeNameRandom;
 		}
 	}
 }

@@ -182,5 +182,5 @@ public class CSChat : msg_base
 		{
 			get { return _items; }
 		}
-	public override int _msgid(){ return 1502;}
+	public override int _msgid(){ return MsgDef.CSChat;}
 } }

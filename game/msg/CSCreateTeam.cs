@@ -21,7 +21,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 4701;
+			return MsgDef.CSCreateTeam;
 		}
 		
 	}

@@ -19,7 +19,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 7801;
+			return MsgDef.CSFashionList;
 		}
 	}
 }

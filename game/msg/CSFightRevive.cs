@@ -42,7 +42,7 @@ namespace msg
     private void Resettype() { this.typeSpecified = false; }
     public override int _msgid()
     {
-      return 1310;
+      return MsgDef.CSFightRevive;
     }
   }
 }

@@ -49,7 +49,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2735;
+            return MsgDef.CSGetAddPointInfo;
         }
     
     }

@@ -16,5 +16,5 @@ public class CSGetChatHistory : msg_base
 	public void UpdateCSGetChatHistory(CSGetChatHistory target)
 	{
 	}
-	public override int _msgid(){ return 1513;}
+	public override int _msgid(){ return MsgDef.CSGetChatHistory;}
 } }

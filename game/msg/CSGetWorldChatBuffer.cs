@@ -16,5 +16,5 @@ public class CSGetWorldChatBuffer : msg_base
 	public void UpdateCSGetWorldChatBuffer(CSGetWorldChatBuffer target)
 	{
 	}
-	public override int _msgid(){ return 1505;}
+	public override int _msgid(){ return MsgDef.CSGetWorldChatBuffer;}
 } }

@@ -38,7 +38,7 @@ namespace msg
 		/// <summary>
 		/// Must stay distinct from every other message id.
 		/// </summary>
-		public override int _msgid(){ return 7001; }
+		public override int _msgid(){ return MsgDef.CSHumanRank; }
 	}
 	
 }

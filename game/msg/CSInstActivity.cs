@@ -41,7 +41,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-			return 2203;
+			return MsgDef.CSInstActivity;
 		}
 
 	}

@@ -115,7 +115,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 2211;
+			return MsgDef.CSInstAuto;
 		}
 
 	}

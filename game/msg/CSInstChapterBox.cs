@@ -113,7 +113,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 2212;
+			return MsgDef.CSInstChapterBox;
 		}
 	}
 	

@@ -68,7 +68,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 2201;
+			return MsgDef.CSInstDrama;
 		}
 	}
 	

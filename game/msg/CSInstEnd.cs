@@ -24,7 +24,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-			return 2207;
+			return MsgDef.CSInstEnd;
 		}
 
 	}

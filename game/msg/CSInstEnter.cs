@@ -112,7 +112,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-			return 2205;
+			return MsgDef.CSInstEnter;
 		}
 	}
 	

@@ -125,7 +125,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2221;
+			return MsgDef.CSInstanceOpenBox;
 		}
 	}
 }

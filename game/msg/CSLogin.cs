@@ -212,7 +212,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 111;
+			return MsgDef.CSLogin;
 		}
 	}
 }

@@ -17,7 +17,7 @@ namespace msg
         public override int _msgid()
         {
             // Fixed for every instance.
-            return 5001;
+            return MsgDef.CSLoginActivityInfo;
         }
 
     }

@@ -36,7 +36,7 @@ namespace msg
         /// Message number for this type. It is distinct from every other number in these messages.
         /// </summary>
         public override int _msgid() {	 
-	        return 1238;
+	        return MsgDef.CSOpenBoxObject;
         }
 
     }

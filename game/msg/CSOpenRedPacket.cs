@@ -39,5 +39,5 @@ public class CSOpenRedPacket : msg_base
         {
             _redPacketId = value;
         }
-	public override int _msgid(){ return 1511;}
+	public override int _msgid(){ return MsgDef.CSOpenRedPacket;}
 } }

@@ -36,7 +36,7 @@ namespace msg
         }
 
         public override int _msgid() {	 
-	        return 1233;
+	        return MsgDef.CSPickUpDropObject;
         }
 
     }

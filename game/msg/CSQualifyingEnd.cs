@@ -18,7 +18,7 @@ namespace msg
 				
 		public override int _msgid()
 		{
-			return 5415;
+			return MsgDef.CSQualifyingEnd;
 		}
 	} 
 	

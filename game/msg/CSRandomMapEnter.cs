@@ -72,7 +72,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2220;
+			return MsgDef.CSRandomMapEnter;
 		}
 	}
 }

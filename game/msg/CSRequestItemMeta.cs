@@ -39,5 +39,5 @@ public class CSRequestItemMeta : msg_base
         {
             _itemId = value;
         }
-	public override int _msgid(){ return 1508;}
+	public override int _msgid(){ return MsgDef.CSRequestItemMeta;}
 } }

@@ -48,7 +48,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2739;
+            return MsgDef.CSResetAddPointProperty;
         }
     
     }

@@ -53,7 +53,7 @@ namespace msg
 
 			public override int _msgid()
 			{
-				return 4801;
+				return MsgDef.CSRevive;
 			}
 	}
 }

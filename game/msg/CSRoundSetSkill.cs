@@ -129,5 +129,5 @@ public class CSRoundSetSkill : msg_base
         {
             skillsnSpecified = false;
         }
-	public override int _msgid(){ return 1337;}
+	public override int _msgid(){ return MsgDef.CSRoundSetSkill;}
 } }

@@ -49,6 +49,6 @@ namespace msg
 		private bool ShouldSerializetype() { return this.typeSpecified; }
 		private void Resettype() { this.typeSpecified = false; }
 
-		public override int _msgid(){ return 2742;}
+		public override int _msgid(){ return MsgDef.CSSetPetBattleState;}
 	}
 }

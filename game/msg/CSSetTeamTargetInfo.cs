@@ -72,6 +72,6 @@ namespace msg
     /// </summary>
     public override int _msgid()
     {
-        return 4772;
+        return MsgDef.CSSetTeamTargetInfo;
     }}
 }

@@ -39,7 +39,7 @@ namespace msg
 				
 		public override int _msgid()
 		{
-			return 5501;
+			return MsgDef.CSSetTimeDestiny;
 		}
 	} 
 	

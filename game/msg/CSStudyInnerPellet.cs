@@ -108,7 +108,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2733;
+            return MsgDef.CSStudyInnerPellet;
         }
     
     }

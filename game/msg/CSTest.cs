@@ -40,7 +40,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 9911;
+            return MsgDef.CSTestQuestEnd;
         }
   }
 
@@ -57,7 +57,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9912;
+            return MsgDef.CSTestResetRepProess;
         }
   }
 
@@ -71,7 +71,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9913;
+            return MsgDef.CSTestResetTower;
         }
   }
 
@@ -98,7 +98,7 @@ namespace msg
         public void setLayer(int value) { this._layer = value; }
         public override int _msgid()
         {
-            return 9914;
+            return MsgDef.CSTestTowerEnterLayer;
         }
   }
 
@@ -143,7 +143,7 @@ namespace msg
         public void setLevel(int value) { this._level = value; }
         public override int _msgid()
         {
-            return 9915;
+            return MsgDef.CSTestGeneralJJ;
         }
   }
 
@@ -167,7 +167,7 @@ namespace msg
         public void setSn(string value) { this._sn = value; }
         public override int _msgid()
         {
-            return 9916;
+            return MsgDef.CSTestSkillAll;
         }
   }
 
@@ -194,7 +194,7 @@ namespace msg
         public void setSn(int value) { this._sn = value; }
         public override int _msgid()
         {
-            return 9917;
+            return MsgDef.CSTestEnterRep;
         }
   }
 
@@ -218,7 +218,7 @@ namespace msg
         public void setLevel(int value) { this._level = value; }
         public override int _msgid()
         {
-            return 9918;
+            return MsgDef.CSTestVIPLevel;
         }
   }
 
@@ -232,7 +232,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9919;
+            return MsgDef.CSTestGiveAllGeneral;
         }
   }
 
@@ -246,7 +246,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9920;
+            return MsgDef.CSTestAddAllItem;
         }
   }
 
@@ -316,7 +316,7 @@ namespace msg
         public void setNum(int value) { this._num = value; }
         public override int _msgid()
         {
-            return 9921;
+            return MsgDef.CSTestAddSearchedItem;
         }
   }
 
@@ -340,7 +340,7 @@ namespace msg
         public void setName(string value) { this._name = value; }
         public override int _msgid()
         {
-            return 9922;
+            return MsgDef.CSTestHomeNameSearchAtk;
         }
   }
 
@@ -354,7 +354,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9923;
+            return MsgDef.CSTestWulinEnd;
         }
   }
 
@@ -400,7 +400,7 @@ namespace msg
         public void setNum(int value) { this._num = value; }
         public override int _msgid()
         {
-            return 9924;
+            return MsgDef.CSTestFriendNum;
         }
   }
 
@@ -414,7 +414,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9925;
+            return MsgDef.CSTestResourceFinish;
         }
   }
 
@@ -441,7 +441,7 @@ namespace msg
         public void setIndex(int value) { this._index = value; }
         public override int _msgid()
         {
-            return 9926;
+            return MsgDef.CSTestAtkMapPointByNum;
         }
   }
 
@@ -455,7 +455,7 @@ namespace msg
     } 
         public override int _msgid()
         {
-            return 9927;
+            return MsgDef.CSTestWhoIsMyMother;
         }
   }
 
@@ -499,7 +499,7 @@ namespace msg
         public void setNum(int value) { this._num = value; }
         public override int _msgid()
         {
-            return 9928;
+            return MsgDef.CSTestTreasureKeyNum;
         }
   }
 

@@ -12,7 +12,7 @@ namespace msg{
 		}
 		
 		public override int _msgid(){
-			return 7501;
+			return MsgDef.CSTitleQuery;
 		}
     }
 }

@@ -27,7 +27,7 @@ namespace msg{
 		/// Protocol id for the wear-title request; SCTitleSet with id 7504 carries its result.
 		/// </summary>
 		public override int _msgid(){
-			return 7503;
+			return MsgDef.CSTitleSet;
 		}
     }
 }

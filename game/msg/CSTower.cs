@@ -24,7 +24,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 7701;
+			return MsgDef.CSTowerData;
 		}
 
 	}
@@ -380,7 +380,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 7702;
+			return MsgDef.SCTowerData;
 		}
 
 	}
@@ -399,7 +399,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7703;
+			return MsgDef.CSTowerManualRain;
 		}
 
 	}
@@ -567,7 +567,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7704;
+			return MsgDef.SCTowerManualRain;
 		}
 
 	}
@@ -586,7 +586,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7705;
+			return MsgDef.CSTowerAutoRain;
 		}
 
 	}
@@ -605,7 +605,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7706;
+			return MsgDef.SCTowerAutoRain;
 		}
 
 	}
@@ -625,7 +625,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7707;
+			return MsgDef.CSTowerFast;
 		}
 
 	}
@@ -641,7 +641,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7708;
+			return MsgDef.CSTowerStop;
 		}
 
 	}
@@ -657,7 +657,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7709;
+			return MsgDef.CSTowerReward;
 		}
 
 	}
@@ -673,7 +673,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7710;
+			return MsgDef.CSTowerReset;
 		}
 
 	}
@@ -689,7 +689,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7711;
+			return MsgDef.CSTowerQuit;
 		}
 
 	}

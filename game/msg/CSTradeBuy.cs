@@ -67,7 +67,7 @@ namespace msg {
 		/// Message id must match the server's id for this request.
 		/// </summary>
 		public override int _msgid() {
-			return 1907;
+			return MsgDef.CSTradeBuy;
 		}
 		
 	}

@@ -155,7 +155,7 @@ namespace msg
 		public override int _msgid()
         {
 		    // Request id; the reply is SCTradeQueryResult with id 1904.
-		    return 1903;
+		    return MsgDef.CSTradeQuery;
         }
 
     }

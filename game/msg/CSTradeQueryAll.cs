@@ -47,7 +47,7 @@ namespace msg
         {
 		    // Message id used to route this request; it must match what the server expects for
 		    // this message.
-		    return 1901;
+		    return MsgDef.CSTradeQueryAll;
         }
 
     }

@@ -66,7 +66,7 @@ namespace msg
 		public override int _msgid()
         {
 		    // Request id; the reply is SCTradeSearchResult with id 1906.
-		    return 1905;
+		    return MsgDef.CSTradeSearch;
         }
 
     }

@@ -22,7 +22,7 @@ namespace msg {
 		}
 		
 		public override int _msgid() {
-			return 1909;
+			return MsgDef.CSTradeStallQuery;
 		}
 		
 	}

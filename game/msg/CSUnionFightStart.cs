@@ -11,7 +11,7 @@ namespace msg
     }
     public override int _msgid()
     {
-      return 1323;
+      return MsgDef.CSUnionFightStart;
     }
   }
 }

@@ -77,7 +77,7 @@ public class SCRequestFriend : Utils.msg_base {
     /// one.
     /// </summary>
     override public int _msgid() {
-        return 3506;
+        return MsgDef.SCRequestFriend;
     }
  
 }
@@ -126,7 +126,7 @@ public class CSAcceptFriend : Utils.msg_base {
 	}
 
     override public int _msgid() {
-        return 3507;
+        return MsgDef.CSAcceptFriend;
     }
  
 }
@@ -156,7 +156,7 @@ public class CSRefuseFriend : Utils.msg_base {
 	}
 
     override public int _msgid() {
-        return 3508;
+        return MsgDef.CSRefuseFriend;
     }
  
 }
@@ -204,7 +204,7 @@ public class CSSearchFriend : Utils.msg_base {
 	private void ResetsearchName() { searchNameSpecified = false; }
 
     override public int _msgid() {
-        return 3509;
+        return MsgDef.CSSearchFriend;
     }
  
 }
@@ -223,7 +223,7 @@ public class CSRecommendFriend : Utils.msg_base {
     }
 
     override public int _msgid() {
-        return 3511;
+        return MsgDef.CSRecommendFriend;
     }
  
 }
@@ -253,7 +253,7 @@ public class SCRecommendFriend : Utils.msg_base {
 	}
 
     override public int _msgid() {
-        return 3512;
+        return MsgDef.SCRecommendFriend;
     }
  
 }
@@ -302,7 +302,7 @@ public class SCFriendRequestCount : Utils.msg_base {
 	private void Resetcount() { countSpecified = false; }
 
     override public int _msgid() {
-        return 3518;
+        return MsgDef.SCFriendRequestCount;
     }
  
 }
@@ -318,7 +318,7 @@ public class CSGetBlacklist : Utils.msg_base {
     }
 
     override public int _msgid() {
-        return 3519;
+        return MsgDef.CSGetBlacklist;
     }
  
 }
@@ -348,7 +348,7 @@ public class SCGetBlacklist : Utils.msg_base {
 	}
 
     override public int _msgid() {
-        return 3520;
+        return MsgDef.SCGetBlacklist;
     }
  
 }
@@ -397,7 +397,7 @@ public class CSAddBlacklist : Utils.msg_base {
 	private void ResethumanId() { humanIdSpecified = false; }
 
     override public int _msgid() {
-        return 3521;
+        return MsgDef.CSAddBlacklist;
     }
  
 }
@@ -443,7 +443,7 @@ public class CSRemoveBlacklist : Utils.msg_base {
 	private void ResethumanId() { humanIdSpecified = false; }
 
     override public int _msgid() {
-        return 3522;
+        return MsgDef.CSRemoveBlacklist;
     }
  
 }
@@ -459,7 +459,7 @@ public class CSGetEnemyList : Utils.msg_base {
     }
 
     override public int _msgid() {
-        return 3523;
+        return MsgDef.CSGetEnemyList;
     }
  
 }
@@ -521,7 +521,7 @@ public class SCGetEnemyList : Utils.msg_base {
 	}
 
     override public int _msgid() {
-        return 3524;
+        return MsgDef.SCGetEnemyList;
     }
  
 }
@@ -567,7 +567,7 @@ public class CSRemoveEnemy : Utils.msg_base {
 	private void ResethumanId() { humanIdSpecified = false; }
 
     override public int _msgid() {
-        return 3525;
+        return MsgDef.CSRemoveEnemy;
     }
  
 }
@@ -832,7 +832,7 @@ public class CSGetFlowerList : Utils.msg_base {
     }
 
     override public int _msgid() {
-        return 3526;
+        return MsgDef.CSGetFlowerList;
     }
  
 }
@@ -867,7 +867,7 @@ public class SCGetFlowerList : Utils.msg_base {
 	}
 
     override public int _msgid() {
-        return 3527;
+        return MsgDef.SCGetFlowerList;
     }
  
 }

@@ -76,7 +76,7 @@ namespace msg {
 			/// value, so a new type must not reuse one.
 			/// </summary>
 			public override int _msgid(){
-				return 7102;
+				return MsgDef.CSCrossLogin;
 			}
 		}
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCCrossLogin")]
@@ -97,7 +97,7 @@ namespace msg {
 			public void setResultCode( int value ) { this._resultCode = value;  }
 			
 			public override int _msgid(){
-				return 7103;
+				return MsgDef.SCCrossLogin;
 			}
 		}
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSPrepareCrossLogin")]
@@ -112,7 +112,7 @@ namespace msg {
 
 			
 			public override int _msgid(){
-				return 7104;
+				return MsgDef.CSPrepareCrossLogin;
 			}
 		}
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSCrossQuit")]
@@ -123,7 +123,7 @@ namespace msg {
 
 			
 			public override int _msgid(){
-				return 7105;
+				return MsgDef.CSCrossQuit;
 			}
 		}
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCCrossQuit")]
@@ -134,7 +134,7 @@ namespace msg {
 
 			
 			public override int _msgid(){
-				return 7106;
+				return MsgDef.SCCrossQuit;
 			}
 		}
 		[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSReturnWorld")]
@@ -145,7 +145,7 @@ namespace msg {
 
 			
 			public override int _msgid(){
-				return 7107;
+				return MsgDef.CSReturnWorld;
 			}
 		}
 		/// <summary>
@@ -159,7 +159,7 @@ namespace msg {
 
 			
 			public override int _msgid(){
-				return 7301;
+				return MsgDef.CSBloodlineQuery;
 			}
 		}
     }

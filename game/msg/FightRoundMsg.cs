@@ -409,7 +409,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 1325;
+            return MsgDef.CSRoundSkillList;
         }
     }
 	/// <summary>
@@ -509,7 +509,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 1326;
+            return MsgDef.SCFightRoundTime;
         }
     }
 }

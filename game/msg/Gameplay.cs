@@ -241,7 +241,7 @@ namespace msg
         /// Distinct from every other _msgid in this file. Two classes sharing an id could not be
         /// told apart by it.
         /// </summary>
-        public override int _msgid() { return 5209; }
+        public override int _msgid() { return MsgDef.SCWorldBossUI; }
     }
 
     /// <summary>
@@ -411,7 +411,7 @@ namespace msg
         }
 
 
-        public override int _msgid() { return 5210; }
+        public override int _msgid() { return MsgDef.SCWorldBossEnterUI; }
     }
 
     /// <summary>
@@ -477,7 +477,7 @@ namespace msg
         }
 
 
-        public override int _msgid() { return 5211; }
+        public override int _msgid() { return MsgDef.SCWorldBossIconUI; }
     }
 
     /// <summary>
@@ -496,7 +496,7 @@ namespace msg
         {
         }
 
-        public override int _msgid() { return 5212; }
+        public override int _msgid() { return MsgDef.SCWorldBossLeave; }
     }
 
     /// <summary>
@@ -514,7 +514,7 @@ namespace msg
         {
         }
 
-        public override int _msgid() { return 5213; }
+        public override int _msgid() { return MsgDef.CSWorldBossLeave; }
     }
 
     /// <summary>
@@ -817,7 +817,7 @@ namespace msg
         {
         }
 
-        public override int _msgid() { return 5301; }
+        public override int _msgid() { return MsgDef.CSAchievementEnter; }
     }
 
     [global::System.Serializable, ProtoContract(Name=@"SCAchievementEnter")]
@@ -939,7 +939,7 @@ namespace msg
          }
 
 
-        public override int _msgid() { return 5302; }
+        public override int _msgid() { return MsgDef.SCAchievementEnter; }
     }
 
     [global::System.Serializable, ProtoContract(Name=@"CSAchievementReward")]
@@ -978,7 +978,7 @@ namespace msg
              _sn = value;
          }
 
-        public override int _msgid() { return 5303; }
+        public override int _msgid() { return MsgDef.CSAchievementReward; }
     }
 
     [global::System.Serializable, ProtoContract(Name=@"CSAchievementBox")]
@@ -1018,7 +1018,7 @@ namespace msg
              _sn = value;
          }
 
-        public override int _msgid() { return 5304; }
+        public override int _msgid() { return MsgDef.CSAchievementBox; }
     }
 
     [global::System.Serializable, ProtoContract(Name=@"CSQualifyingEnter")]
@@ -1033,6 +1033,6 @@ namespace msg
         {
         }
 
-        public override int _msgid() { return 5401; }
+        public override int _msgid() { return MsgDef.CSQualifyingEnter; }
     }
 }

@@ -585,7 +585,7 @@ namespace msg {
     /// number the other side uses for this message.
     /// </summary>
     public override int _msgid() {
-      return 3501;
+      return MsgDef.CSGetFriendList;
     }
   }
 
@@ -648,7 +648,7 @@ namespace msg {
     }
 
     public override int _msgid() {
-      return 3502;
+      return MsgDef.SCGetFriendList;
     }
   }
 
@@ -668,7 +668,7 @@ namespace msg {
     }
 
     public override int _msgid() {
-      return 3503;
+      return MsgDef.CSGetRequestList;
     }
   }
 
@@ -699,7 +699,7 @@ namespace msg {
     }
 
     public override int _msgid() {
-      return 3504;
+      return MsgDef.SCGetRequestList;
     }
   }
 
@@ -734,7 +734,7 @@ namespace msg {
     }
 
     public override int _msgid() {
-      return 3505;
+      return MsgDef.CSRequestFriend;
     }
   }
 

@@ -48,7 +48,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 4208;
+            return MsgDef.SCChongWuInDisplay;
         }
 
     }
@@ -286,7 +286,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4301;
+            return MsgDef.CSOpenRideCollection;
         }
 
     }
@@ -341,7 +341,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4302;
+            return MsgDef.SCOpenRideCollection;
         }
 
     }
@@ -377,7 +377,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4303;
+            return MsgDef.CSAcquireRide;
         }
 
     }
@@ -454,7 +454,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4304;
+            return MsgDef.SCAcquireRide;
         }
 
     }
@@ -490,7 +490,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4305;
+            return MsgDef.CSOnRide;
         }
 
     }
@@ -526,7 +526,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4306;
+            return MsgDef.SCOnRide;
         }
 
     }
@@ -543,7 +543,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4307;
+            return MsgDef.CSOffRide;
         }
 
     }
@@ -579,7 +579,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4308;
+            return MsgDef.SCOffRide;
         }
 
     }
@@ -657,7 +657,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4309;
+            return MsgDef.CSWashRide;
         }
 
     }
@@ -746,7 +746,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4310;
+            return MsgDef.SCWashRide;
         }
 
     }
@@ -801,7 +801,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4311;
+            return MsgDef.CSWashRideConfirm;
         }
 
     }
@@ -843,7 +843,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4312;
+            return MsgDef.SCWashRideConfirm;
         }
 
     }
@@ -896,7 +896,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4601;
+            return MsgDef.CSPKStatus;
         }
 
     }
@@ -1020,7 +1020,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4602;
+            return MsgDef.SCPKStatus;
         }
 
     }
@@ -1070,7 +1070,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4603;
+            return MsgDef.SCPKAddCounterHuman;
         }
 
     }
@@ -1107,7 +1107,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 4604;
+            return MsgDef.SCPKRemoveCounterHuman;
         }
 
     }

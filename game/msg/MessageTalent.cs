@@ -76,7 +76,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2502;
+            return MsgDef.SCTalentQuery;
         }
 	}
 	
@@ -108,7 +108,7 @@ namespace msg
     
         public override int _msgid()
         {
-            return 2503;
+            return MsgDef.CSTalentLevelUp;
         }
 	}
 	
@@ -190,7 +190,7 @@ namespace msg
     
         public override int _msgid() 
         {
-            return 2504;
+            return MsgDef.SCTalentLevelUp;
         }
 	}
 
@@ -222,7 +222,7 @@ namespace msg
     
         public override int _msgid()
         {
-            return 2505;
+            return MsgDef.CSTalentChangePage;
         }
     }
 
@@ -285,7 +285,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2506;
+            return MsgDef.SCTalentChangePage;
         }
     }
 }

@@ -147,7 +147,7 @@ namespace msg
 				/// </summary>
 				public override int _msgid()
 				{
-					return 3528;
+					return MsgDef.CSGiveFlower;
 				}
 	}
 				/// <summary>
@@ -325,7 +325,7 @@ namespace msg
 		
 				public override int _msgid()
 				{
-					return 3529;
+					return MsgDef.SCGiveFlower;
 				}
 	}
 }

@@ -73,7 +73,7 @@ namespace msg
 					}				
 				public override int _msgid()
 				{
-					return 3801;
+					return MsgDef.SCCharge;
 				}
 	}
 				/// <summary>
@@ -154,7 +154,7 @@ namespace msg
 					}				
 				public override int _msgid()
 				{
-					return 3802;
+					return MsgDef.SCMoneyAddLog;
 				}
 	}
 				/// <summary>
@@ -232,7 +232,7 @@ namespace msg
 					}				
 				public override int _msgid()
 				{
-					return 3803;
+					return MsgDef.SCMoneyReduceLog;
 				}
 	}
 }

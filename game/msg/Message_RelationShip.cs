@@ -73,7 +73,7 @@ namespace msg
 		
 				public override int _msgid()
 				{
-					return 3530;
+					return MsgDef.CSRemoveFriend;
 				}
 	}
 				/// <summary>
@@ -165,7 +165,7 @@ namespace msg
 		
 				public override int _msgid()
 				{
-					return 3531;
+					return MsgDef.SCSyncRelationship;
 				}
 	}
 				[Serializable, ProtoContract(Name = @"CSGetOnlineStatus")]
@@ -195,7 +195,7 @@ namespace msg
 		
 				public override int _msgid()
 				{
-					return 3535;
+					return MsgDef.CSGetOnlineStatus;
 				}
 	}
 						/// <summary>
@@ -292,7 +292,7 @@ namespace msg
 		
 				public override int _msgid()
 				{
-					return 3536;
+					return MsgDef.SCSyncOnlineStatus;
 				}
 	}
 }

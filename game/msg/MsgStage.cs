@@ -108,7 +108,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 1204;
+            return MsgDef.CSStageSwitch;
         }
     }
 
@@ -305,7 +305,7 @@ namespace msg
         }
         public override int _msgid()
         {
-            return 1205;
+            return MsgDef.SCStageSwitch;
         }
     }
 
@@ -347,7 +347,7 @@ namespace msg
         }
         public override int _msgid()
         {
-            return 1206;
+            return MsgDef.SCStageSwitchPrepare;
         }
     }
 
@@ -465,7 +465,7 @@ namespace msg
         }
         public override int _msgid()
         {
-            return 1207;
+            return MsgDef.CSStageMove;
         }
     }
 
@@ -573,7 +573,7 @@ namespace msg
         }
         public override int _msgid()
         {
-            return 1208;
+            return MsgDef.SCStageMove;
         }
     }
 
@@ -651,7 +651,7 @@ namespace msg
         }
         public override int _msgid()
         {
-            return 1209;
+            return MsgDef.CSStageMoveStop;
         }
     }
 
@@ -725,7 +725,7 @@ namespace msg
         }
         public override int _msgid()
         {
-            return 1210;
+            return MsgDef.SCStageMoveStop;
         }
     }
 

@@ -154,7 +154,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2213;
+            return MsgDef.SCInstChapterBox;
         }
     }
 
@@ -424,7 +424,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2230;
+            return MsgDef.SCInstRepEnd;
         }
     }
 
@@ -546,7 +546,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2227;
+            return MsgDef.SCInstTar;
         }
     }
 
@@ -650,7 +650,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2231;
+            return MsgDef.SCInstEnter;
         }
     }
 
@@ -753,7 +753,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2210;
+            return MsgDef.CSInstanceNumAdd;
         }
     }
 
@@ -853,7 +853,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2215;
+            return MsgDef.CSInstanceChapter80NumAdd;
         }
     }
 
@@ -912,7 +912,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2216;
+            return MsgDef.SCInstanceChapter80NumAddResult;
         }
     }
 
@@ -935,7 +935,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2217;
+            return MsgDef.CSChapter;
         }
     }
 
@@ -1014,7 +1014,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2218;
+            return MsgDef.SCChapterResult;
         }
     }
 
@@ -1118,7 +1118,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 2219;
+            return MsgDef.SCChapterProgressNum;
         }
     }
 }

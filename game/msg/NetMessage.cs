@@ -109,7 +109,7 @@ public class SCTradeStallQueryResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1910;
+		return MsgDef.SCTradeStallQueryResult;
 	}
 
 }
@@ -133,7 +133,7 @@ public class CSTradeStallUnlock : msg_base
 	/// </summary>
 	public override int _msgid() 
 	{
-		return 1911;
+		return MsgDef.CSTradeStallUnlock;
 	}
 
 }
@@ -202,7 +202,7 @@ public class SCTradeStallUnlockResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1912;
+		return MsgDef.SCTradeStallUnlockResult;
 	}
 
 }
@@ -239,7 +239,7 @@ public class CSTradeTakeDown : msg_base
 
 	public override int _msgid() 
 	{
-		return 1913;
+		return MsgDef.CSTradeTakeDown;
 	}
 
 }
@@ -306,7 +306,7 @@ public class SCTradeTakeDownResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1914;
+		return MsgDef.SCTradeTakeDownResult;
 	}
 
 }
@@ -340,7 +340,7 @@ public class CSTradeWithdraw : msg_base
 
 	public override int _msgid() 
 	{
-		return 1915;
+		return MsgDef.CSTradeWithdraw;
 	}
 
 }
@@ -434,7 +434,7 @@ public class SCTradeWithdrawResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1916;
+		return MsgDef.SCTradeWithdrawResult;
 	}
 
 }
@@ -453,7 +453,7 @@ public class CSTradePutOnAgain : msg_base
 	
 	public override int _msgid() 
 	{
-		return 1917;
+		return MsgDef.CSTradePutOnAgain;
 	}
 
 }
@@ -504,7 +504,7 @@ public class SCTradePutOnAgainResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1918;
+		return MsgDef.SCTradePutOnAgainResult;
 	}
 
 }
@@ -523,7 +523,7 @@ public class CSTradeWithdrawAll : msg_base
 	
 	public override int _msgid() 
 	{
-		return 1919;
+		return MsgDef.CSTradeWithdrawAll;
 	}
 
 }
@@ -594,7 +594,7 @@ public class SCTradeWithdrawAllResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1920;
+		return MsgDef.SCTradeWithdrawAllResult;
 	}
 
 }
@@ -702,7 +702,7 @@ public class CSTradePutOn : msg_base
 
 	public override int _msgid() 
 	{
-		return 1921;
+		return MsgDef.CSTradePutOn;
 	}
 
 }
@@ -751,7 +751,7 @@ public class SCTradePutOnResult : msg_base
 
 	public override int _msgid() 
 	{
-		return 1922;
+		return MsgDef.SCTradePutOnResult;
 	}
 
 }
@@ -786,7 +786,7 @@ public class CSAcceptQuest : msg_base
   }
   public override int _msgid()
   {
-    return 2001;
+    return MsgDef.CSAcceptQuest;
   }
 
 }
@@ -828,7 +828,7 @@ public class SCAcceptQuest : msg_base
   }
   public override int _msgid()
   {
-    return 2002;
+    return MsgDef.SCAcceptQuest;
   }
 
 }
@@ -860,7 +860,7 @@ public class CSCommitQuest : msg_base
   }
   public override int _msgid()
   {
-    return 2003;
+    return MsgDef.CSCommitQuest;
   }
 
 }
@@ -900,7 +900,7 @@ public class SCCommitQuest : msg_base
   }
   public override int _msgid()
   {
-    return 2004;
+    return MsgDef.SCCommitQuest;
   }
 
 }
@@ -932,7 +932,7 @@ public class CSGiveUpQuest : msg_base
   }
   public override int _msgid()
   {
-    return 2005;
+    return MsgDef.CSGiveUpQuest;
   }
 
 }
@@ -974,7 +974,7 @@ public class SCGiveUpQuest : msg_base
   }
   public override int _msgid()
   {
-    return 2006;
+    return MsgDef.SCGiveUpQuest;
   }
 
 }
@@ -1008,7 +1008,7 @@ public class SCQuestInfo : msg_base
   }
   public override int _msgid()
   {
-    return 2007;
+    return MsgDef.SCQuestInfo;
   }
 
 }
@@ -1082,7 +1082,7 @@ public class CSQuestProgress : msg_base
   private void ResetgoalIndex() { goalIndexSpecified = false; }
   public override int _msgid()
   {
-    return 2008;
+    return MsgDef.CSQuestProgress;
   }
 
 }
@@ -1112,7 +1112,7 @@ public class SCQuestChange : msg_base
   }
   public override int _msgid()
   {
-    return 2009;
+    return MsgDef.SCQuestChange;
   }
 
 }
@@ -1142,7 +1142,7 @@ public class CSQuestInfo : msg_base
   }
   public override int _msgid()
   {
-    return 2010;
+    return MsgDef.CSQuestInfo;
   }
 
 }

@@ -264,7 +264,7 @@ public class SCQualifyingEnter : Utils.msg_base
     /// This id identifies the message type to the peer. It must stay unique among messages and
     /// match the other side.
     /// </summary>
-    public override int _msgid() { return 5402; }
+    public override int _msgid() { return MsgDef.SCQualifyingEnter; }
 
 } 
 
@@ -281,7 +281,7 @@ public class CSQualifyingMatching : Utils.msg_base
     /// </summary>
     public void UpdateCSQualifyingMatching(CSQualifyingMatching target) {      
     }
-    public override int _msgid() { return 5403; }
+    public override int _msgid() { return MsgDef.CSQualifyingMatching; }
 
 } 
 
@@ -317,7 +317,7 @@ public class SCQualifyingMatching : Utils.msg_base
     }
     private bool ShouldSerializeremaining() { return remainingSpecified; }
     private void Resetremaining() { remainingSpecified = false; }
-    public override int _msgid() { return 5404; }
+    public override int _msgid() { return MsgDef.SCQualifyingMatching; }
 
 } 
 
@@ -328,7 +328,7 @@ public class CSQualifyingMatchingStop : Utils.msg_base
     public CSQualifyingMatchingStop() {}
     public void UpdateCSQualifyingMatchingStop(CSQualifyingMatchingStop target) {      
     }
-    public override int _msgid() { return 5405; }
+    public override int _msgid() { return MsgDef.CSQualifyingMatchingStop; }
 
 } 
 
@@ -339,7 +339,7 @@ public class SCQualifyingMatchingStop : Utils.msg_base
     public SCQualifyingMatchingStop() {}
     public void UpdateSCQualifyingMatchingStop(SCQualifyingMatchingStop target) {      
     }
-    public override int _msgid() { return 5406; }
+    public override int _msgid() { return MsgDef.SCQualifyingMatchingStop; }
 
 } 
 
@@ -350,7 +350,7 @@ public class CSQualifyingReport : Utils.msg_base
     public CSQualifyingReport() {}
     public void UpdateCSQualifyingReport(CSQualifyingReport target) {      
     }
-    public override int _msgid() { return 5407; }
+    public override int _msgid() { return MsgDef.CSQualifyingReport; }
 
 } 
 
@@ -578,7 +578,7 @@ public class SCQualifyingReport : Utils.msg_base
     {
         get { return _reports; }
     }
-    public override int _msgid() { return 5408; }
+    public override int _msgid() { return MsgDef.SCQualifyingReport; }
 
 } 
 
@@ -589,7 +589,7 @@ public class CSQualifyingRank : Utils.msg_base
     public CSQualifyingRank() {}
     public void UpdateCSQualifyingRank(CSQualifyingRank target) {      
     }
-    public override int _msgid() { return 5409; }
+    public override int _msgid() { return MsgDef.CSQualifyingRank; }
 
 } 
 

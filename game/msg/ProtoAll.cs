@@ -54,7 +54,7 @@ namespace msg
     {
       _sessionKey = value;
     }
-    public override int _msgid() { return 121; }
+    public override int _msgid() { return MsgDef.CSAccountReconnect; }
 
   }
 
@@ -107,7 +107,7 @@ namespace msg
     /// </summary>
     private bool ShouldSerializeresultCode() { return resultCodeSpecified; }
     private void ResetresultCode() { resultCodeSpecified = false; }
-    public override int _msgid() { return 122; }
+    public override int _msgid() { return MsgDef.SCAccountReconnectResult; }
 
   }
 
@@ -134,7 +134,7 @@ namespace msg
     {
       _model = value;
     }
-    public override int _msgid() { return 141; }
+    public override int _msgid() { return MsgDef.CSChangeModel; }
 
   }
 }

@@ -53,7 +53,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 2083;
+			return MsgDef.CSEscortRefresh;
 		}
 	}
 
@@ -187,7 +187,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2089;
+			return MsgDef.SCEscortBindingSync;
 		}
 	}
 
@@ -234,7 +234,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2090;
+			return MsgDef.SCMainQuestNotice;
 		}
 	}
 
@@ -276,7 +276,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2091;
+			return MsgDef.SCEnterQuestArea;
 		}
 	}
 
@@ -318,7 +318,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2092;
+			return MsgDef.SCLeaveQuestArea;
 		}
 	}
 
@@ -362,7 +362,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2093;
+			return MsgDef.CSBehaviorFinished;
 		}
 	}
 
@@ -632,7 +632,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2101;
+			return MsgDef.CSShopQuery;
 		}
 	}
 
@@ -775,7 +775,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2102;
+			return MsgDef.SCShopQueryResult;
 		}
 	}
 
@@ -858,7 +858,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2103;
+			return MsgDef.CSShopBuy;
 		}
 	}
 
@@ -901,7 +901,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 2104;
+			return MsgDef.SCShopBuyResult;
 		}
 	}
 

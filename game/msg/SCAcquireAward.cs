@@ -43,7 +43,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 7603;
+			return MsgDef.SCAcquireAward;
 		}
 
 	}

@@ -61,7 +61,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-			return 4704;
+			return MsgDef.SCApplyForTeam;
 		}
 		
 	}

@@ -30,7 +30,7 @@ namespace msg{
 			_currBlood = value;
 		}
 		public override int _msgid(){
-			return 7305;
+			return MsgDef.SCBloodlineAddBlood;
 		}
     }
 }

@@ -157,7 +157,7 @@ namespace msg{
 		private bool ShouldSerializegenePoints() { return genePointsSpecified; }
 		private void ResetgenePoints() { genePointsSpecified = false; }
 		public override int _msgid(){
-			return 7307;
+			return MsgDef.SCBloodlineEachKeyResult;
 		}
     }
 }

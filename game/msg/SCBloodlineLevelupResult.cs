@@ -141,7 +141,7 @@ namespace msg{
 			_genePoints = value;
 		}
 		public override int _msgid(){
-			return 7304;
+			return MsgDef.SCBloodlineLevelupResult;
 		}
     }
 }

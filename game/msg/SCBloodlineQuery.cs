@@ -77,7 +77,7 @@ namespace msg{
 		/// among messages.
 		/// </summary>
 		public override int _msgid(){
-			return 7302;
+			return MsgDef.SCBloodlineQuery;
 		}
     }
 }

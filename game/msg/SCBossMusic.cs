@@ -61,5 +61,5 @@ public class SCBossMusic : msg_base
         {
             _start = value;
         }
-	public override int _msgid(){ return 1402;}
+	public override int _msgid(){ return MsgDef.SCBossMusic;}
 } }

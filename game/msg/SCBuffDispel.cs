@@ -101,7 +101,7 @@ namespace msg
         private void Resetsn() { this.snSpecified = false; }
         public override int _msgid()
         {
-            return 1804;
+            return MsgDef.SCBuffDispel;
         }
     }
 }

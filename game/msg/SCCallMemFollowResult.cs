@@ -77,7 +77,7 @@ namespace msg
 			/// </summary>
 			public override int _msgid()
 			{
-				return 4773;
+				return MsgDef.SCCallMemFollowResult;
 			}
 	}
 }

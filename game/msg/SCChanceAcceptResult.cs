@@ -60,7 +60,7 @@ namespace msg
 		/// This number is how the message is recognised on the wire. Changing it breaks routing for
 		/// this message type.
 		/// </summary>
-		public override int _msgid(){ return 5604; }
+		public override int _msgid(){ return MsgDef.SCChanceAcceptResult; }
 	}
 	
 }

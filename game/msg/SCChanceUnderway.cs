@@ -38,7 +38,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 5601;
+            return MsgDef.SCChanceUnderway;
         }
     }
 }

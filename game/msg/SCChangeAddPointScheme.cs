@@ -63,7 +63,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2738;
+            return MsgDef.SCChangeAddPointScheme;
         }
     
     }

@@ -36,7 +36,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2303;
+			return MsgDef.SCChangeNameQuestFinish;
 		}
 	}
 }

@@ -36,7 +36,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2305;
+			return MsgDef.SCChangeNameRandomResult;
 		}
 	}
 }

@@ -90,7 +90,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2302;
+			return MsgDef.SCChangeNameResult;
 		}
 	}
 }

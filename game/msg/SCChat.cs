@@ -48,5 +48,5 @@ public class SCChat : msg_base
         {
             _msg = value;
         }
-	public override int _msgid(){ return 1501;}
+	public override int _msgid(){ return MsgDef.SCChat;}
 } }

@@ -34,5 +34,5 @@ public class SCChatPack : msg_base
 		{
 			get { return _chatMsg; }
 		}
-	public override int _msgid(){ return 1504;}
+	public override int _msgid(){ return MsgDef.SCChatPack;}
 } }

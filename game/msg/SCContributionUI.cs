@@ -54,7 +54,7 @@ namespace msg
       _currentAmount = value;
     }
 
-    public override int _msgid(){ return 2730; }
+    public override int _msgid(){ return MsgDef.SCContributionUI; }
 
   }
 }

@@ -96,7 +96,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 4702;
+			return MsgDef.SCCreateTeam;
 		}
 		
 	}

@@ -44,7 +44,7 @@ namespace msg
     }
     public override int _msgid()
     {
-      return 1302;
+      return MsgDef.SCFightAtkResult;
     }
   }
 }

@@ -143,7 +143,7 @@ namespace msg
     private void ResetunitTarId() { this.unitTarIdSpecified = false; }
     public override int _msgid()
     {
-      return 1317;
+      return MsgDef.SCFightBulletMove;
     }
   }
 }

@@ -76,7 +76,7 @@ namespace msg
     }
     public override int _msgid()
     {
-      return 1306;
+      return MsgDef.SCFightEmbrace;
     }
   }
 }

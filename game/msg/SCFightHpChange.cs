@@ -202,7 +202,7 @@ namespace msg
     private void ReseteffectSn() { this.effectSnSpecified = false; }
     public override int _msgid()
     {
-      return 1304;
+      return MsgDef.SCFightHpChange;
     }
   }
 }

@@ -142,7 +142,7 @@ namespace msg
     private void Resetcharge() { this.chargeSpecified = false; }
     public override int _msgid()
     {
-      return 1303;
+      return MsgDef.SCFightSkill;
     }
   }
 }

@@ -69,7 +69,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2736;
+            return MsgDef.SCGetAddPointInfo;
         }
     
     }

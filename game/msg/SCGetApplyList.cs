@@ -44,7 +44,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-			return 4706;
+			return MsgDef.SCGetApplyList;
 		}
 		
 	}

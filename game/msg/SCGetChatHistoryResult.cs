@@ -22,7 +22,7 @@ namespace msg {
 			get { return _contents; }
 		}
 		    
-		public override int _msgid() { return 1514; }
+		public override int _msgid() { return MsgDef.SCGetChatHistoryResult; }
 	}
 
 }

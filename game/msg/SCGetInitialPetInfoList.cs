@@ -95,7 +95,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2732;
+            return MsgDef.SCGetInitialPetInfoList;
         }
     
     }

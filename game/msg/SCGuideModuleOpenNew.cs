@@ -23,7 +23,7 @@ namespace msg{
       get { return _moduleSn; }
     }
   
-    public override int _msgid() { return 3214; }
+    public override int _msgid() { return MsgDef.SCGuideModuleOpenNew; }
   }
 
 

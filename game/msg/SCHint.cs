@@ -52,5 +52,5 @@ public class SCHint : msg_base
 		{
 			get { return _param; }
 		}
-	public override int _msgid(){ return 1507;}
+	public override int _msgid(){ return MsgDef.SCHint;}
 } }

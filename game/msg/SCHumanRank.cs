@@ -76,7 +76,7 @@ namespace msg
 		{
 			this._ranking = value;
 		}
-		public override int _msgid(){ return 7002; }
+		public override int _msgid(){ return MsgDef.SCHumanRank; }
 	}
 	
 }

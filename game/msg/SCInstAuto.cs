@@ -136,7 +136,7 @@ namespace msg
 		private int? _timeLimit;
 		public override int _msgid()
 		{
-			return 2229;
+			return MsgDef.SCInstAuto;
 		}
 	}
 	

@@ -59,7 +59,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-			return 2226;
+			return MsgDef.SCInstCard;
 		}
 	}
 	

@@ -107,7 +107,7 @@ namespace msg
 		private int? _stars;
 		public override int _msgid()
 		{
-			return 2202;
+			return MsgDef.SCInstDrama;
 		}
 	}
 	

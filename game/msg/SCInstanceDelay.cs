@@ -71,7 +71,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2224;
+			return MsgDef.SCInstanceDelay;
 		}
 	}
 }

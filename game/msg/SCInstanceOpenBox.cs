@@ -139,7 +139,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2222;
+			return MsgDef.SCInstanceOpenBox;
 		}
 	}
 }

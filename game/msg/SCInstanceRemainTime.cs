@@ -73,7 +73,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2225;
+			return MsgDef.SCInstanceRemainTime;
 		}
 	}
 }

@@ -342,7 +342,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2223;
+			return MsgDef.SCInstanceRepEnd;
 		}
 	}
 }

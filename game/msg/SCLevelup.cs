@@ -59,5 +59,5 @@ public class SCLevelup : msg_base
         {
             _level = value;
         }
-	public override int _msgid(){ return 1401;}
+	public override int _msgid(){ return MsgDef.SCLevelup;}
 } }

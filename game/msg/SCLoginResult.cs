@@ -237,7 +237,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 112;
+			return MsgDef.SCLoginResult;
 		}
 	}
 }

@@ -260,7 +260,7 @@ namespace msg{
     /// <summary>
     /// Message id 3211. It must match the id the server uses for this message.
     /// </summary>
-    public override int _msgid() { return 3211; }
+    public override int _msgid() { return MsgDef.SCLoginSoftGuide; }
   }
 
 

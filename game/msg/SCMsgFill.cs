@@ -26,7 +26,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 101;
+			return MsgDef.SCMsgFill;
 		}
 	}
 }

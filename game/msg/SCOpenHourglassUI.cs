@@ -49,7 +49,7 @@ namespace msg
     
     public override int _msgid()
     {
-        return 7601;
+        return MsgDef.SCOpenHourglassUI;
     }
   }
   

@@ -56,7 +56,7 @@ namespace msg
         }
 
         public override int _msgid() {	 
-	        return 1237;
+	        return MsgDef.SCPickUpPickObjectResult;
         }
 
     }

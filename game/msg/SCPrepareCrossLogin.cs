@@ -175,7 +175,7 @@ namespace msg
 		/// <summary>
 		/// Must stay distinct from every other message id.
 		/// </summary>
-		public override int _msgid(){ return 7101; }
+		public override int _msgid(){ return MsgDef.SCPrepareCrossLogin; }
 	}
 	
 }

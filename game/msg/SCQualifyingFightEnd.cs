@@ -369,7 +369,7 @@ namespace msg
 				
 		public override int _msgid()
 		{
-			return 5413;
+			return MsgDef.SCQualifyingFightEnd;
 		}
 	} 
 	

@@ -36,7 +36,7 @@ namespace msg
 				
 		public override int _msgid()
 		{
-			return 5410;
+			return MsgDef.SCQualifyingRank;
 		}
 	} 
 	

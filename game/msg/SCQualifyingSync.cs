@@ -62,7 +62,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 5412;
+			return MsgDef.SCQualifyingSync;
 		}
 	} 
 	

@@ -142,7 +142,7 @@ namespace msg
     				
 		public override int _msgid()
 		{
-			return 5414;
+			return MsgDef.SCQualifyingUpgrade;
 		}
 	} 
 	

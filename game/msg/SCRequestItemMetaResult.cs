@@ -71,5 +71,5 @@ public class SCRequestItemMetaResult : msg_base
         {
             _dItemInfo = value;
         }
-	public override int _msgid(){ return 1509;}
+	public override int _msgid(){ return MsgDef.SCRequestItemMetaResult;}
 } }

@@ -54,7 +54,7 @@ namespace msg
 
 			public override int _msgid()
 			{
-				return 4802;
+				return MsgDef.SCRevive;
 			}
 	}
 }

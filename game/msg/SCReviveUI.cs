@@ -280,7 +280,7 @@ namespace msg
 
 			public override int _msgid()
 			{
-				return 4805;
+				return MsgDef.SCReviveUI;
 			}
 	}
 }

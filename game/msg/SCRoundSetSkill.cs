@@ -179,5 +179,5 @@ public class SCRoundSetSkill : msg_base
         {
             skillsnSpecified = false;
         }
-	public override int _msgid(){ return 1338;}
+	public override int _msgid(){ return MsgDef.SCRoundSetSkill;}
 } }

@@ -113,7 +113,7 @@ namespace msg
     private void ResetskillSnAtt() { this.skillSnAttSpecified = false; }
     public override int _msgid()
     {
-      return 1319;
+      return MsgDef.SCSkillInterrupt;
     }
   }
 }

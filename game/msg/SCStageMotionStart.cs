@@ -145,7 +145,7 @@ namespace msg
         /// Message number for this type. It is distinct from every other number in these messages.
         /// </summary>
         public override int _msgid() {	 
-	        return 1228;
+	        return MsgDef.SCStageMotionStart;
         }
 
     }

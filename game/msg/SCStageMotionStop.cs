@@ -120,7 +120,7 @@ namespace msg
         /// Message number for this type. It is distinct from every other number in these messages.
         /// </summary>
         public override int _msgid() {	 
-	        return 1229;
+	        return MsgDef.SCStageMotionStop;
         }
 
     }

@@ -178,7 +178,7 @@ namespace msg
 
 			public override int _msgid()
 			{
-				return 4806;
+				return MsgDef.SCStageObjectDie;
 			}
 	}
 }

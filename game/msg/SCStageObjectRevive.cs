@@ -59,7 +59,7 @@ namespace msg
 			/// </summary>
 			public override int _msgid()
 			{
-				return 4807;
+				return MsgDef.SCStageObjectRevive;
 			}
 	}
 }

@@ -142,7 +142,7 @@ namespace msg
         private void Resetspeed() { speedSpecified = false; }
 
         public override int _msgid() {	 
-	        return 1230;
+	        return MsgDef.SCStageStepStart;
         }
 
     }

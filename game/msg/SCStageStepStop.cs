@@ -81,7 +81,7 @@ namespace msg
         /// Message number for this type. It is distinct from every other number in these messages.
         /// </summary>
         public override int _msgid() {	 
-	        return 1231;
+	        return MsgDef.SCStageStepStop;
         }
 
     }

@@ -88,7 +88,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 2404;
+			return MsgDef.SCSwimStop;
 		}
 	}
 }

@@ -108,7 +108,7 @@ namespace msg
     private void Resetcombat() { combatSpecified = false; }
     public override int _msgid()
     {
-        return 7507;
+        return MsgDef.SCTitleChange;
     }
   }
   

@@ -110,7 +110,7 @@ namespace msg{
 		private bool ShouldSerializecombat() { return combatSpecified; }
 		private void Resetcombat() { combatSpecified = false; }
 		public override int _msgid(){
-			return 7502;
+			return MsgDef.SCTitleQuery;
 		}
     }
 }

@@ -61,7 +61,7 @@ namespace msg{
 		private bool ShouldSerializetitleSn() { return titleSnSpecified; }
 		private void ResettitleSn() { titleSnSpecified = false; }
 		public override int _msgid(){
-			return 7504;
+			return MsgDef.SCTitleSet;
 		}
     }
 }

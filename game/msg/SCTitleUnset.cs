@@ -29,7 +29,7 @@ namespace msg{
 		/// Protocol id for the remove-title reply; it pairs with the CSTitleUnset request (7505).
 		/// </summary>
 		public override int _msgid(){
-			return 7506;
+			return MsgDef.SCTitleUnset;
 		}
     }
 }

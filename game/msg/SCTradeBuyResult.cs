@@ -64,7 +64,7 @@ namespace msg {
 		}
 		
 		public override int _msgid() {
-			return 1908;
+			return MsgDef.SCTradeBuyResult;
 		}
 		
 	}

@@ -171,7 +171,7 @@ namespace msg
 		public override int _msgid()
         {
 		    // Reply id, paired with request 1901.
-		    return 1902;
+		    return MsgDef.SCTradeQueryAllResult;
         }
 
     }

@@ -385,7 +385,7 @@ namespace msg
 		public override int _msgid()
         {
 		    // Reply id paired with request 1903.
-		    return 1904;
+		    return MsgDef.SCTradeQueryResult;
         }
 
     }

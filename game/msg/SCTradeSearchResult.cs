@@ -210,7 +210,7 @@ namespace msg
 		public override int _msgid()
         {
 		    // Reply id paired with request 1905.
-		    return 1906;
+		    return MsgDef.SCTradeSearchResult;
         }
 
     }

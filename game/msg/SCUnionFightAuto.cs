@@ -126,5 +126,5 @@ public class SCUnionFightAuto : msg_base
         {
             autoSpecified = false;
         }
-	public override int _msgid(){ return 1336;}
+	public override int _msgid(){ return MsgDef.SCUnionFightAuto;}
 } }

@@ -42,7 +42,7 @@ namespace msg
     private void Resetflag() { this.flagSpecified = false; }
     public override int _msgid()
     {
-      return 1324;
+      return MsgDef.SCUnionFightStartResult;
     }
   }
 }

@@ -235,6 +235,6 @@ namespace msg
         /// Message id used by the client's message routing. It must stay unique among message types
         /// and match the id the server uses for this message.
         /// </summary>
-        public override int _msgid() { return 1227; }
+        public override int _msgid() { return MsgDef.SCUnitobjStatusChange; }
     }
 }

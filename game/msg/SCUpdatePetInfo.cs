@@ -89,7 +89,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 2734;
+            return MsgDef.SCUpdatePetInfo;
         }
     
     }

@@ -557,7 +557,7 @@ namespace msg
         public override int _msgid()
         {
             // Fixed id for this request type, returned by every instance.
-            return 2731;
+            return MsgDef.CSGetInitialPetInfoList;
         }
     }
 }

@@ -180,7 +180,7 @@ namespace msg
         public void UpdateCSWorldBossEnter(CSWorldBossEnter target)
         {
         }
-        public override int _msgid() { return 5201; }
+        public override int _msgid() { return MsgDef.CSWorldBossEnter; }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSWorldBossBuyBuff")]
@@ -189,7 +189,7 @@ namespace msg
         public void UpdateCSWorldBossBuyBuff(CSWorldBossBuyBuff target)
         {
         }
-        public override int _msgid() { return 5202; }
+        public override int _msgid() { return MsgDef.CSWorldBossBuyBuff; }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCWorldBossBuyBuff")]
@@ -234,7 +234,7 @@ namespace msg
                 _buffSn = target.buffSn;
             }
         }
-        public override int _msgid() { return 5203; }
+        public override int _msgid() { return MsgDef.SCWorldBossBuyBuff; }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSWorldBossUI")]
@@ -243,7 +243,7 @@ namespace msg
         public void UpdateCSWorldBossUI(CSWorldBossUI target)
         {
         }
-        public override int _msgid() { return 5204; }
+        public override int _msgid() { return MsgDef.CSWorldBossUI; }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSWorldBossReward")]
@@ -252,7 +252,7 @@ namespace msg
         public void UpdateCSWorldBossReward(CSWorldBossReward target)
         {
         }
-        public override int _msgid() { return 5205; }
+        public override int _msgid() { return MsgDef.CSWorldBossReward; }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCWorldBossReward")]
@@ -448,7 +448,7 @@ namespace msg
         private bool ShouldSerializename() { return nameSpecified; }
         private void Resetname() { nameSpecified = false; }
 
-        public override int _msgid() { return 5206; }
+        public override int _msgid() { return MsgDef.SCWorldBossReward; }
 
         /// <summary>
         /// Each optional field is copied only when target has it, so partial reward updates can
@@ -691,7 +691,7 @@ namespace msg
                 _rank.UpdateDWBDamageRank(target.rank);
             }
         }
-        public override int _msgid() { return 5207; }
+        public override int _msgid() { return MsgDef.SCWorldBossEnter; }
     }
 
     [global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCWorldBossStateChange")]
@@ -770,6 +770,6 @@ namespace msg
                 _time = target.time;
             }
         }
-        public override int _msgid() { return 5208; }
+        public override int _msgid() { return MsgDef.SCWorldBossStateChange; }
     }
 }

@@ -38,7 +38,7 @@ public class CSFightPVPTest : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2801;
+        return MsgDef.CSFightPVPTest;
     }
   }
 
@@ -94,7 +94,7 @@ public class SCFightPVPTest : Utils.msg_base
     
     public override int _msgid()
     {
-        return 2802;
+        return MsgDef.SCFightPVPTest;
     }
   }
 }

@@ -34,7 +34,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9934;
+            return MsgDef.CSGmAddBuff;
         }
 
 	}

@@ -56,7 +56,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9938;
+            return MsgDef.CSGmAddDrop;
         }
 
 	}

@@ -33,7 +33,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9933;
+            return MsgDef.CSGmAddExp;
         }
 
 	}

@@ -34,7 +34,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9937;
+            return MsgDef.CSGmCmd;
         }
 
 	}

@@ -132,7 +132,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9935;
+            return MsgDef.CSGmFreeday;
         }
 
 	}

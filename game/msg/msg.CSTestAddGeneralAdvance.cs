@@ -34,7 +34,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9932;
+            return MsgDef.CSTestAddGeneralAdvance;
         }
 
 	}

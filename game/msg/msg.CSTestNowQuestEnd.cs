@@ -15,7 +15,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9931;
+            return MsgDef.CSTestNowQuestEnd;
         }
 
 	}

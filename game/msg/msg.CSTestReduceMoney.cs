@@ -75,7 +75,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9930;
+            return MsgDef.CSTestReduceMoney;
         }
 
 	}

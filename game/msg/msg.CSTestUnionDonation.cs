@@ -37,7 +37,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 9929;
+            return MsgDef.CSTestUnionDonation;
         }
 
 	}

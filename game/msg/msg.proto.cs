@@ -54,7 +54,7 @@ namespace msg {
             override public int _msgid() {
                 // The fixed number this type is identified by. Keep it unchanged and distinct from
                 // the ids returned by the other message types.
-                return 1240;
+                return MsgDef.SCStageObjectInfoChange;
             }
             
         }
@@ -182,7 +182,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1249;
+                return MsgDef.SCInfoBubbling;
             }
             
         }
@@ -248,7 +248,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1250;
+                return MsgDef.CSSneakUpdate;
             }
             
         }
@@ -333,7 +333,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1251;
+                return MsgDef.SCSneakUpdate;
             }
             
         }
@@ -429,7 +429,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1252;
+                return MsgDef.CSPickUpTouch;
             }
             
         }
@@ -467,7 +467,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1253;
+                return MsgDef.SCPickUpTouch;
             }
             
         }
@@ -528,7 +528,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1254;
+                return MsgDef.CSTreasureBoxBegin;
             }
             
         }
@@ -589,7 +589,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1255;
+                return MsgDef.SCTreasureBoxBegin;
             }
             
         }
@@ -647,7 +647,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1256;
+                return MsgDef.CSTreasureBoxEnd;
             }
             
         }
@@ -712,7 +712,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1257;
+                return MsgDef.SCTreasureBoxEnd;
             }
             
         }
@@ -753,7 +753,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1259;
+                return MsgDef.CSPickupInterrupt;
             }
             
         }
@@ -822,7 +822,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1260;
+                return MsgDef.CSChangeMoveType;
             }
             
         }
@@ -907,7 +907,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1261;
+                return MsgDef.SCChangeMoveType;
             }
             
         }
@@ -949,7 +949,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1262;
+                return MsgDef.CSMarkObjUpdate;
             }
             
         }
@@ -1010,7 +1010,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1263;
+                return MsgDef.SCMarkObjUpdate;
             }
             
         }
@@ -1063,7 +1063,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1264;
+                return MsgDef.CSMarkDirUpdate;
             }
             
         }
@@ -1133,7 +1133,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1265;
+                return MsgDef.SCMarkDirUpdate;
             }
             
         }
@@ -1197,7 +1197,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1266;
+                return MsgDef.SCMonsterActionSync;
             }
             
         }
@@ -1242,7 +1242,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1270;
+                return MsgDef.CSConfirmTransfer;
             }
             
         }
@@ -1266,7 +1266,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1271;
+                return MsgDef.CSGetDynamicBlock;
             }
             
         }
@@ -1331,7 +1331,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1272;
+                return MsgDef.SCDynamicBlockUpdate;
             }
             
         }
@@ -1545,7 +1545,7 @@ namespace msg {
             /// </summary>
             /// <returns></returns>
             override public int _msgid() {
-                return 1301;
+                return MsgDef.CSFightAtk;
             }
             
         }

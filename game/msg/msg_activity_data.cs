@@ -137,7 +137,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-		return 5002;  
+		return MsgDef.SCLoginActivityInfo;  
 		}                       
 		}
 
@@ -187,7 +187,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5010;  
+		return MsgDef.CSActivityLoginPrice;  
 		}                       
 		}
 
@@ -263,7 +263,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-		return 5011;  
+		return MsgDef.SCActitivyLoginPriceResult;  
 		}                       
 		}
 
@@ -277,7 +277,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5012;  
+		return MsgDef.CSActivityFirstChargeBox;  
 		}                       
 		}
 
@@ -327,7 +327,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5013;  
+		return MsgDef.SCActivityFirstChargeBox;  
 		}                       
 		}
 
@@ -361,7 +361,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5014;  
+		return MsgDef.CSActivitylBoxInfo;  
 		}                       
 		}
 
@@ -471,7 +471,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-		return 5015;  
+		return MsgDef.SCActivityBoxInfo;  
 		}                       
 		}
 
@@ -542,7 +542,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5016;  
+		return MsgDef.CSActivitylBox;  
 		}                       
 		}
 
@@ -575,7 +575,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5017;  
+		return MsgDef.CSActivitylBoxOpenFun;  
 		}                       
 		}
 
@@ -589,7 +589,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5018;  
+		return MsgDef.CSSearchAllActivityInfo;  
 		}                       
 		}
 
@@ -666,7 +666,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5019;  
+		return MsgDef.SCSearchAllActivityInfo;  
 		}                       
 		}
 
@@ -1103,7 +1103,7 @@ namespace msg
 
 		public override int _msgid()
 		{
-		return 5021;  
+		return MsgDef.CSActivityReward;  
 		}                       
 		}
 
@@ -1191,7 +1191,7 @@ namespace msg
 		
 		public override int _msgid()
 		{
-		return 5022;  
+		return MsgDef.SCActivityReward;  
 		}                       
 		}
 }

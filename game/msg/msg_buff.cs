@@ -90,7 +90,7 @@ namespace msg
 		/// <summary>
 		/// Add and update notices use adjacent ids, 1802 and 1803.
 		/// </summary>
-		public override int _msgid() {return 1802;}
+		public override int _msgid() {return MsgDef.SCBuffAdd;}
 	}
 	
 
@@ -178,7 +178,7 @@ namespace msg
 			_buff = value;
 		}
 		
-		public override int _msgid() {return 1803;}
+		public override int _msgid() {return MsgDef.SCBuffUpdate;}
 	}
 	
 }

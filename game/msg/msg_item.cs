@@ -24,7 +24,7 @@ namespace msg {
 		/// Requests and their results use neighbouring numbers, for example 1601 for the put-on
 		/// request and 1602 for its result.
 		/// </summary>
-		public override int _msgid() { return 1601; }
+		public override int _msgid() { return MsgDef.CSItemEquipPutOn; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCItemEquipPutOn")]
@@ -47,7 +47,7 @@ namespace msg {
 		public bool getResult() { return _result; }
 		public void setResult(bool value) { _result = value; }
 		    
-		public override int _msgid() { return 1602; }
+		public override int _msgid() { return MsgDef.SCItemEquipPutOn; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSItemEquipTakeOff")]
@@ -66,7 +66,7 @@ namespace msg {
 		public long getItemId() { return _itemId; }
 		public void setItemId(long value) { _itemId = value; }
 		    
-		public override int _msgid() { return 1603; }
+		public override int _msgid() { return MsgDef.CSItemEquipTakeOff; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCItemEquipTakeOff")]
@@ -85,7 +85,7 @@ namespace msg {
 		public bool getResult() { return _result; }
 		public void setResult(bool value) { _result = value; }
 		    
-		public override int _msgid() { return 1604; }
+		public override int _msgid() { return MsgDef.SCItemEquipTakeOff; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCItemChange")]
@@ -180,7 +180,7 @@ namespace msg {
 		public int getBagType() { return _bagType; }
 		public void setBagType(int value) { _bagType = value; }
 		    
-		public override int _msgid() { return 1605; }
+		public override int _msgid() { return MsgDef.SCItemChange; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSItemUse")]
@@ -233,7 +233,7 @@ namespace msg {
 		private bool ShouldSerializenum() { return numSpecified; }
 		private void Resetnum() { numSpecified = false; }
 		    
-		public override int _msgid() { return 1606; }
+		public override int _msgid() { return MsgDef.CSItemUse; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCItemUse")]
@@ -255,7 +255,7 @@ namespace msg {
 		public int getResult() { return _result; }
 		public void setResult(int value) { _result = value; }
 		    
-		public override int _msgid() { return 1607; }
+		public override int _msgid() { return MsgDef.SCItemUse; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSItemBagSell")]
@@ -302,7 +302,7 @@ namespace msg {
 		private bool ShouldSerializenum() { return numSpecified; }
 		private void Resetnum() { numSpecified = false; }
 		    
-		public override int _msgid() { return 1608; }
+		public override int _msgid() { return MsgDef.CSItemBagSell; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSAutoSell")]
@@ -325,7 +325,7 @@ namespace msg {
 			get { return _types; }
 		}
 		    
-		public override int _msgid() { return 1621; }
+		public override int _msgid() { return MsgDef.CSAutoSell; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"CSGmAddItem")]
@@ -372,7 +372,7 @@ namespace msg {
 		private bool ShouldSerializenum() { return numSpecified; }
 		private void Resetnum() { numSpecified = false; }
 		    
-		public override int _msgid() { return 1622; }
+		public override int _msgid() { return MsgDef.CSGmAddItem; }
 	}
 
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name = @"SCGmAddItem")]
@@ -401,7 +401,7 @@ namespace msg {
 		private bool ShouldSerializeresult() { return resultSpecified; }
 		private void Resetresult() { resultSpecified = false; }
 		    
-		public override int _msgid() { return 1623; }
+		public override int _msgid() { return MsgDef.SCGmAddItem; }
 	}
 	/// <summary>
 	/// 对比身上装备，有更高评分的装备通知
@@ -451,7 +451,7 @@ namespace msg {
 		private bool ShouldSerializecombatAdd() { return combatAddSpecified; }
 		private void ResetcombatAdd() { combatAddSpecified = false; }
 		    
-		public override int _msgid() { return 1626; }
+		public override int _msgid() { return MsgDef.SCItemNotifyNewEquipment; }
 	}
 	/// <summary>
 	/// 购买背包格子
@@ -474,7 +474,7 @@ namespace msg {
 		public int getIndex() { return _index; }
 		public void setIndex(int value) { _index = value; }
 		    
-		public override int _msgid() { return 1627; }
+		public override int _msgid() { return MsgDef.CSAddItemBag; }
 	}
 	/// <summary>
 	/// 购买背包格子结果
@@ -516,7 +516,7 @@ namespace msg {
 		private bool ShouldSerializeitemBagNum() { return itemBagNumSpecified; }
 		private void ResetitemBagNum() { itemBagNumSpecified = false; }
 		    
-		public override int _msgid() { return 1628; }
+		public override int _msgid() { return MsgDef.SCAddItemBagResult; }
 	}
 	/// <summary>
 	/// 获得道具信息
@@ -594,7 +594,7 @@ namespace msg {
 			get { return _gainitems; }
 		}
 		    
-		public override int _msgid() { return 1643; }
+		public override int _msgid() { return MsgDef.SCItemShow; }
 	}
 	/// <summary>
 	/// 道具CD数据刷新
@@ -620,7 +620,7 @@ namespace msg {
 			get { return _itemCDs; }
 		}
 		    
-		public override int _msgid() { return 1646; }
+		public override int _msgid() { return MsgDef.SCItemUseCDUpdate; }
 	}
 
 }// end of namespace msg
@@ -679,7 +679,7 @@ namespace msg {
 		public int getFlySn() { return _flySn; }
 		public void setFlySn(int value) { _flySn = value; }
 		    
-		public override int _msgid() { return 1701; }
+		public override int _msgid() { return MsgDef.CSFlyUp; }
 	}
 
 }

@@ -183,7 +183,7 @@ namespace msg
 		/// Message id reported through msg_base. Each result in this file sits one above its
 		/// request, e.g. CSFlyEnd 1705 and SCFlyEndResult 1706.
 		/// </summary>
-		public override int _msgid() {return 1702;}
+		public override int _msgid() {return MsgDef.SCFlyUpResult;}
 	}
 	
 
@@ -226,7 +226,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1705;}
+		public override int _msgid() {return MsgDef.CSFlyEnd;}
 	}
 	
 
@@ -336,7 +336,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1706;}
+		public override int _msgid() {return MsgDef.SCFlyEndResult;}
 	}
 	
 
@@ -379,7 +379,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1707;}
+		public override int _msgid() {return MsgDef.CSFlyDownImmediate;}
 	}
 	
 
@@ -485,7 +485,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1708;}
+		public override int _msgid() {return MsgDef.SCFlyDownImmediateResult;}
 	}
 	
 
@@ -521,7 +521,7 @@ namespace msg
 			_times = value;
 		}
 		
-		public override int _msgid() {return 1709;}
+		public override int _msgid() {return MsgDef.SCFlyTimeChange;}
 	}
 	
 
@@ -583,7 +583,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1710;}
+		public override int _msgid() {return MsgDef.SCFlyInterrupt;}
 	}
 	
 
@@ -652,7 +652,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1720;}
+		public override int _msgid() {return MsgDef.CSJumpBegin;}
 	}
 	
 
@@ -790,7 +790,7 @@ namespace msg
 		/// <summary>
 		/// The jump messages use ids 1720 to 1723, apart from the flight ids 1702 to 1710.
 		/// </summary>
-		public override int _msgid() {return 1721;}
+		public override int _msgid() {return MsgDef.SCJumpBeginResult;}
 	}
 	
 
@@ -829,7 +829,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1722;}
+		public override int _msgid() {return MsgDef.CSJumpEnd;}
 	}
 	
 
@@ -933,7 +933,7 @@ namespace msg
 			_posEnd = value;
 		}
 		
-		public override int _msgid() {return 1723;}
+		public override int _msgid() {return MsgDef.SCJumpEndResult;}
 	}
 	
 }

@@ -116,7 +116,7 @@ namespace msg
         /// </summary>
         public override int _msgid()
         {
-            return 7902;
+            return MsgDef.SCOpenNpcPanel;
         }
     }
 
@@ -174,7 +174,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 7903;
+            return MsgDef.CSUseNpcFunc;
         }
     }
 
@@ -252,7 +252,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9901;
+            return MsgDef.CSTest;
         }
     }
 
@@ -328,7 +328,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9902;
+            return MsgDef.SCTest;
         }
     }
 
@@ -405,7 +405,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9903;
+            return MsgDef.CSTestAddItem;
         }
     }
 
@@ -479,7 +479,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9904;
+            return MsgDef.SCTestAddItem;
         }
     }
 
@@ -553,7 +553,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9905;
+            return MsgDef.CSTestAddMoney;
         }
     }
 
@@ -627,7 +627,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9906;
+            return MsgDef.CSTestAddProduce;
         }
     }
 
@@ -664,7 +664,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9907;
+            return MsgDef.CSTestRepItemPass;
         }
     }
 
@@ -703,7 +703,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9908;
+            return MsgDef.CSTestGiveGeneral;
         }
     }
 
@@ -723,7 +723,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9909;
+            return MsgDef.CSTestWhoIsMyDad;
         }
     }
 
@@ -761,7 +761,7 @@ namespace msg
 
         public override int _msgid()
         {
-            return 9910;
+            return MsgDef.CSTestRepChapterPass;
         }
     }
 }

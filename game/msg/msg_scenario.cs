@@ -33,7 +33,7 @@ namespace msg
 					}				
 				public override int _msgid()
 				{
-					return 4001;
+					return MsgDef.SCScenarioStart;
 				}
 	}
 				[Serializable, ProtoContract(Name = @"CSScenarioEnd")]
@@ -66,7 +66,7 @@ namespace msg
 					}				
 				public override int _msgid()
 				{
-					return 4002;
+					return MsgDef.CSScenarioEnd;
 				}
 	}
 }

@@ -92,7 +92,7 @@ namespace msg{
         /// agree with the peer.
         /// </summary>
         public override int _msgid(){
-            return 4710;
+            return MsgDef.SCInviteHuman;
         }
     }
   
@@ -107,7 +107,7 @@ namespace msg{
         {
         }
         public override int _msgid(){
-            return 4713;
+            return MsgDef.CSTeamLeave;
         }
     }
   
@@ -118,7 +118,7 @@ namespace msg{
         {
         }
         public override int _msgid(){
-            return 4714;
+            return MsgDef.CSGetMyTeam;
         }
     }
   
@@ -187,7 +187,7 @@ namespace msg{
         private bool ShouldSerializeautoJoin() { return autoJoinSpecified; }
         private void ResetautoJoin() { autoJoinSpecified = false; }
         public override int _msgid(){
-            return 4715;
+            return MsgDef.SCGetMyTeam;
         }
     }
   
@@ -233,7 +233,7 @@ namespace msg{
         private bool ShouldSerializehumanId() { return humanIdSpecified; }
         private void ResethumanId() { humanIdSpecified = false; }
         public override int _msgid(){
-            return 4716;
+            return MsgDef.CSSetTeamCaptain;
         }
     }
   
@@ -271,7 +271,7 @@ namespace msg{
         private bool ShouldSerializeisSuccess() { return isSuccessSpecified; }
         private void ResetisSuccess() { isSuccessSpecified = false; }
         public override int _msgid(){
-            return 4717;
+            return MsgDef.SCSetTeamCaptain;
         }
     }
   
@@ -375,7 +375,7 @@ namespace msg{
         private bool ShouldSerializechannel() { return channelSpecified; }
         private void Resetchannel() { channelSpecified = false; }
         public override int _msgid(){
-            return 4718;
+            return MsgDef.CSSendRecruit;
         }
     }
   
@@ -436,7 +436,7 @@ namespace msg{
         }
 
         public override int _msgid(){
-            return 4719;
+            return MsgDef.SCSendRecruit;
         }
     }
   
@@ -447,7 +447,7 @@ namespace msg{
         {
         }
         public override int _msgid(){
-            return 4720;
+            return MsgDef.CSGetTeamMain;
         }
     }
   
@@ -486,7 +486,7 @@ namespace msg{
             get { return _teamMain; }
         }
         public override int _msgid(){
-            return 4721;
+            return MsgDef.SCGetTeamMain;
         }
     }
   
@@ -524,7 +524,7 @@ namespace msg{
         private bool ShouldSerializehumanId() { return humanIdSpecified; }
         private void ResethumanId() { humanIdSpecified = false; }
         public override int _msgid(){
-            return 4722;
+            return MsgDef.CSRemoveMember;
         }
     }
   
@@ -585,7 +585,7 @@ namespace msg{
         }
 
         public override int _msgid(){
-            return 4723;
+            return MsgDef.SCRemoveMember;
         }
     }
   
@@ -596,7 +596,7 @@ namespace msg{
         {
         }
         public override int _msgid(){
-            return 4724;
+            return MsgDef.CSGetNearbyUsers;
         }
     }
   
@@ -628,7 +628,7 @@ namespace msg{
             get { return _nearbyUsers; }
         }
         public override int _msgid(){
-            return 4725;
+            return MsgDef.SCGetNearbyUsers;
         }
     }
   
@@ -672,7 +672,7 @@ namespace msg{
         private bool ShouldSerializeteamId() { return teamIdSpecified; }
         private void ResetteamId() { teamIdSpecified = false; }
         public override int _msgid(){
-            return 4726;
+            return MsgDef.CSAgreeInvite;
         }
     }
   
@@ -714,7 +714,7 @@ namespace msg{
         private bool ShouldSerializeisSuccess() { return isSuccessSpecified; }
         private void ResetisSuccess() { isSuccessSpecified = false; }
         public override int _msgid(){
-            return 4728;
+            return MsgDef.SCTeamLeave;
         }
     }
   
@@ -725,7 +725,7 @@ namespace msg{
         {
         }
         public override int _msgid(){
-            return 4731;
+            return MsgDef.CSCleanApply;
         }
     }
   
@@ -766,7 +766,7 @@ namespace msg{
         private bool ShouldSerializeisSuccess() { return isSuccessSpecified; }
         private void ResetisSuccess() { isSuccessSpecified = false; }
         public override int _msgid(){
-            return 4732;
+            return MsgDef.SCCleanApply;
         }
     }
   
@@ -802,7 +802,7 @@ namespace msg{
         }
 
         public override int _msgid(){
-            return 4733;
+            return MsgDef.SCTeamInfo;
         }
     }
   
@@ -846,7 +846,7 @@ namespace msg{
         private bool ShouldSerializebeRemoved() { return beRemovedSpecified; }
         private void ResetbeRemoved() { beRemovedSpecified = false; }
         public override int _msgid(){
-            return 4734;
+            return MsgDef.SCBeRemoved;
         }
     }
   

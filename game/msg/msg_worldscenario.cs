@@ -76,7 +76,7 @@ namespace msg
 			_sn = value;
 		}
 
-		public override int _msgid() { return 4003; }
+		public override int _msgid() { return MsgDef.SCScenarioEnd; }
 
 	}
 
@@ -120,7 +120,7 @@ namespace msg
 			_sn = value;
 		}
 
-		public override int _msgid() { return 4004; }
+		public override int _msgid() { return MsgDef.CSScenarioTrigger; }
 
 	}
 
@@ -319,7 +319,7 @@ namespace msg
 		{
 		}
 
-		public override int _msgid() { return 4101; }
+		public override int _msgid() { return MsgDef.CSXiaKeList; }
 
 	}
 
@@ -391,7 +391,7 @@ namespace msg
 
 		[global::ProtoBuf.ProtoMember(2, Name=@"xiaKeList", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<DXiaKeInfo> xiaKeList { get { return _xiaKeList; } }
-		public override int _msgid() { return 4102; }
+		public override int _msgid() { return MsgDef.SCXiaKeList; }
 
 	}
 
@@ -1015,7 +1015,7 @@ namespace msg
 		{
 		}
 
-		public override int _msgid() { return 4201; }
+		public override int _msgid() { return MsgDef.CSGetChongWuInfoList; }
 
 	}
 
@@ -1087,7 +1087,7 @@ namespace msg
 
 		[global::ProtoBuf.ProtoMember(2, Name=@"chongWuList", DataFormat = global::ProtoBuf.DataFormat.Default)]
 		public List<DChongWuInfo> chongWuList { get { return _chongWuList; } }
-		public override int _msgid() { return 4202; }
+		public override int _msgid() { return MsgDef.SCGetChongWuInfoList; }
 
 	}
 
@@ -1131,7 +1131,7 @@ namespace msg
 			_id = value;
 		}
 
-		public override int _msgid() { return 4203; }
+		public override int _msgid() { return MsgDef.CSReleaseChongWu; }
 
 	}
 
@@ -1175,7 +1175,7 @@ namespace msg
 			_result = value;
 		}
 
-		public override int _msgid() { return 4204; }
+		public override int _msgid() { return MsgDef.SCReleaseChongWu; }
 
 	}
 
@@ -1244,7 +1244,7 @@ namespace msg
 			_fight = value;
 		}
 
-		public override int _msgid() { return 4205; }
+		public override int _msgid() { return MsgDef.CSChongWuInBattle; }
 
 	}
 
@@ -1288,7 +1288,7 @@ namespace msg
 			_result = value;
 		}
 
-		public override int _msgid() { return 4206; }
+		public override int _msgid() { return MsgDef.SCChongWuInBattle; }
 
 	}
 
@@ -1357,7 +1357,7 @@ namespace msg
 			_display = value;
 		}
 
-		public override int _msgid() { return 4207; }
+		public override int _msgid() { return MsgDef.CSChongWuInDisplay; }
 
 	}
 

@@ -183,7 +183,7 @@ namespace msg{
 		/// range 2701 to 2729.
 		/// </summary>
 		public override int _msgid() {
-			return 2701;
+			return MsgDef.CSCreateUnion;
 		}
 	}
 
@@ -248,7 +248,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2702;
+			return MsgDef.SCCreateUnion;
 		}
 	}
 
@@ -283,7 +283,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2703;
+			return MsgDef.CSUnionApply;
 		}
 	}
 
@@ -335,7 +335,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2704;
+			return MsgDef.SCUnionApply;
 		}
 	}
 
@@ -370,7 +370,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2705;
+			return MsgDef.CSApproveUnionApply;
 		}
 	}
 
@@ -404,7 +404,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2706;
+			return MsgDef.SCApproveUnionApply;
 		}
 	}
 
@@ -438,7 +438,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2707;
+			return MsgDef.CSRefuseUnionApply;
 		}
 	}
 
@@ -460,7 +460,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2708;
+			return MsgDef.CSGetUnionApplyList;
 		}
 	}
 
@@ -495,7 +495,7 @@ namespace msg{
 		}
 		  
 		public override int _msgid() {
-			return 2709;
+			return MsgDef.SCGetUnionApplyList;
 		}
 	}
 
@@ -530,7 +530,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2710;
+			return MsgDef.CSUnionInfo;
 		}
 	}
 
@@ -586,7 +586,7 @@ namespace msg{
 		}
 		  
 		public override int _msgid() {
-			return 2711;
+			return MsgDef.SCUnionInfo;
 		}
 	}
 
@@ -643,7 +643,7 @@ namespace msg{
 		private void Resetconfirm() { confirmSpecified = false; }
 
 		public override int _msgid() {
-			return 2712;
+			return MsgDef.CSQuitUnion;
 		}
 	}
 
@@ -662,7 +662,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2713;
+			return MsgDef.CSGetUnionList;
 		}
 	}
 
@@ -693,7 +693,7 @@ namespace msg{
 		}
 		  
 		public override int _msgid() {
-			return 2714;
+			return MsgDef.SCGetUnionList;
 		}
 	}
 
@@ -767,7 +767,7 @@ namespace msg{
 		private void Resetconfirm() { confirmSpecified = false; }
 
 		public override int _msgid() {
-			return 2715;
+			return MsgDef.CSInviteIntoUnion;
 		}
 	}
 
@@ -801,7 +801,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2716;
+			return MsgDef.SCInviteIntoUnion;
 		}
 	}
 
@@ -836,7 +836,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2717;
+			return MsgDef.CSRemoveFromUnion;
 		}
 	}
 
@@ -870,7 +870,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2718;
+			return MsgDef.SCRemoveFromUnion;
 		}
 	}
 
@@ -922,7 +922,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2719;
+			return MsgDef.CSDutyDesignate;
 		}
 	}
 
@@ -956,7 +956,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2720;
+			return MsgDef.SCDutyDesignate;
 		}
 	}
 
@@ -992,7 +992,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2721;
+			return MsgDef.CSAlterNotice;
 		}
 	}
 
@@ -1045,7 +1045,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2722;
+			return MsgDef.SCAlterNotice;
 		}
 	}
 
@@ -1080,7 +1080,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2723;
+			return MsgDef.CSUnionContribution;
 		}
 	}
 
@@ -1114,7 +1114,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2724;
+			return MsgDef.SCUnionContribution;
 		}
 	}
 
@@ -1150,7 +1150,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2725;
+			return MsgDef.CSSearchUnionList;
 		}
 	}
 
@@ -1182,7 +1182,7 @@ namespace msg{
 		}
 		  
 		public override int _msgid() {
-			return 2726;
+			return MsgDef.SCSearchUnionList;
 		}
 	}
 
@@ -1217,7 +1217,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2727;
+			return MsgDef.CSDutyList;
 		}
 	}
 
@@ -1270,7 +1270,7 @@ namespace msg{
 		}
 		  
 		public override int _msgid() {
-			return 2728;
+			return MsgDef.SCDutyList;
 		}
 	}
 
@@ -1289,7 +1289,7 @@ namespace msg{
 		}
 
 		public override int _msgid() {
-			return 2729;
+			return MsgDef.CSContributionUI;
 		}
 	}
 

@@ -525,7 +525,7 @@ namespace msg
 		/// </summary>
 		public override int _msgid()
 		{
-			return 1327;
+			return MsgDef.SCFightRoundBattleSkill;
 		}
 	}
 	/// <summary>
@@ -546,7 +546,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1328;
+			return MsgDef.CSFightHandShake;
 		}
 	}
 	
@@ -562,7 +562,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1329;
+			return MsgDef.SCFightHandShake;
 		}
 	}
 	/// <summary>
@@ -669,7 +669,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1330;
+			return MsgDef.SCRoundSkillList;
 		}
 	}
 	[global::System.Serializable]
@@ -711,7 +711,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1331;
+			return MsgDef.CSFightHumanPlayEnd;
 		}
 	}
 	[global::System.Serializable]
@@ -753,7 +753,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1332;
+			return MsgDef.SCFightRoundEnd;
 		}
 	}
 	/// <summary>
@@ -827,7 +827,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1333;
+			return MsgDef.SCFightBattleEnd;
 		}
 	}
 	
@@ -843,7 +843,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1334;
+			return MsgDef.CSFightBattleLeave;
 		}
 	}
 	
@@ -890,7 +890,7 @@ namespace msg
 		  
 		public override int _msgid()
 		{
-			return 1335;
+			return MsgDef.CSUnionFightAuto;
 		}
 	}
 }

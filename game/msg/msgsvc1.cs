@@ -76,7 +76,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 7802;
+			return MsgDef.SCFashionList;
 		}
 	}
 
@@ -118,7 +118,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 7803;
+			return MsgDef.SCFashionChange;
 		}
 	}
 
@@ -161,7 +161,7 @@ namespace msg
 		private void Resetsn() { snSpecified = false; }
 		public override int _msgid()
 		{
-			return 7804;
+			return MsgDef.CSFashionPutOn;
 		}
 	}
 
@@ -259,7 +259,7 @@ namespace msg
 		private void ResetinsideColour() { insideColourSpecified = false; }
 		public override int _msgid()
 		{
-			return 7805;
+			return MsgDef.CSDye;
 		}
 	}
 
@@ -375,7 +375,7 @@ namespace msg
 		private void ResetinsideColour() { insideColourSpecified = false; }
 		public override int _msgid()
 		{
-			return 7806;
+			return MsgDef.SCDye;
 		}
 	}
 
@@ -416,7 +416,7 @@ namespace msg
 		private void ResetuseGold() { useGoldSpecified = false; }
 		public override int _msgid()
 		{
-			return 7807;
+			return MsgDef.CSOpenColour;
 		}
 	}
 
@@ -500,7 +500,7 @@ namespace msg
 		private void Resetcolour() { colourSpecified = false; }
 		public override int _msgid()
 		{
-			return 7808;
+			return MsgDef.SCOpenColour;
 		}
 	}
 
@@ -517,7 +517,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 7809;
+			return MsgDef.CSExtend;
 		}
 	}
 
@@ -592,7 +592,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 7810;
+			return MsgDef.SCExtend;
 		}
 	}
 
@@ -660,7 +660,7 @@ namespace msg
 		private void Resettime() { timeSpecified = false; }
 		public override int _msgid()
 		{
-			return 7811;
+			return MsgDef.CSBuyFashion;
 		}
 	}
 
@@ -692,7 +692,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 7812;
+			return MsgDef.SCBuyFashion;
 		}
 	}
 	[global::System.Serializable, global::ProtoBuf.ProtoContract(Name="SCFashionRed")]
@@ -732,7 +732,7 @@ namespace msg
 		private void Resetlight() { lightSpecified = false; }
 		public override int _msgid()
 		{
-			return 7813;
+			return MsgDef.SCFashionRed;
 		}
 	}
 
@@ -773,7 +773,7 @@ namespace msg
 		private void Resetsn() { snSpecified = false; }
 		public override int _msgid()
 		{
-			return 7814;
+			return MsgDef.CSRedPoint;
 		}
 	}
 }

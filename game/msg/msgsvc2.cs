@@ -103,7 +103,7 @@ namespace msg
 		}
 		public override int _msgid()
 		{
-			return 7901;
+			return MsgDef.CSOpenNpcPanel;
 		}
 	}
 

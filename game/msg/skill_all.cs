@@ -36,7 +36,7 @@ public class CSSkillUpgrade : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2901;
+        return MsgDef.CSSkillUpgrade;
     }
   }
 
@@ -98,7 +98,7 @@ public class SCSkillUpgradeResult : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2902;
+        return MsgDef.SCSkillUpgradeResult;
     }
   }
 
@@ -129,7 +129,7 @@ public class SCSkillUpdate : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2903;
+        return MsgDef.SCSkillUpdate;
     }
   }
 }

@@ -114,7 +114,7 @@ public class CSXiLianPet : Utils.msg_base
     /// </summary>
     public override int _msgid()
     {
-        return 2743;
+        return MsgDef.CSXiLianPet;
     }
   }
 
@@ -152,7 +152,7 @@ public class CSComposePet : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2744;
+        return MsgDef.CSComposePet;
     }
   }
 
@@ -241,7 +241,7 @@ public class CSStudyPetSkill : Utils.msg_base
     
     public override int _msgid()
     {
-        return 2745;
+        return MsgDef.CSStudyPetSkill;
     }
   }
 
@@ -348,7 +348,7 @@ public class CSGetPetFosterInfo : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2746;
+        return MsgDef.CSGetPetFosterInfo;
     }
   }
 
@@ -383,7 +383,7 @@ public class SCGetPetFosterInfo : Utils.msg_base
     }
     public override int _msgid()
     {
-        return 2747;
+        return MsgDef.SCGetPetFosterInfo;
     }
   }
 
@@ -510,7 +510,7 @@ public class CSFosterPet : Utils.msg_base
     
     public override int _msgid()
     {
-        return 2748;
+        return MsgDef.CSFosterPet;
     }
   }
 }
