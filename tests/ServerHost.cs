@@ -16,6 +16,7 @@ public static class ServerHost
 	/// that fails (a port still held) is tried again, and what it printed is given when none succeeds.</summary>
 	public static void Start()
 	{
+		GameHost.Start(); // the settings first: the repository is found from the content folder
 		if (process != null && !process.HasExited) return;
 		string repo = Path.GetDirectoryName(Application.contentPath);
 		string build = Path.GetRelativePath(Path.Combine(repo, "tests"), AppContext.BaseDirectory);
