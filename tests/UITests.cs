@@ -425,7 +425,13 @@ public class UIInputTests : IDisposable
 		end
 		PelvaVio.LuaInputMod.Instance():SetMainJoyStickVisible(true)";
 
-	public UIInputTests() { GameHost.Start(); UIView.Lua(Handlers); }
+	public UIInputTests()
+	{
+		GameHost.Start();
+		// An earlier test's last tap is past its double-tap time before this one's first.
+		EngineLoop.Run(15);
+		UIView.Lua(Handlers);
+	}
 	public void Dispose()
 	{
 		Input.ResetInputAxes();
