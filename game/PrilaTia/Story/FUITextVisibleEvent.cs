@@ -53,7 +53,7 @@ namespace PrilaTia.Story
         {
             // When the trigger arrives at or after the event's end, the text stays hidden.
             // Otherwise it is shown for the event's span.
-            this.UITextOwner.Visible = timeSinceTrigger >= this.LengthTime ? false : true;
+            this.UITextOwner.Visible = timeSinceTrigger < this.LengthTime;
         }
 
         protected override void OnFinish()
