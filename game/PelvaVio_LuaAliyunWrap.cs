@@ -53,8 +53,8 @@ public class PelvaVio_LuaAliyunWrap
 		{
 			// The overload is chosen by argument count alone. The types are then checked position
 			// by position, and a wrong type raises a Lua error.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 0)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.LuaAliyun o = new PelvaVio.LuaAliyun();
 				ToLua.PushObject(L, o);
@@ -145,8 +145,8 @@ public class PelvaVio_LuaAliyunWrap
 		{
 			// Five arguments leave SSL disabled, while six let the caller choose. Any other count
 			// is rejected.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 5)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 5)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string endpoint = ToLua.CheckString(L, 2);
@@ -160,15 +160,15 @@ public class PelvaVio_LuaAliyunWrap
 				luaAliyun.InitOverseas(endpoint, accessKeyId, accessKeySecret, partSize, false);
 				result = 0;
 			}
-			else if (num == 6)
+			else if (count == 6)
 			{
-				PelvaVio.LuaAliyun luaAliyun2 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string endpoint2 = ToLua.CheckString(L, 2);
-				string accessKeyId2 = ToLua.CheckString(L, 3);
-				string accessKeySecret2 = ToLua.CheckString(L, 4);
-				int partSize2 = (int)LuaDLL.luaL_checknumber(L, 5);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string endpoint = ToLua.CheckString(L, 2);
+				string accessKeyId = ToLua.CheckString(L, 3);
+				string accessKeySecret = ToLua.CheckString(L, 4);
+				int partSize = (int)LuaDLL.luaL_checknumber(L, 5);
 				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 6);
-				luaAliyun2.InitOverseas(endpoint2, accessKeyId2, accessKeySecret2, partSize2, sslEnabled);
+				luaAliyun.InitOverseas(endpoint, accessKeyId, accessKeySecret, partSize, sslEnabled);
 				result = 0;
 			}
 			else
@@ -215,8 +215,8 @@ public class PelvaVio_LuaAliyunWrap
 		{
 			// Trailing callbacks are optional. If the progress callback or the completion callback
 			// is omitted, null is passed in its place.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
@@ -227,29 +227,29 @@ public class PelvaVio_LuaAliyunWrap
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				PelvaVio.LuaAliyun luaAliyun2 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey2 = ToLua.CheckString(L, 2);
-				string fileOutput2 = ToLua.CheckString(L, 3);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileOutput = ToLua.CheckString(L, 3);
 				// The Lua function in slot 4 is wrapped as a C# progress delegate. It is later
 				// invoked by the transfer code, not by this wrapper.
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
-				string s2 = luaAliyun2.DownOverrideFile(fileKey2, fileOutput2, onDownFileStatus, null);
-				LuaDLL.lua_pushstring(L, s2);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
+				string s = luaAliyun.DownOverrideFile(fileKey, fileOutput, onDownFileStatus, null);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaAliyun luaAliyun3 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey3 = ToLua.CheckString(L, 2);
-				string fileOutput3 = ToLua.CheckString(L, 3);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus2 = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileOutput = ToLua.CheckString(L, 3);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
 				// The completion callback can only be given together with a progress callback,
 				// because it is read from slot 5.
-				PelvaVio.DownloadCallback onDownComplete = (PelvaVio.DownloadCallback)(object)ToLua.CheckDelegate<PelvaVio.DownloadCallback>(L, 5);
-				string s3 = luaAliyun3.DownOverrideFile(fileKey3, fileOutput3, onDownFileStatus2, onDownComplete);
-				LuaDLL.lua_pushstring(L, s3);
+				PelvaVio.DownloadCallback onDownComplete = ToLua.CheckDelegate<PelvaVio.DownloadCallback>(L, 5);
+				string s = luaAliyun.DownOverrideFile(fileKey, fileOutput, onDownFileStatus, onDownComplete);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
 			else
@@ -270,8 +270,8 @@ public class PelvaVio_LuaAliyunWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
@@ -280,25 +280,25 @@ public class PelvaVio_LuaAliyunWrap
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				PelvaVio.LuaAliyun luaAliyun2 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey2 = ToLua.CheckString(L, 2);
-				string fileOutput2 = ToLua.CheckString(L, 3);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
-				string s2 = luaAliyun2.DownloadFile(fileKey2, fileOutput2, onDownFileStatus, null);
-				LuaDLL.lua_pushstring(L, s2);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileOutput = ToLua.CheckString(L, 3);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
+				string s = luaAliyun.DownloadFile(fileKey, fileOutput, onDownFileStatus, null);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaAliyun luaAliyun3 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey3 = ToLua.CheckString(L, 2);
-				string fileOutput3 = ToLua.CheckString(L, 3);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus2 = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
-				PelvaVio.DownloadCallback onDownComplete = (PelvaVio.DownloadCallback)(object)ToLua.CheckDelegate<PelvaVio.DownloadCallback>(L, 5);
-				string s3 = luaAliyun3.DownloadFile(fileKey3, fileOutput3, onDownFileStatus2, onDownComplete);
-				LuaDLL.lua_pushstring(L, s3);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileOutput = ToLua.CheckString(L, 3);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onDownFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 4);
+				PelvaVio.DownloadCallback onDownComplete = ToLua.CheckDelegate<PelvaVio.DownloadCallback>(L, 5);
+				string s = luaAliyun.DownloadFile(fileKey, fileOutput, onDownFileStatus, onDownComplete);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
 			else
@@ -319,8 +319,8 @@ public class PelvaVio_LuaAliyunWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
@@ -331,54 +331,54 @@ public class PelvaVio_LuaAliyunWrap
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				PelvaVio.LuaAliyun luaAliyun2 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey2 = ToLua.CheckString(L, 2);
-				string fileInput2 = ToLua.CheckString(L, 3);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
 				// Slot 4 must be a real boolean. This check does not accept Lua truthiness such as
 				// nil or a number.
 				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
-				string s2 = luaAliyun2.UploadFileOverseas(fileKey2, fileInput2, sslEnabled, null, null, false);
-				LuaDLL.lua_pushstring(L, s2);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, null, null, false);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaAliyun luaAliyun3 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey3 = ToLua.CheckString(L, 2);
-				string fileInput3 = ToLua.CheckString(L, 3);
-				bool sslEnabled2 = LuaDLL.luaL_checkboolean(L, 4);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				string s3 = luaAliyun3.UploadFileOverseas(fileKey3, fileInput3, sslEnabled2, onUploadFileStatus, null, false);
-				LuaDLL.lua_pushstring(L, s3);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
+				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, onUploadFileStatus, null, false);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 6)
+			else if (count == 6)
 			{
-				PelvaVio.LuaAliyun luaAliyun4 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey4 = ToLua.CheckString(L, 2);
-				string fileInput4 = ToLua.CheckString(L, 3);
-				bool sslEnabled3 = LuaDLL.luaL_checkboolean(L, 4);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus2 = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				Aliyun.OSS.Helper.OnPutObject onUploadComplete = (Aliyun.OSS.Helper.OnPutObject)(object)ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
-				string s4 = luaAliyun4.UploadFileOverseas(fileKey4, fileInput4, sslEnabled3, onUploadFileStatus2, onUploadComplete, false);
-				LuaDLL.lua_pushstring(L, s4);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
+				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
+				Aliyun.OSS.Helper.OnPutObject onUploadComplete = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, onUploadFileStatus, onUploadComplete, false);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 7)
+			else if (count == 7)
 			{
-				PelvaVio.LuaAliyun luaAliyun5 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey5 = ToLua.CheckString(L, 2);
-				string fileInput5 = ToLua.CheckString(L, 3);
-				bool sslEnabled4 = LuaDLL.luaL_checkboolean(L, 4);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus3 = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				Aliyun.OSS.Helper.OnPutObject onUploadComplete2 = (Aliyun.OSS.Helper.OnPutObject)(object)ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
+				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
+				Aliyun.OSS.Helper.OnPutObject onUploadComplete = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
 				// Auto-abort can only be set in the full seven-argument form. Every shorter form
 				// passes false.
 				bool isAutoAbortUploadFile = LuaDLL.luaL_checkboolean(L, 7);
-				string s5 = luaAliyun5.UploadFileOverseas(fileKey5, fileInput5, sslEnabled4, onUploadFileStatus3, onUploadComplete2, isAutoAbortUploadFile);
-				LuaDLL.lua_pushstring(L, s5);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, onUploadFileStatus, onUploadComplete, isAutoAbortUploadFile);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
 			else
@@ -399,8 +399,8 @@ public class PelvaVio_LuaAliyunWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 3)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 3)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
@@ -410,37 +410,37 @@ public class PelvaVio_LuaAliyunWrap
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				PelvaVio.LuaAliyun luaAliyun2 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey2 = ToLua.CheckString(L, 2);
-				string fileInput2 = ToLua.CheckString(L, 3);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
 				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
-				string s2 = luaAliyun2.UploadFile(fileKey2, fileInput2, sslEnabled, null, null);
-				LuaDLL.lua_pushstring(L, s2);
+				string s = luaAliyun.UploadFile(fileKey, fileInput, sslEnabled, null, null);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaAliyun luaAliyun3 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey3 = ToLua.CheckString(L, 2);
-				string fileInput3 = ToLua.CheckString(L, 3);
-				bool sslEnabled2 = LuaDLL.luaL_checkboolean(L, 4);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				string s3 = luaAliyun3.UploadFile(fileKey3, fileInput3, sslEnabled2, onUploadFileStatus, null);
-				LuaDLL.lua_pushstring(L, s3);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
+				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
+				string s = luaAliyun.UploadFile(fileKey, fileInput, sslEnabled, onUploadFileStatus, null);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
-			else if (num == 6)
+			else if (count == 6)
 			{
-				PelvaVio.LuaAliyun luaAliyun4 = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string fileKey4 = ToLua.CheckString(L, 2);
-				string fileInput4 = ToLua.CheckString(L, 3);
-				bool sslEnabled3 = LuaDLL.luaL_checkboolean(L, 4);
-				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus2 = (EventHandler<Aliyun.OSS.StreamTransferProgressArgs>)(object)ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				Aliyun.OSS.Helper.OnPutObject onUploadComplete = (Aliyun.OSS.Helper.OnPutObject)(object)ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
-				string s4 = luaAliyun4.UploadFile(fileKey4, fileInput4, sslEnabled3, onUploadFileStatus2, onUploadComplete);
-				LuaDLL.lua_pushstring(L, s4);
+				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
+				string fileKey = ToLua.CheckString(L, 2);
+				string fileInput = ToLua.CheckString(L, 3);
+				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
+				Aliyun.OSS.Helper.OnPutObject onUploadComplete = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
+				string s = luaAliyun.UploadFile(fileKey, fileInput, sslEnabled, onUploadFileStatus, onUploadComplete);
+				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
 			else
@@ -466,7 +466,7 @@ public class PelvaVio_LuaAliyunWrap
 			ToLua.CheckArgsCount(L, 3);
 			PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 			string fileKey = ToLua.CheckString(L, 2);
-			Aliyun.OSS.Helper.OnDeleteObject callback = (Aliyun.OSS.Helper.OnDeleteObject)(object)ToLua.CheckDelegate<Aliyun.OSS.Helper.OnDeleteObject>(L, 3);
+			Aliyun.OSS.Helper.OnDeleteObject callback = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnDeleteObject>(L, 3);
 			luaAliyun.DeleteFile(fileKey, callback);
 			result = 0;
 		}
@@ -485,13 +485,13 @@ public class PelvaVio_LuaAliyunWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-			string text = ToLua.CheckString(L, 2);
+			string bucket = ToLua.CheckString(L, 2);
 			// The key list must be a C# object implementing IList<string>, as the type check
 			// requires.
 			System.Collections.Generic.IList<string> fileKeys = (System.Collections.Generic.IList<string>)ToLua.CheckObject<System.Collections.Generic.IList<string>>(L, 3);
-			Aliyun.OSS.Helper.OnDeleteObjects callback = (Aliyun.OSS.Helper.OnDeleteObjects)(object)ToLua.CheckDelegate<Aliyun.OSS.Helper.OnDeleteObjects>(L, 4);
+			Aliyun.OSS.Helper.OnDeleteObjects callback = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnDeleteObjects>(L, 4);
 			// This returns nothing to Lua. Results arrive only through the callback.
-			luaAliyun.DeleteFileList(text, fileKeys, callback);
+			luaAliyun.DeleteFileList(bucket, fileKeys, callback);
 			result = 0;
 		}
 		catch (Exception e)
@@ -571,7 +571,7 @@ public class PelvaVio_LuaAliyunWrap
 			PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 			string picPath = ToLua.CheckString(L, 2);
 			// The completion callback is required, because the argument count is fixed at three.
-			Aliyun.Green.Service.OnPronTaskObj onPronTaskCompleted = (Aliyun.Green.Service.OnPronTaskObj)(object)ToLua.CheckDelegate<Aliyun.Green.Service.OnPronTaskObj>(L, 3);
+			Aliyun.Green.Service.OnPronTaskObj onPronTaskCompleted = ToLua.CheckDelegate<Aliyun.Green.Service.OnPronTaskObj>(L, 3);
 			luaAliyun.UploadPicToTestByTask(picPath, onPronTaskCompleted);
 			result = 0;
 		}
