@@ -143,32 +143,32 @@ public class PelvaVio_LuaAliyunWrap
 		int result;
 		try
 		{
-			// Five arguments leave SSL disabled, while six let the caller choose. Any other count
+			// Five arguments leave useCSharp false, while six let the caller choose. Any other count
 			// is rejected.
 			int count = LuaDLL.lua_gettop(L);
 			if (count == 5)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string endpoint = ToLua.CheckString(L, 2);
-				string accessKeyId = ToLua.CheckString(L, 3);
-				string accessKeySecret = ToLua.CheckString(L, 4);
+				string accessKeyId = ToLua.CheckString(L, 2);
+				string accessKeySecret = ToLua.CheckString(L, 3);
+				string endPoint = ToLua.CheckString(L, 4);
 				// Lua numbers are doubles, and the cast truncates toward zero. For example,
 				// 1048576.7 becomes 1048576.
-				int partSize = (int)LuaDLL.luaL_checknumber(L, 5);
-				// When SSL is omitted here, this call passes false. The upload methods below pass
-				// true when it is omitted, so the defaults differ between them.
-				luaAliyun.InitOverseas(endpoint, accessKeyId, accessKeySecret, partSize, false);
+				int maxRunningTaskCount = (int)LuaDLL.luaL_checknumber(L, 5);
+				// When useCSharp is omitted here, this call passes false, as UploadFileOverseas
+				// below does for its own useCSharp.
+				luaAliyun.InitOverseas(accessKeyId, accessKeySecret, endPoint, maxRunningTaskCount, false);
 				result = 0;
 			}
 			else if (count == 6)
 			{
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-				string endpoint = ToLua.CheckString(L, 2);
-				string accessKeyId = ToLua.CheckString(L, 3);
-				string accessKeySecret = ToLua.CheckString(L, 4);
-				int partSize = (int)LuaDLL.luaL_checknumber(L, 5);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 6);
-				luaAliyun.InitOverseas(endpoint, accessKeyId, accessKeySecret, partSize, sslEnabled);
+				string accessKeyId = ToLua.CheckString(L, 2);
+				string accessKeySecret = ToLua.CheckString(L, 3);
+				string endPoint = ToLua.CheckString(L, 4);
+				int maxRunningTaskCount = (int)LuaDLL.luaL_checknumber(L, 5);
+				bool useCSharp = LuaDLL.luaL_checkboolean(L, 6);
+				luaAliyun.InitOverseas(accessKeyId, accessKeySecret, endPoint, maxRunningTaskCount, useCSharp);
 				result = 0;
 			}
 			else
@@ -189,15 +189,15 @@ public class PelvaVio_LuaAliyunWrap
 		int result;
 		try
 		{
-			// Init has one fixed form with no SSL argument. Exactly the instance plus four values
+			// Init has one fixed form with no useCSharp argument. Exactly the instance plus four values
 			// are required.
 			ToLua.CheckArgsCount(L, 5);
 			PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-			string endpoint = ToLua.CheckString(L, 2);
-			string accessKeyId = ToLua.CheckString(L, 3);
-			string accessKeySecret = ToLua.CheckString(L, 4);
-			int partSize = (int)LuaDLL.luaL_checknumber(L, 5);
-			luaAliyun.Init(endpoint, accessKeyId, accessKeySecret, partSize);
+			string accessKeyId = ToLua.CheckString(L, 2);
+			string accessKeySecret = ToLua.CheckString(L, 3);
+			string endPoint = ToLua.CheckString(L, 4);
+			int maxRunningTaskCount = (int)LuaDLL.luaL_checknumber(L, 5);
+			luaAliyun.Init(accessKeyId, accessKeySecret, endPoint, maxRunningTaskCount);
 			result = 0;
 		}
 		catch (Exception e)
@@ -325,7 +325,7 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				// With only a key and a path, SSL defaults to true and auto-abort defaults to
+				// With only a key and a path, useMd5 defaults to true and useCSharp defaults to
 				// false.
 				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, true, null, null, false);
 				LuaDLL.lua_pushstring(L, s);
@@ -338,8 +338,8 @@ public class PelvaVio_LuaAliyunWrap
 				string fileInput = ToLua.CheckString(L, 3);
 				// Slot 4 must be a real boolean. This check does not accept Lua truthiness such as
 				// nil or a number.
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
-				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, null, null, false);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, useMd5, null, null, false);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -348,9 +348,9 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
 				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, onUploadFileStatus, null, false);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, useMd5, onUploadFileStatus, null, false);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -359,10 +359,10 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
 				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
 				Aliyun.OSS.Helper.OnPutObject onUploadComplete = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
-				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, onUploadFileStatus, onUploadComplete, false);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, useMd5, onUploadFileStatus, onUploadComplete, false);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -371,13 +371,13 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
 				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
 				Aliyun.OSS.Helper.OnPutObject onUploadComplete = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
-				// Auto-abort can only be set in the full seven-argument form. Every shorter form
+				// useCSharp can only be set in the full seven-argument form. Every shorter form
 				// passes false.
-				bool isAutoAbortUploadFile = LuaDLL.luaL_checkboolean(L, 7);
-				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, sslEnabled, onUploadFileStatus, onUploadComplete, isAutoAbortUploadFile);
+				bool useCSharp = LuaDLL.luaL_checkboolean(L, 7);
+				string s = luaAliyun.UploadFileOverseas(fileKey, fileInput, useMd5, onUploadFileStatus, onUploadComplete, useCSharp);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -405,7 +405,7 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				// As with the overseas upload, omitting the SSL argument passes true here.
+				// As with the overseas upload, omitting useMd5 passes true here.
 				string s = luaAliyun.UploadFile(fileKey, fileInput, true, null, null);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
@@ -415,8 +415,8 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
-				string s = luaAliyun.UploadFile(fileKey, fileInput, sslEnabled, null, null);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
+				string s = luaAliyun.UploadFile(fileKey, fileInput, useMd5, null, null);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -425,9 +425,9 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
 				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
-				string s = luaAliyun.UploadFile(fileKey, fileInput, sslEnabled, onUploadFileStatus, null);
+				string s = luaAliyun.UploadFile(fileKey, fileInput, useMd5, onUploadFileStatus, null);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -436,10 +436,10 @@ public class PelvaVio_LuaAliyunWrap
 				PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
 				string fileKey = ToLua.CheckString(L, 2);
 				string fileInput = ToLua.CheckString(L, 3);
-				bool sslEnabled = LuaDLL.luaL_checkboolean(L, 4);
+				bool useMd5 = LuaDLL.luaL_checkboolean(L, 4);
 				EventHandler<Aliyun.OSS.StreamTransferProgressArgs> onUploadFileStatus = ToLua.CheckDelegate<EventHandler<Aliyun.OSS.StreamTransferProgressArgs>>(L, 5);
 				Aliyun.OSS.Helper.OnPutObject onUploadComplete = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 6);
-				string s = luaAliyun.UploadFile(fileKey, fileInput, sslEnabled, onUploadFileStatus, onUploadComplete);
+				string s = luaAliyun.UploadFile(fileKey, fileInput, useMd5, onUploadFileStatus, onUploadComplete);
 				LuaDLL.lua_pushstring(L, s);
 				result = 1;
 			}
@@ -507,11 +507,11 @@ public class PelvaVio_LuaAliyunWrap
 		int result;
 		try
 		{
-			// A task is cancelled by its name. The name is passed through to AbortTask unchanged.
+			// A task is cancelled by its id. The id is passed through to AbortTask unchanged.
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.LuaAliyun luaAliyun = (PelvaVio.LuaAliyun)ToLua.CheckObject<PelvaVio.LuaAliyun>(L, 1);
-			string taskName = ToLua.CheckString(L, 2);
-			luaAliyun.AbortTask(taskName);
+			string taskId = ToLua.CheckString(L, 2);
+			luaAliyun.AbortTask(taskId);
 			result = 0;
 		}
 		catch (Exception e)
