@@ -81,10 +81,10 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the no-argument form is supported; passing any argument raises an error naming
 			// New.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.LuaPelvaVioScene o = new PelvaVio.LuaPelvaVioScene();
 				ToLua.PushObject(L, o);
@@ -148,22 +148,22 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			PelvaVio.LuaMUActorEntity o;
 			// One stack value calls AddActor with no class name, and two pass clsName. Any other
 			// count raises an error.
-			if (num == 1)
+			if (count == 1)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				o = luaPelvaVioScene.AddActor();
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				string clsName = ToLua.CheckString(L, 2);
-				o = luaPelvaVioScene2.AddActor(clsName);
+				o = luaPelvaVioScene.AddActor(clsName);
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
@@ -204,42 +204,42 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			PelvaVio.LuaEntity o;
-			if (num == 4)
+			if (count == 4)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				string effectUrl = ToLua.CheckString(L, 2);
-				Vector3 v = ToLua.ToVector3(L, 3);
-				Quaternion q = ToLua.ToQuaternion(L, 4);
+				Vector3 pos = ToLua.ToVector3(L, 3);
+				Quaternion rot = ToLua.ToQuaternion(L, 4);
 				// With four stack values the scale defaults to 1 and the height to -1. The
 				// five-value form below still keeps the height at -1.
-				o = luaPelvaVioScene.AddEffect(effectUrl, v, q, 1f, -1f);
+				o = luaPelvaVioScene.AddEffect(effectUrl, pos, rot, 1f, -1f);
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				string effectUrl2 = ToLua.CheckString(L, 2);
-				Vector3 v2 = ToLua.ToVector3(L, 3);
-				Quaternion q2 = ToLua.ToQuaternion(L, 4);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				string effectUrl = ToLua.CheckString(L, 2);
+				Vector3 pos = ToLua.ToVector3(L, 3);
+				Quaternion rot = ToLua.ToQuaternion(L, 4);
 				// Lua numbers arrive as doubles and are narrowed to float here and throughout this
 				// class, so values beyond float precision lose digits.
 				float scaleRadio = (float)LuaDLL.luaL_checknumber(L, 5);
-				o = luaPelvaVioScene2.AddEffect(effectUrl2, v2, q2, scaleRadio, -1f);
+				o = luaPelvaVioScene.AddEffect(effectUrl, pos, rot, scaleRadio, -1f);
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
-			else if (num == 6)
+			else if (count == 6)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene3 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				string effectUrl3 = ToLua.CheckString(L, 2);
-				Vector3 v3 = ToLua.ToVector3(L, 3);
-				Quaternion q3 = ToLua.ToQuaternion(L, 4);
-				float scaleRadio2 = (float)LuaDLL.luaL_checknumber(L, 5);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				string effectUrl = ToLua.CheckString(L, 2);
+				Vector3 pos = ToLua.ToVector3(L, 3);
+				Quaternion rot = ToLua.ToQuaternion(L, 4);
+				float scaleRadio = (float)LuaDLL.luaL_checknumber(L, 5);
 				float scaleHeight = (float)LuaDLL.luaL_checknumber(L, 6);
-				o = luaPelvaVioScene3.AddEffect(effectUrl3, v3, q3, scaleRadio2, scaleHeight);
+				o = luaPelvaVioScene.AddEffect(effectUrl, pos, rot, scaleRadio, scaleHeight);
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
@@ -261,22 +261,22 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			PelvaVio.LuaEntity o;
 			// One stack value adds an entity with no class name, and two pass clsName. Other
 			// counts raise an error.
-			if (num == 1)
+			if (count == 1)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				o = luaPelvaVioScene.AddEntity();
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				string clsName = ToLua.CheckString(L, 2);
-				o = luaPelvaVioScene2.AddEntity(clsName);
+				o = luaPelvaVioScene.AddEntity(clsName);
 				ToLua.PushObject(L, o);
 				result = 1;
 			}
@@ -322,8 +322,8 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			Vector3 pos = ToLua.ToVector3(L, 2);
 			// pos is passed by ref, so the vector returned after the boolean is whatever the call
 			// left in it, not necessarily the input.
-			bool b = luaPelvaVioScene.CheckPositonByRayCast(ref pos);
-			LuaDLL.lua_pushboolean(L, b);
+			bool hit = luaPelvaVioScene.CheckPositonByRayCast(ref pos);
+			LuaDLL.lua_pushboolean(L, hit);
 			ToLua.Push(L, pos);
 			result = 2;
 		}
@@ -378,23 +378,23 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Order matters here: an entity object is tried before a number, so an entity argument
 			// never reaches the id branch. Both branches need exactly two stack values; any other
 			// count or type raises the error below.
-			if (num == 2 && TypeChecker.CheckTypes<PelvaVio.LuaEntity>(L, 2))
+			if (count == 2 && TypeChecker.CheckTypes<PelvaVio.LuaEntity>(L, 2))
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				PelvaVio.LuaEntity entity = (PelvaVio.LuaEntity)ToLua.ToObject(L, 2);
 				luaPelvaVioScene.DelEntity(entity);
 				result = 0;
 			}
-			else if (num == 2 && TypeChecker.CheckTypes<int>(L, 2))
+			else if (count == 2 && TypeChecker.CheckTypes<int>(L, 2))
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				// The id is truncated toward zero, so 7.9 deletes entity 7 and -1.5 becomes -1.
 				int id = (int)LuaDLL.lua_tonumber(L, 2);
-				luaPelvaVioScene2.DelEntity(id);
+				luaPelvaVioScene.DelEntity(id);
 				result = 0;
 			}
 			else
@@ -415,8 +415,8 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 1)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 1)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				// With only the scene given, born point index 0 is used.
@@ -424,13 +424,13 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 				ToLua.Push(L, bornPoint);
 				result = 1;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				// The index is truncated toward zero, so 1.7 asks for born point 1.
 				int index = (int)LuaDLL.luaL_checknumber(L, 2);
-				Vector3 bornPoint2 = luaPelvaVioScene2.GetBornPoint(index);
-				ToLua.Push(L, bornPoint2);
+				Vector3 bornPoint = luaPelvaVioScene.GetBornPoint(index);
+				ToLua.Push(L, bornPoint);
 				result = 1;
 			}
 			else
@@ -521,12 +521,12 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			ToLua.CheckArgsCount(L, 3);
 			PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 			Vector3 start = ToLua.ToVector3(L, 2);
-			Vector3 v = ToLua.ToVector3(L, 3);
+			Vector3 terrainPos = ToLua.ToVector3(L, 3);
 			// Slot 3 is both input and output. Its vector goes in by ref and comes back, possibly
 			// updated, after the boolean, while the start in slot 2 is only read.
-			bool b = luaPelvaVioScene.GetIntersectTerrainPos(start, ref v);
-			LuaDLL.lua_pushboolean(L, b);
-			ToLua.Push(L, v);
+			bool hit = luaPelvaVioScene.GetIntersectTerrainPos(start, ref terrainPos);
+			LuaDLL.lua_pushboolean(L, hit);
+			ToLua.Push(L, terrainPos);
 			result = 2;
 		}
 		catch (Exception e)
@@ -542,39 +542,39 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 5)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 5)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				Vector3 start = ToLua.ToVector3(L, 2);
 				Vector3 end = ToLua.ToVector3(L, 3);
-				List<Vector3> list = null;
+				List<Vector3> path = null;
 				// Stack slot 4 is never read in this form. The path list comes from this call and
 				// goes back as the second result, so any value at that position is ignored and the
 				// actor must be in slot 5.
 				PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 5);
 				// The integer result is pushed first and the path list second, so scripts receive
 				// two values in that order.
-				int num2 = luaPelvaVioScene.GetPath(start, end, out list, actorEntity, 0f);
-				LuaDLL.lua_pushinteger(L, num2);
+				int pointCount = luaPelvaVioScene.GetPath(start, end, out path, actorEntity, 0f);
+				LuaDLL.lua_pushinteger(L, pointCount);
 				// The list is pushed as a C# List<Vector3> object, while LuaGetPath hands back a
 				// Vector3 array. Scripts reading either must allow for the different types.
-				ToLua.PushSealed<List<Vector3>>(L, list);
+				ToLua.PushSealed<List<Vector3>>(L, path);
 				result = 2;
 			}
-			else if (num == 6)
+			else if (count == 6)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				Vector3 start2 = ToLua.ToVector3(L, 2);
-				Vector3 end2 = ToLua.ToVector3(L, 3);
-				List<Vector3> list2 = null;
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				Vector3 start = ToLua.ToVector3(L, 2);
+				Vector3 end = ToLua.ToVector3(L, 3);
+				List<Vector3> path = null;
 				// As in the five-argument form, slot 4 is skipped. The actor is in slot 5 and
 				// extends is in slot 6.
-				PelvaVio.LuaMUActorEntity actorEntity2 = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 5);
+				PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 5);
 				float extends = (float)LuaDLL.luaL_checknumber(L, 6);
-				int num3 = luaPelvaVioScene2.GetPath(start2, end2, out list2, actorEntity2, extends);
-				LuaDLL.lua_pushinteger(L, num3);
-				ToLua.PushSealed<List<Vector3>>(L, list2);
+				int pointCount = luaPelvaVioScene.GetPath(start, end, out path, actorEntity, extends);
+				LuaDLL.lua_pushinteger(L, pointCount);
+				ToLua.PushSealed<List<Vector3>>(L, path);
 				result = 2;
 			}
 			else
@@ -595,12 +595,12 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			Vector3[] o;
 			// Four or five stack values give start and end as vectors, and eight or nine give the
 			// six coordinates as separate numbers. The actor always follows the positions, and the
 			// optional last number is extends.
-			if (num == 4)
+			if (count == 4)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				Vector3 start = ToLua.ToVector3(L, 2);
@@ -612,43 +612,43 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				Vector3 start2 = ToLua.ToVector3(L, 2);
-				Vector3 end2 = ToLua.ToVector3(L, 3);
-				PelvaVio.LuaMUActorEntity actorEntity2 = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 4);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				Vector3 start = ToLua.ToVector3(L, 2);
+				Vector3 end = ToLua.ToVector3(L, 3);
+				PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 4);
 				float extends = (float)LuaDLL.luaL_checknumber(L, 5);
-				o = luaPelvaVioScene2.LuaGetPath(start2, end2, actorEntity2, extends);
+				o = luaPelvaVioScene.LuaGetPath(start, end, actorEntity, extends);
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 8)
+			else if (count == 8)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene3 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				float startx = (float)LuaDLL.luaL_checknumber(L, 2);
 				float starty = (float)LuaDLL.luaL_checknumber(L, 3);
 				float startz = (float)LuaDLL.luaL_checknumber(L, 4);
 				float endx = (float)LuaDLL.luaL_checknumber(L, 5);
 				float endy = (float)LuaDLL.luaL_checknumber(L, 6);
 				float endz = (float)LuaDLL.luaL_checknumber(L, 7);
-				PelvaVio.LuaMUActorEntity actorEntity3 = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 8);
-				o = luaPelvaVioScene3.LuaGetPath(startx, starty, startz, endx, endy, endz, actorEntity3, 0f);
+				PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 8);
+				o = luaPelvaVioScene.LuaGetPath(startx, starty, startz, endx, endy, endz, actorEntity, 0f);
 				ToLua.Push(L, o);
 				result = 1;
 			}
-			else if (num == 9)
+			else if (count == 9)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene4 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				float startx2 = (float)LuaDLL.luaL_checknumber(L, 2);
-				float starty2 = (float)LuaDLL.luaL_checknumber(L, 3);
-				float startz2 = (float)LuaDLL.luaL_checknumber(L, 4);
-				float endx2 = (float)LuaDLL.luaL_checknumber(L, 5);
-				float endy2 = (float)LuaDLL.luaL_checknumber(L, 6);
-				float endz2 = (float)LuaDLL.luaL_checknumber(L, 7);
-				PelvaVio.LuaMUActorEntity actorEntity4 = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 8);
-				float extends2 = (float)LuaDLL.luaL_checknumber(L, 9);
-				o = luaPelvaVioScene4.LuaGetPath(startx2, starty2, startz2, endx2, endy2, endz2, actorEntity4, extends2);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				float startx = (float)LuaDLL.luaL_checknumber(L, 2);
+				float starty = (float)LuaDLL.luaL_checknumber(L, 3);
+				float startz = (float)LuaDLL.luaL_checknumber(L, 4);
+				float endx = (float)LuaDLL.luaL_checknumber(L, 5);
+				float endy = (float)LuaDLL.luaL_checknumber(L, 6);
+				float endz = (float)LuaDLL.luaL_checknumber(L, 7);
+				PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 8);
+				float extends = (float)LuaDLL.luaL_checknumber(L, 9);
+				o = luaPelvaVioScene.LuaGetPath(startx, starty, startz, endx, endy, endz, actorEntity, extends);
 				ToLua.Push(L, o);
 				result = 1;
 			}
@@ -704,14 +704,14 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 2);
 			Vector3 sourcePos = ToLua.ToVector3(L, 3);
 			Vector3 targetPos = ToLua.ToVector3(L, 4);
-			Vector3 vector;
-			Vector3 vector2;
+			Vector3 cast;
+			Vector3 normal;
 			// Three results go back in the order boolean, first out vector, second out vector;
 			// scripts must unpack them in that order.
-			bool b = luaPelvaVioScene.GetRaycast(actorEntity, sourcePos, targetPos, out vector, out vector2);
-			LuaDLL.lua_pushboolean(L, b);
-			ToLua.Push(L, vector);
-			ToLua.Push(L, vector2);
+			bool hit = luaPelvaVioScene.GetRaycast(actorEntity, sourcePos, targetPos, out cast, out normal);
+			LuaDLL.lua_pushboolean(L, hit);
+			ToLua.Push(L, cast);
+			ToLua.Push(L, normal);
 			result = 3;
 		}
 		catch (Exception e)
@@ -731,8 +731,8 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 			PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 2);
 			Vector3 pos = ToLua.ToVector3(L, 3);
-			bool b = luaPelvaVioScene.IsPositionWalkable(actorEntity, pos);
-			LuaDLL.lua_pushboolean(L, b);
+			bool walkable = luaPelvaVioScene.IsPositionWalkable(actorEntity, pos);
+			LuaDLL.lua_pushboolean(L, walkable);
 			result = 1;
 		}
 		catch (Exception e)
@@ -748,44 +748,44 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Defaults by count: two stack values load with an empty entry type, and
 			// callEnterHandler and changeBg are both true. Each longer form fixes one more of
 			// these from the script.
-			if (num == 2)
+			if (count == 2)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				string name = ToLua.CheckString(L, 2);
 				luaPelvaVioScene.LoadScene(name, string.Empty, true, true);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				string name2 = ToLua.CheckString(L, 2);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				string name = ToLua.CheckString(L, 2);
 				string entryType = ToLua.CheckString(L, 3);
-				luaPelvaVioScene2.LoadScene(name2, entryType, true, true);
+				luaPelvaVioScene.LoadScene(name, entryType, true, true);
 				result = 0;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene3 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				string name3 = ToLua.CheckString(L, 2);
-				string entryType2 = ToLua.CheckString(L, 3);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				string name = ToLua.CheckString(L, 2);
+				string entryType = ToLua.CheckString(L, 3);
 				// luaL_checkboolean requires a real Lua boolean; a number or nil in this slot
 				// raises an error.
 				bool callEnterHandler = LuaDLL.luaL_checkboolean(L, 4);
-				luaPelvaVioScene3.LoadScene(name3, entryType2, callEnterHandler, true);
+				luaPelvaVioScene.LoadScene(name, entryType, callEnterHandler, true);
 				result = 0;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene4 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				string name4 = ToLua.CheckString(L, 2);
-				string entryType3 = ToLua.CheckString(L, 3);
-				bool callEnterHandler2 = LuaDLL.luaL_checkboolean(L, 4);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				string name = ToLua.CheckString(L, 2);
+				string entryType = ToLua.CheckString(L, 3);
+				bool callEnterHandler = LuaDLL.luaL_checkboolean(L, 4);
 				bool changeBg = LuaDLL.luaL_checkboolean(L, 5);
-				luaPelvaVioScene4.LoadScene(name4, entryType3, callEnterHandler2, changeBg);
+				luaPelvaVioScene.LoadScene(name, entryType, callEnterHandler, changeBg);
 				result = 0;
 			}
 			else
@@ -825,22 +825,22 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// One number sets the intensity only. A second number is passed as minDis to the
 			// two-parameter overload.
-			if (num == 2)
+			if (count == 2)
 			{
 				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
 				float intensity = (float)LuaDLL.luaL_checknumber(L, 2);
 				luaPelvaVioScene.OpenRain(intensity);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				PelvaVio.LuaPelvaVioScene luaPelvaVioScene2 = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
-				float intensity2 = (float)LuaDLL.luaL_checknumber(L, 2);
+				PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)ToLua.CheckObject<PelvaVio.LuaPelvaVioScene>(L, 1);
+				float intensity = (float)LuaDLL.luaL_checknumber(L, 2);
 				float minDis = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaPelvaVioScene2.OpenRain(intensity2, minDis);
+				luaPelvaVioScene.OpenRain(intensity, minDis);
 				result = 0;
 			}
 			else
