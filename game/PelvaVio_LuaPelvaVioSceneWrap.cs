@@ -1288,7 +1288,7 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			// The Lua value in slot 2 is converted to an Action. Plain assignment replaces any
 			// handler already set instead of adding another, so only the last assigned handler is
 			// kept.
-			Action onDynamicLoadedOk = (Action)ToLua.CheckDelegate<Action>(L, 2);
+			Action onDynamicLoadedOk = ToLua.CheckDelegate<Action>(L, 2);
 			luaPelvaVioScene.OnDynamicLoadedOk = onDynamicLoadedOk;
 			result = 0;
 		}
@@ -1310,7 +1310,7 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)obj;
 			// The Lua function assigned here is called with three arguments in the order int,
 			// bool, bool, matching Action<int, bool, bool>.
-			Action<int, bool, bool> onHideEntityGroup = (Action<int, bool, bool>)ToLua.CheckDelegate<Action<int, bool, bool>>(L, 2);
+			Action<int, bool, bool> onHideEntityGroup = ToLua.CheckDelegate<Action<int, bool, bool>>(L, 2);
 			luaPelvaVioScene.OnHideEntityGroup = onHideEntityGroup;
 			result = 0;
 		}
@@ -1331,7 +1331,7 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)obj;
 			// Assignment replaces the previous enter handler rather than chaining onto it.
-			Action onEnterScene = (Action)ToLua.CheckDelegate<Action>(L, 2);
+			Action onEnterScene = ToLua.CheckDelegate<Action>(L, 2);
 			luaPelvaVioScene.OnEnterScene = onEnterScene;
 			result = 0;
 		}
@@ -1352,7 +1352,7 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LuaPelvaVioScene luaPelvaVioScene = (PelvaVio.LuaPelvaVioScene)obj;
 			// Assignment replaces the previous leave handler rather than chaining onto it.
-			Action onLeaveScene = (Action)ToLua.CheckDelegate<Action>(L, 2);
+			Action onLeaveScene = ToLua.CheckDelegate<Action>(L, 2);
 			luaPelvaVioScene.OnLeaveScene = onLeaveScene;
 			result = 0;
 		}
