@@ -27,8 +27,8 @@ public class FootPrintWrap
 			// Two arguments: the component itself, as passed by a colon call, and the position.
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			FootPrint footPrint = (FootPrint)LuaInterface.ToLua.CheckObject<FootPrint>(L, 1);
-			UnityEngine.Vector3 vector = LuaInterface.ToLua.ToVector3(L, 2);
-			footPrint.ShowFootPrintPreview(vector);
+			UnityEngine.Vector3 offSet = LuaInterface.ToLua.ToVector3(L, 2);
+			footPrint.ShowFootPrintPreview(offSet);
 			result = 0;
 		}
 		catch (System.Exception exception)
@@ -83,12 +83,12 @@ public class FootPrintWrap
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
-			UnityEngine.Object @object = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
-			UnityEngine.Object object2 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
+			UnityEngine.Object arg0 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
 			// Unity's overloaded == is used here, so a destroyed component compares equal to null
 			// rather than only to itself.
-			bool b = @object == object2;
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool o = arg0 == arg1;
+			LuaInterface.LuaDLL.lua_pushboolean(L, o);
 			// The return value is the number of results pushed for Lua: one boolean here, none
 			// from the setters and the preview calls.
 			result = 1;
@@ -111,8 +111,8 @@ public class FootPrintWrap
 			// fails on first use. Both errors go to Lua with the field name in the message.
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			FootPrint footPrint = (FootPrint)obj;
-			UnityEngine.GameObject[] array = footPrint.footPrints;
-			LuaInterface.ToLua.Push(L, array);
+			UnityEngine.GameObject[] footPrints = footPrint.footPrints;
+			LuaInterface.ToLua.Push(L, footPrints);
 			result = 1;
 		}
 		catch (System.Exception exception)
@@ -132,8 +132,8 @@ public class FootPrintWrap
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			FootPrint footPrint = (FootPrint)obj;
 			// The setter replaces the whole array and does not edit single entries.
-			UnityEngine.GameObject[] array = LuaInterface.ToLua.CheckObjectArray<UnityEngine.GameObject>(L, 2);
-			footPrint.footPrints = array;
+			UnityEngine.GameObject[] footPrints = LuaInterface.ToLua.CheckObjectArray<UnityEngine.GameObject>(L, 2);
+			footPrint.footPrints = footPrints;
 			result = 0;
 		}
 		catch (System.Exception exception)
@@ -152,8 +152,8 @@ public class FootPrintWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			FootPrint footPrint = (FootPrint)obj;
-			bool flag = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
-			footPrint.IsMajor = flag;
+			bool isMajor = LuaInterface.LuaDLL.luaL_checkboolean(L, 2);
+			footPrint.IsMajor = isMajor;
 			result = 0;
 		}
 		catch (System.Exception exception)
