@@ -16,10 +16,10 @@ public class PelvaVio_GameCheckBoxWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the empty-argument form is accepted. Calling New with any argument raises a Lua
 			// error instead of ignoring the extras.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.GameCheckBox o = new PelvaVio.GameCheckBox();
 				ToLua.PushObject(L, o);
@@ -46,7 +46,7 @@ public class PelvaVio_GameCheckBoxWrap
 			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)ToLua.CheckObject<PelvaVio.GameCheckBox>(L, 1);
 			// The Lua function is wrapped as a UnityAction<bool>, which receives the new checked
 			// state.
-			UnityEngine.Events.UnityAction<bool> action = (UnityEngine.Events.UnityAction<bool>)(object)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 2);
+			UnityEngine.Events.UnityAction<bool> action = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 2);
 			gameCheckBox.AddChangeCallBack(action);
 			return 0;
 		}
@@ -65,7 +65,7 @@ public class PelvaVio_GameCheckBoxWrap
 			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)ToLua.CheckObject<PelvaVio.GameCheckBox>(L, 1);
 			// Removal works only if the wrapper built here matches the one built when the handler
 			// was added. A fresh wrapper for the same Lua function may not compare equal to it.
-			UnityEngine.Events.UnityAction<bool> action = (UnityEngine.Events.UnityAction<bool>)(object)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 2);
+			UnityEngine.Events.UnityAction<bool> action = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 2);
 			gameCheckBox.RemoveChangeCallBack(action);
 			return 0;
 		}
@@ -101,7 +101,7 @@ public class PelvaVio_GameCheckBoxWrap
 			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)ToLua.CheckObject<PelvaVio.GameCheckBox>(L, 1);
 			// Click handlers use the CALTATRA listener's VoidDelegate type, not UnityAction, so the
 			// click and change signatures differ.
-			CALTATRA.EventTriggerListener.VoidDelegate action = (CALTATRA.EventTriggerListener.VoidDelegate)(object)ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(L, 2);
+			CALTATRA.EventTriggerListener.VoidDelegate action = ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(L, 2);
 			gameCheckBox.AddClickCallBack(action);
 			return 0;
 		}
@@ -118,7 +118,7 @@ public class PelvaVio_GameCheckBoxWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)ToLua.CheckObject<PelvaVio.GameCheckBox>(L, 1);
-			CALTATRA.EventTriggerListener.VoidDelegate action = (CALTATRA.EventTriggerListener.VoidDelegate)(object)ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(L, 2);
+			CALTATRA.EventTriggerListener.VoidDelegate action = ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(L, 2);
 			gameCheckBox.RemoveClickCallBack(action);
 			return 0;
 		}
@@ -149,13 +149,13 @@ public class PelvaVio_GameCheckBoxWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_Checked(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
 			// Property accessors use ToObject without a type check, so a wrong or nil receiver
 			// fails at the cast and is reported with the "attempt to index" message.
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)obj;
 			bool @checked = gameCheckBox.Checked;
 			LuaDLL.lua_pushboolean(L, @checked);
 			return 1;
@@ -164,54 +164,54 @@ public class PelvaVio_GameCheckBoxWrap
 		{
 			// Passing the fetched object lets the error text tell a nil receiver apart from other
 			// failures.
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Checked on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Checked on a nil value");
 		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_Enabled(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)obj;
 			bool enabled = gameCheckBox.Enabled;
 			LuaDLL.lua_pushboolean(L, enabled);
 			return 1;
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Enabled on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Enabled on a nil value");
 		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_Activated(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)obj;
 			bool activated = gameCheckBox.Activated;
 			LuaDLL.lua_pushboolean(L, activated);
 			return 1;
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Activated on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Activated on a nil value");
 		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_Checked(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)obj;
 			// A non-boolean value raises a Lua error before the property is touched.
 			bool @checked = LuaDLL.luaL_checkboolean(L, 2);
 			gameCheckBox.Checked = @checked;
@@ -219,43 +219,43 @@ public class PelvaVio_GameCheckBoxWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Checked on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Checked on a nil value");
 		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_Enabled(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)obj;
 			bool enabled = LuaDLL.luaL_checkboolean(L, 2);
 			gameCheckBox.Enabled = enabled;
 			return 0;
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Enabled on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Enabled on a nil value");
 		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_Activated(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCheckBox gameCheckBox = (PelvaVio.GameCheckBox)obj;
 			bool activated = LuaDLL.luaL_checkboolean(L, 2);
 			gameCheckBox.Activated = activated;
 			return 0;
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Activated on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Activated on a nil value");
 		}
 	}
 
