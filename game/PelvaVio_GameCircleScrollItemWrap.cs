@@ -11,9 +11,9 @@ public class PelvaVio_GameCircleScrollItemWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the no-argument constructor is exposed.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.GameCircleScrollItem o = new PelvaVio.GameCircleScrollItem();
 				ToLua.PushObject(L, o);
@@ -30,11 +30,11 @@ public class PelvaVio_GameCircleScrollItemWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_Index(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCircleScrollItem gameCircleScrollItem = (PelvaVio.GameCircleScrollItem)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCircleScrollItem gameCircleScrollItem = (PelvaVio.GameCircleScrollItem)obj;
 			int index = gameCircleScrollItem.Index;
 			// The index is pushed as a Lua integer.
 			LuaDLL.lua_pushinteger(L, index);
@@ -42,7 +42,7 @@ public class PelvaVio_GameCircleScrollItemWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index Index on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index Index on a nil value");
 		}
 	}
 
