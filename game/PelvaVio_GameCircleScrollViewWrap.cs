@@ -11,9 +11,9 @@ public class PelvaVio_GameCircleScrollViewWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Any argument to New is rejected with a Lua error.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.GameCircleScrollView o = new PelvaVio.GameCircleScrollView();
 				ToLua.PushObject(L, o);
@@ -55,7 +55,7 @@ public class PelvaVio_GameCircleScrollViewWrap
 			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)ToLua.CheckObject<PelvaVio.GameCircleScrollView>(L, 1);
 			// Start-drag, drag-end and item-click handlers take no parameters. A script that needs
 			// the clicked item must read its state separately.
-			UnityEngine.Events.UnityAction action = (UnityEngine.Events.UnityAction)(object)ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
+			UnityEngine.Events.UnityAction action = ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
 			gameCircleScrollView.AddOnStartDragCallBack(action);
 			return 0;
 		}
@@ -90,7 +90,7 @@ public class PelvaVio_GameCircleScrollViewWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)ToLua.CheckObject<PelvaVio.GameCircleScrollView>(L, 1);
-			UnityEngine.Events.UnityAction action = (UnityEngine.Events.UnityAction)(object)ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
+			UnityEngine.Events.UnityAction action = ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
 			gameCircleScrollView.AddOnDragEndCallBack(action);
 			return 0;
 		}
@@ -123,7 +123,7 @@ public class PelvaVio_GameCircleScrollViewWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)ToLua.CheckObject<PelvaVio.GameCircleScrollView>(L, 1);
-			UnityEngine.Events.UnityAction action = (UnityEngine.Events.UnityAction)(object)ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
+			UnityEngine.Events.UnityAction action = ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
 			gameCircleScrollView.AddOnItemClickedCallBack(action);
 			return 0;
 		}
@@ -153,29 +153,29 @@ public class PelvaVio_GameCircleScrollViewWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_CurrentCenterIndex(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)obj;
 			int currentCenterIndex = gameCircleScrollView.CurrentCenterIndex;
 			LuaDLL.lua_pushinteger(L, currentCenterIndex);
 			return 1;
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index CurrentCenterIndex on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index CurrentCenterIndex on a nil value");
 		}
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_CurrentCenterIndex(IntPtr L)
 	{
-		object @object = null;
+		object obj = null;
 		try
 		{
-			@object = ToLua.ToObject(L, 1);
-			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)@object;
+			obj = ToLua.ToObject(L, 1);
+			PelvaVio.GameCircleScrollView gameCircleScrollView = (PelvaVio.GameCircleScrollView)obj;
 			// The value is truncated like the argument to Select. Whether setting it also moves
 			// the view depends on the property.
 			int currentCenterIndex = (int)LuaDLL.luaL_checknumber(L, 2);
@@ -184,7 +184,7 @@ public class PelvaVio_GameCircleScrollViewWrap
 		}
 		catch (Exception e)
 		{
-			return LuaDLL.toluaL_exception(L, e, @object, "attempt to index CurrentCenterIndex on a nil value");
+			return LuaDLL.toluaL_exception(L, e, obj, "attempt to index CurrentCenterIndex on a nil value");
 		}
 	}
 
