@@ -35,8 +35,8 @@ public class PelvaVio_GameEffectModelWrap
 		{
 			// The constructor accepts only an empty argument list; any argument, even nil, raises
 			// a Lua error rather than being ignored.
-			int obj0 = LuaDLL.lua_gettop(L);
-			if (obj0 == 0)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GameEffectModel toReturn = new PelvaVio.GameEffectModel();
 				ToLua.PushObject(L, toReturn);
