@@ -27,8 +27,8 @@ public class PelvaVio_GameEnhanceScrollItemWrap
 		try
 		{
 			// A nonzero argument count, including a single nil, falls to the error branch.
-			int obj0 = LuaDLL.lua_gettop(L);
-			if (obj0 == 0)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GameEnhanceScrollItem toReturn = new PelvaVio.GameEnhanceScrollItem();
 				ToLua.PushObject(L, toReturn);
