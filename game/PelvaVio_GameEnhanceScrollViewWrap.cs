@@ -25,8 +25,8 @@ public class PelvaVio_GameEnhanceScrollViewWrap
 	{
 		try
 		{
-			int obj0 = LuaDLL.lua_gettop(L);
-			if (obj0 == 0)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GameEnhanceScrollView toReturn = new PelvaVio.GameEnhanceScrollView();
 				ToLua.PushObject(L, toReturn);
