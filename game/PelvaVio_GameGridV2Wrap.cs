@@ -45,10 +45,10 @@ public class PelvaVio_GameGridV2Wrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Any argument at all, even nil, counts toward the stack top and is rejected. Only a
 			// bare New() succeeds.
-			if (num == 0)
+			if (count == 0)
 			{
 				GameGridV2 o = new GameGridV2();
 				ToLua.PushObject(L, o);
@@ -119,7 +119,7 @@ public class PelvaVio_GameGridV2Wrap
 			GameGridV2 gameGridV = (GameGridV2)ToLua.CheckObject<GameGridV2>(L, 1);
 			// CheckDelegate turns the Lua function into a delegate. The grid keeps this delegate,
 			// not the Lua function, so Lua later calls into it through that delegate.
-			Action<GameUIComponent> act = (Action<GameUIComponent>)((object)ToLua.CheckDelegate<Action<GameUIComponent>>(L, 2));
+			Action<GameUIComponent> act = ToLua.CheckDelegate<Action<GameUIComponent>>(L, 2);
 			gameGridV.SetOnCreateRawItemFunc(act);
 			result = 0;
 		}
@@ -138,7 +138,7 @@ public class PelvaVio_GameGridV2Wrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			GameGridV2 gameGridV = (GameGridV2)ToLua.CheckObject<GameGridV2>(L, 1);
-			Action<string> act = (Action<string>)((object)ToLua.CheckDelegate<Action<string>>(L, 2));
+			Action<string> act = ToLua.CheckDelegate<Action<string>>(L, 2);
 			gameGridV.SetOnDestroyRawItemFunc(act);
 			result = 0;
 		}
@@ -159,7 +159,7 @@ public class PelvaVio_GameGridV2Wrap
 			GameGridV2 gameGridV = (GameGridV2)ToLua.CheckObject<GameGridV2>(L, 1);
 			// The callback receives an int and a string, in that order, matching the int ID
 			// returned by AddItem and the info string passed to it.
-			Action<int, string> act = (Action<int, string>)((object)ToLua.CheckDelegate<Action<int, string>>(L, 2));
+			Action<int, string> act = ToLua.CheckDelegate<Action<int, string>>(L, 2);
 			gameGridV.SetUpdateListItemFunc(act);
 			result = 0;
 		}
@@ -178,7 +178,7 @@ public class PelvaVio_GameGridV2Wrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			GameGridV2 gameGridV = (GameGridV2)ToLua.CheckObject<GameGridV2>(L, 1);
-			Action<int> act = (Action<int>)((object)ToLua.CheckDelegate<Action<int>>(L, 2));
+			Action<int> act = ToLua.CheckDelegate<Action<int>>(L, 2);
 			gameGridV.SetDetachRawItemFunc(act);
 			result = 0;
 		}
@@ -199,8 +199,8 @@ public class PelvaVio_GameGridV2Wrap
 			GameGridV2 gameGridV = (GameGridV2)ToLua.CheckObject<GameGridV2>(L, 1);
 			string info = ToLua.CheckString(L, 2);
 			// The int returned here is the handle that RemoveItemByID takes later.
-			int d = gameGridV.AddItem(info);
-			LuaDLL.lua_pushinteger(L, d);
+			int id = gameGridV.AddItem(info);
+			LuaDLL.lua_pushinteger(L, id);
 			result = 1;
 		}
 		catch (Exception e)
