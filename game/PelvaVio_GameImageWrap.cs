@@ -47,9 +47,9 @@ public class PelvaVio_GameImageWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Like the grid constructor, New accepts no arguments. Any argument makes it throw.
-			if (num == 0)
+			if (count == 0)
 			{
 				GameImage o = new GameImage();
 				ToLua.PushObject(L, o);
@@ -95,14 +95,14 @@ public class PelvaVio_GameImageWrap
 		try
 		{
 			// The count includes the image, so exactly two colours must follow. The first is
-			// passed as color and the second as color2, in that order.
+			// passed as top and the second as bottom, in that order.
 			ToLua.CheckArgsCount(L, 3);
 			GameImage gameImage = (GameImage)ToLua.CheckObject<GameImage>(L, 1);
 			// ToColor does not check the type the way the Check* readers do, so the argument is
 			// converted without any CheckColor-style validation.
-			Color color = ToLua.ToColor(L, 2);
-			Color color2 = ToLua.ToColor(L, 3);
-			gameImage.SetGradientColor(color, color2);
+			Color top = ToLua.ToColor(L, 2);
+			Color bottom = ToLua.ToColor(L, 3);
+			gameImage.SetGradientColor(top, bottom);
 			result = 0;
 		}
 		catch (Exception e)
