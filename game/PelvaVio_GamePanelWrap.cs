@@ -49,20 +49,20 @@ public class PelvaVio_GamePanelWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 0)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GamePanel o = new PelvaVio.GamePanel();
 				LuaInterface.ToLua.PushObject(L, o);
 				result = 1;
 			}
-			else if (num == 1)
+			else if (count == 1)
 			{
 				// CheckObject raises a Lua argument error if the argument is not a Transform, so
 				// the constructor never gets a wrong type.
 				UnityEngine.Transform transform = (UnityEngine.Transform)LuaInterface.ToLua.CheckObject<UnityEngine.Transform>(L, 1);
-				PelvaVio.GamePanel o2 = new PelvaVio.GamePanel(transform);
-				LuaInterface.ToLua.PushObject(L, o2);
+				PelvaVio.GamePanel o = new PelvaVio.GamePanel(transform);
+				LuaInterface.ToLua.PushObject(L, o);
 				result = 1;
 			}
 			else
@@ -325,8 +325,8 @@ public class PelvaVio_GamePanelWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			PelvaVio.GamePanel gamePanel = (PelvaVio.GamePanel)LuaInterface.ToLua.CheckObject<PelvaVio.GamePanel>(L, 1);
-			bool b = gamePanel.IsTweenCGAlphaPlaying();
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool isPlaying = gamePanel.IsTweenCGAlphaPlaying();
+			LuaInterface.LuaDLL.lua_pushboolean(L, isPlaying);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -344,10 +344,10 @@ public class PelvaVio_GamePanelWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			PelvaVio.GamePanel gamePanel = (PelvaVio.GamePanel)LuaInterface.ToLua.CheckObject<PelvaVio.GamePanel>(L, 1);
-			float n = gamePanel.GetCanvasAlpha();
+			float canvasAlpha = gamePanel.GetCanvasAlpha();
 			// The float is widened to double because Lua numbers are doubles; the value is
 			// unchanged.
-			LuaInterface.LuaDLL.lua_pushnumber(L, (double)n);
+			LuaInterface.LuaDLL.lua_pushnumber(L, (double)canvasAlpha);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -453,8 +453,8 @@ public class PelvaVio_GamePanelWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			PelvaVio.GamePanel gamePanel = (PelvaVio.GamePanel)obj;
-			bool b = gamePanel.Enable;
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool enable = gamePanel.Enable;
+			LuaInterface.LuaDLL.lua_pushboolean(L, enable);
 			result = 1;
 		}
 		catch (System.Exception e)
