@@ -32,8 +32,8 @@ public class PelvaVio_GamePartComponentWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 0)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GamePartComponent o = new PelvaVio.GamePartComponent();
 				LuaInterface.ToLua.PushObject(L, o);
@@ -108,8 +108,8 @@ public class PelvaVio_GamePartComponentWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			PelvaVio.GamePartComponent gamePartComponent = (PelvaVio.GamePartComponent)LuaInterface.ToLua.CheckObject<PelvaVio.GamePartComponent>(L, 1);
-			bool b = gamePartComponent.UnLoadRes();
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool unloaded = gamePartComponent.UnLoadRes();
+			LuaInterface.LuaDLL.lua_pushboolean(L, unloaded);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -188,8 +188,8 @@ public class PelvaVio_GamePartComponentWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			PelvaVio.GamePartComponent gamePartComponent = (PelvaVio.GamePartComponent)obj;
-			bool b = gamePartComponent.Visible;
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			bool visible = gamePartComponent.Visible;
+			LuaInterface.LuaDLL.lua_pushboolean(L, visible);
 			result = 1;
 		}
 		catch (System.Exception e)
