@@ -25,26 +25,26 @@ public class PelvaVio_GameTextureWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreatePelvaVio_GameTexture(IntPtr L)
 	{
-		int num;
+		int result;
 		try
 		{
-			int countOfArgs = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Same zero-argument rule as GameTextComponent.New.
-			if (countOfArgs == 0)
+			if (count == 0)
 			{
 				GameTexture o = new GameTexture();
 				ToLua.PushObject(L, o);
-				num = 1;
-				return num;
+				result = 1;
+				return result;
 			}
-			num = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: PelvaVio.GameTexture.New");
-			return num;
+			result = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: PelvaVio.GameTexture.New");
+			return result;
 		}
 		catch (Exception e)
 		{
-			num = LuaDLL.toluaL_exception(L, e, null);
+			result = LuaDLL.toluaL_exception(L, e, null);
 		}
-		return num;
+		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
