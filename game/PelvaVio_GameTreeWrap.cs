@@ -39,8 +39,8 @@ public class PelvaVio_GameTreeWrap
         int result;
         try
         {
-            int num = LuaDLL.lua_gettop(L);
-            if (num == 0)
+            int count = LuaDLL.lua_gettop(L);
+            if (count == 0)
             {
                 // Only called with an empty stack, so the new object is the single value returned
                 // to Lua.
@@ -119,8 +119,8 @@ public class PelvaVio_GameTreeWrap
             GameTree gameTree = (GameTree)ToLua.CheckObject<GameTree>(L, 1);
             // The item must be a CALTATRA.TreeItem userdata, such as the value AddRoot returns; any
             // other type raises a Lua error.
-            CALTATRA.TreeItem ti = (CALTATRA.TreeItem)ToLua.CheckObject<CALTATRA.TreeItem>(L, 2);
-            gameTree.RemoveChild(ti);
+            CALTATRA.TreeItem item = (CALTATRA.TreeItem)ToLua.CheckObject<CALTATRA.TreeItem>(L, 2);
+            gameTree.RemoveChild(item);
             result = 0;
         }
         catch (Exception e)
