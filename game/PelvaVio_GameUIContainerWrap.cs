@@ -35,8 +35,8 @@ public class PelvaVio_GameUIContainerWrap
 			// lua_gettop returns the number of arguments on the stack. Calling New with a
 			// container as self, as in obj:New(), therefore counts as one argument and is
 			// rejected.
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 0)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GameUIContainer o = new PelvaVio.GameUIContainer();
 				LuaInterface.ToLua.PushObject(L, o);
