@@ -24,10 +24,10 @@ public class PelvaVio_GuideImageWrap
 	{
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Only the no-argument form is bound. Passing any argument makes New raise a Lua
 			// error.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.GuideImage o = new PelvaVio.GuideImage();
 				LuaInterface.ToLua.PushObject(L, o);
@@ -48,17 +48,17 @@ public class PelvaVio_GuideImageWrap
 	{
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// The overload is chosen by stack size, and the instance counts as one slot. Two slots
 			// means no callback, so null is passed; three slots adds an Action<int> callback.
-			if (num == 2)
+			if (count == 2)
 			{
 				PelvaVio.GuideImage obj = (PelvaVio.GuideImage)LuaInterface.ToLua.CheckObject<PelvaVio.GuideImage>(L, 1);
 				UnityEngine.RectTransform arg0 = (UnityEngine.RectTransform)LuaInterface.ToLua.CheckObject(L, 2, typeof(UnityEngine.RectTransform));
 				obj.Start(arg0, null);
 				return 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
 				PelvaVio.GuideImage obj = (PelvaVio.GuideImage)LuaInterface.ToLua.CheckObject<PelvaVio.GuideImage>(L, 1);
 				UnityEngine.RectTransform arg0 = (UnityEngine.RectTransform)LuaInterface.ToLua.CheckObject(L, 2, typeof(UnityEngine.RectTransform));
