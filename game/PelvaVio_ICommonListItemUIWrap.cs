@@ -20,10 +20,10 @@ public class PelvaVio_ICommonListItemUIWrap
 	{
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Only the no-argument constructor is bound. Any argument raises a Lua error instead
 			// of creating an item.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.ICommonListItemUI o = new PelvaVio.ICommonListItemUI();
 				LuaInterface.ToLua.PushObject(L, o);
