@@ -36,9 +36,9 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			bool flag = num == 0;
-			if (flag)
+			int count = LuaDLL.lua_gettop(L);
+			bool noArgs = count == 0;
+			if (noArgs)
 			{
 				PelvaVio.LabelAnimEffectConfigData obj = new PelvaVio.LabelAnimEffectConfigData();
 				ToLua.PushObject(L, obj);
