@@ -23,9 +23,9 @@ public class PelvaVio_LuaARKitInterfaceWrap
 	{
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			bool flag = num == 0;
-			if (flag)
+			int count = LuaDLL.lua_gettop(L);
+			bool noArgs = count == 0;
+			if (noArgs)
 			{
 				PelvaVio.LuaARKitInterface obj = new PelvaVio.LuaARKitInterface();
 				ToLua.PushObject(L, obj);
@@ -47,8 +47,8 @@ public class PelvaVio_LuaARKitInterfaceWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			// The argument must be a Lua table, and it is handed to InitCS2Lua as is.
-			LuaTable lua_StubTable = ToLua.CheckLuaTable(L, 1);
-			PelvaVio.LuaARKitInterface.InitCS2Lua(lua_StubTable);
+			LuaTable luaTable = ToLua.CheckLuaTable(L, 1);
+			PelvaVio.LuaARKitInterface.InitCS2Lua(luaTable);
 			result = 0;
 		}
 		catch (Exception e)
@@ -66,8 +66,8 @@ public class PelvaVio_LuaARKitInterfaceWrap
 		{
 			ToLua.CheckArgsCount(L, 0);
 			// Lua receives this result as a boolean.
-			bool b = PelvaVio.LuaARKitInterface.TryEnableAR();
-			LuaDLL.lua_pushboolean(L, b);
+			bool enabled = PelvaVio.LuaARKitInterface.TryEnableAR();
+			LuaDLL.lua_pushboolean(L, enabled);
 			result = 1;
 		}
 		catch (Exception e)
