@@ -23,10 +23,10 @@ public class PelvaVio_LuaARPlaneAnchorWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Only exactly three arguments are accepted: identify, position and center. Any other
 			// count raises a Lua error.
-			if (num == 3)
+			if (count == 3)
 			{
 				// Only identify goes through a Check call. Both vectors are read with ToVector3.
 				string identify = LuaInterface.ToLua.CheckString(L, 1);
