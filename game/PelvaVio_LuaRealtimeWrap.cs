@@ -24,8 +24,8 @@ public class PelvaVio_LuaRealtimeWrap
 		try
 		{
 			// New takes no arguments; any argument count other than zero raises a Lua error.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 0)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.LuaRealtime obj = new PelvaVio.LuaRealtime();
 				ToLua.PushObject(L, obj);
