@@ -48,10 +48,10 @@ public class PelvaVio_LuaRootWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Only the zero-argument form is accepted; passing any argument to New raises a Lua
 			// error.
-			if (num == 0)
+			if (count == 0)
 			{
 				PelvaVio.LuaRoot o = new PelvaVio.LuaRoot();
 				LuaInterface.ToLua.PushObject(L, o);
@@ -77,31 +77,31 @@ public class PelvaVio_LuaRootWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Start is overloaded by argument count. One argument means no callback and false; two
 			// add the callback; three add the flag. Any other count raises a Lua error instead of
 			// calling Start.
-			if (num == 1)
+			if (count == 1)
 			{
-				UnityEngine.GameObject arg = (UnityEngine.GameObject)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.GameObject));
-				PelvaVio.LuaRoot.Start(arg, null, false);
+				UnityEngine.GameObject context = (UnityEngine.GameObject)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.GameObject));
+				PelvaVio.LuaRoot.Start(context, null, false);
 				result = 0;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				UnityEngine.GameObject arg2 = (UnityEngine.GameObject)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.GameObject));
+				UnityEngine.GameObject context = (UnityEngine.GameObject)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.GameObject));
 				// The callback must be a Lua function that converts to System.Action;
 				// CheckDelegate raises a Lua error otherwise.
-				System.Action arg3 = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
-				PelvaVio.LuaRoot.Start(arg2, arg3, false);
+				System.Action onReady = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
+				PelvaVio.LuaRoot.Start(context, onReady, false);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				UnityEngine.GameObject arg4 = (UnityEngine.GameObject)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.GameObject));
-				System.Action arg5 = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
-				bool arg6 = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
-				PelvaVio.LuaRoot.Start(arg4, arg5, arg6);
+				UnityEngine.GameObject context = (UnityEngine.GameObject)LuaInterface.ToLua.CheckObject(L, 1, typeof(UnityEngine.GameObject));
+				System.Action onReady = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
+				bool bEditor = LuaInterface.LuaDLL.luaL_checkboolean(L, 3);
+				PelvaVio.LuaRoot.Start(context, onReady, bEditor);
 				result = 0;
 			}
 			else
@@ -127,8 +127,8 @@ public class PelvaVio_LuaRootWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			// The int cast truncates toward zero, so ShowFPS(1.7) passes 1 and ShowFPS(0.5) passes
 			// 0.
-			int arg = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
-			PelvaVio.LuaRoot.ShowFPS(arg);
+			int targetframe = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
+			PelvaVio.LuaRoot.ShowFPS(targetframe);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -147,8 +147,8 @@ public class PelvaVio_LuaRootWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			// The argument must be a LuaMUActorEntity userdata; anything else raises a Lua error
 			// before AutoProfileLua runs.
-			PelvaVio.LuaMUActorEntity go = (PelvaVio.LuaMUActorEntity)LuaInterface.ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
-			PelvaVio.LuaRoot.AutoProfileLua(go);
+			PelvaVio.LuaMUActorEntity heroActor = (PelvaVio.LuaMUActorEntity)LuaInterface.ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
+			PelvaVio.LuaRoot.AutoProfileLua(heroActor);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -209,8 +209,8 @@ public class PelvaVio_LuaRootWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
 			// The value is narrowed from double to float before FixFog receives it.
-			float arg = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
-			PelvaVio.LuaRoot.FixFog(arg);
+			float fValue = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
+			PelvaVio.LuaRoot.FixFog(fValue);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -298,9 +298,9 @@ public class PelvaVio_LuaRootWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			// Lua numbers are truncated toward zero by the int cast, not rounded: 2.9 becomes 2
 			// and -1.5 becomes -1. Both parameters of SetAutoQualityParam behave this way.
-			int arg = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
-			int arg2 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			PelvaVio.LuaRoot.SetAutoQualityParam(arg, arg2);
+			int fps = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 1);
+			int times = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			PelvaVio.LuaRoot.SetAutoQualityParam(fps, times);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -586,8 +586,8 @@ public class PelvaVio_LuaRootWrap
 		try
 		{
 			// Uses the same index-2 convention as the other static setters.
-			string tEMP_TEST_PRINT_RESNAME = LuaInterface.ToLua.CheckString(L, 2);
-			PelvaVio.LuaRoot.TEMP_TEST_PRINT_RESNAME = tEMP_TEST_PRINT_RESNAME;
+			string resName = LuaInterface.ToLua.CheckString(L, 2);
+			PelvaVio.LuaRoot.TEMP_TEST_PRINT_RESNAME = resName;
 			result = 0;
 		}
 		catch (System.Exception e)
