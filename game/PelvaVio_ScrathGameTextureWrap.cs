@@ -73,8 +73,8 @@ public class PelvaVio_ScrathGameTextureWrap
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)ToLua.CheckObject<PelvaVio.ScrathGameTexture>(L, 1);
 			// The background source is checked as a ScrathGameTexture, not a plain Texture. Any
 			// other type raises a Lua error.
-			PelvaVio.ScrathGameTexture t = (PelvaVio.ScrathGameTexture)ToLua.CheckObject<PelvaVio.ScrathGameTexture>(L, 2);
-			scrathGameTexture.SetBackground(t);
+			PelvaVio.ScrathGameTexture bg = (PelvaVio.ScrathGameTexture)ToLua.CheckObject<PelvaVio.ScrathGameTexture>(L, 2);
+			scrathGameTexture.SetBackground(bg);
 			result = 0;
 		}
 		catch (Exception e)
@@ -110,8 +110,8 @@ public class PelvaVio_ScrathGameTextureWrap
 		{
 			ToLua.CheckArgsCount(L, 1);
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)ToLua.CheckObject<PelvaVio.ScrathGameTexture>(L, 1);
-			bool b = scrathGameTexture.IsNullTexture();
-			LuaDLL.lua_pushboolean(L, b);
+			bool isNull = scrathGameTexture.IsNullTexture();
+			LuaDLL.lua_pushboolean(L, isNull);
 			result = 1;
 		}
 		catch (Exception e)
@@ -184,8 +184,8 @@ public class PelvaVio_ScrathGameTextureWrap
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)ToLua.CheckObject<PelvaVio.ScrathGameTexture>(L, 1);
 			// luaL_checkboolean rejects non-boolean values instead of applying Lua truthiness.
-			bool b = LuaDLL.luaL_checkboolean(L, 2);
-			scrathGameTexture.ScrathState(b);
+			bool state = LuaDLL.luaL_checkboolean(L, 2);
+			scrathGameTexture.ScrathState(state);
 			result = 0;
 		}
 		catch (Exception e)
@@ -203,8 +203,8 @@ public class PelvaVio_ScrathGameTextureWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)ToLua.CheckObject<PelvaVio.ScrathGameTexture>(L, 1);
-			bool b = LuaDLL.luaL_checkboolean(L, 2);
-			scrathGameTexture.AutoState(b);
+			bool state = LuaDLL.luaL_checkboolean(L, 2);
+			scrathGameTexture.AutoState(state);
 			result = 0;
 		}
 		catch (Exception e)
