@@ -75,9 +75,9 @@ public class PelvaVio_UISampleLoopListWrap
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.UISampleLoopList obj = (PelvaVio.UISampleLoopList)ToLua.CheckObject<PelvaVio.UISampleLoopList>(L, 1);
 			// ToVarObject accepts any Lua value, so the payload is not type-checked here.
-			object o1 = ToLua.ToVarObject(L, 2);
+			object arg0 = ToLua.ToVarObject(L, 2);
 
-			obj.OnShow(o1);
+			obj.OnShow(arg0);
 			return 0;
 		}
 		catch (Exception e)
