@@ -43,10 +43,10 @@ public class PrilaTia_Story_PortraitInfoWrap
 		{
 			// The number of values on the Lua stack is the number of arguments the script passed
 			// to New.
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the no-argument form is accepted. Any argument makes the call fail with a
 			// script error instead of being silently ignored.
-			if (num == 0)
+			if (count == 0)
 			{
 				PrilaTia.Story.PortraitInfo o = new PrilaTia.Story.PortraitInfo();
 				ToLua.PushObject(L, o);
