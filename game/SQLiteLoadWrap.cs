@@ -26,35 +26,35 @@ public class SQLiteLoadWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreateSQLiteLoad(IntPtr L)
 	{
-		int i;
+		int result;
 		try
 		{
-			i = LuaDLL.lua_gettop(L);
-			if (i == 0)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				ToLua.PushObject(L, new SQLiteLoad());
-				i = 1;
+				result = 1;
 			}
 			else
 			{
 				// Only the zero-argument form of New exists, so any argument count other than zero
 				// raises a Lua error.
-				i = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: SQLiteLoad.New");
+				result = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: SQLiteLoad.New");
 			}
 		}
 		catch (Exception ex)
 		{
 			// Turns the C# exception into a Lua error so it never unwinds across the native Lua
 			// boundary.
-			i = LuaDLL.toluaL_exception(L, ex, null, null);
+			result = LuaDLL.toluaL_exception(L, ex, null, null);
 		}
-		return i;
+		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetConfDBPath(IntPtr L)
 	{
-		int i;
+		int result;
 		try
 		{
 			// The methods are static, so Lua calls them without self.
@@ -62,68 +62,68 @@ public class SQLiteLoadWrap
 			string confDBPath = SQLiteLoad.GetConfDBPath();
 			LuaDLL.lua_pushstring(L, confDBPath);
 			// The return value is the number of results pushed for Lua.
-			i = 1;
+			result = 1;
 		}
 		catch (Exception ex)
 		{
-			i = LuaDLL.toluaL_exception(L, ex, null, null);
+			result = LuaDLL.toluaL_exception(L, ex, null, null);
 		}
-		return i;
+		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetDBPath(IntPtr L)
 	{
-		int i;
+		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string str = ToLua.CheckString(L, 1);
-			string dBPath = SQLiteLoad.GetDBPath(str);
+			string name = ToLua.CheckString(L, 1);
+			string dBPath = SQLiteLoad.GetDBPath(name);
 			LuaDLL.lua_pushstring(L, dBPath);
-			i = 1;
+			result = 1;
 		}
 		catch (Exception ex)
 		{
-			i = LuaDLL.toluaL_exception(L, ex, null, null);
+			result = LuaDLL.toluaL_exception(L, ex, null, null);
 		}
-		return i;
+		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int GetDBname(IntPtr L)
 	{
-		int i;
+		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 0);
 			string dBname = SQLiteLoad.GetDBname();
 			LuaDLL.lua_pushstring(L, dBname);
-			i = 1;
+			result = 1;
 		}
 		catch (Exception ex)
 		{
-			i = LuaDLL.toluaL_exception(L, ex, null, null);
+			result = LuaDLL.toluaL_exception(L, ex, null, null);
 		}
-		return i;
+		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int CheckDBUsed(IntPtr L)
 	{
-		int i;
+		int result;
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
-			string str = ToLua.CheckString(L, 1);
-			bool flag = SQLiteLoad.CheckDBUsed(str);
-			LuaDLL.lua_pushboolean(L, flag);
-			i = 1;
+			string name = ToLua.CheckString(L, 1);
+			bool used = SQLiteLoad.CheckDBUsed(name);
+			LuaDLL.lua_pushboolean(L, used);
+			result = 1;
 		}
 		catch (Exception ex)
 		{
-			i = LuaDLL.toluaL_exception(L, ex, null, null);
+			result = LuaDLL.toluaL_exception(L, ex, null, null);
 		}
-		return i;
+		return result;
 	}
 }
