@@ -29,14 +29,14 @@ public class UIEffectTweenCanvasAlphaWrap
 			// callback.
 			LuaInterface.ToLua.CheckArgsCount(L, 7);
 			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)LuaInterface.ToLua.CheckObject<UIEffectTweenCanvasAlpha>(L, 1);
-			float mAlphaStart = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			float mAlphaEnd = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			bool mLoop = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
-			bool mPingPong = LuaInterface.LuaDLL.luaL_checkboolean(L, 5);
-			bool mIsIgnoreTimescale = LuaInterface.LuaDLL.luaL_checkboolean(L, 6);
+			float alphaStart = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			float alphaEnd = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			bool loop = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
+			bool pingPong = LuaInterface.LuaDLL.luaL_checkboolean(L, 5);
+			bool isIgnoreTimescale = LuaInterface.LuaDLL.luaL_checkboolean(L, 6);
 			// The Lua function is wrapped as a System.Action before being handed to Play.
-			System.Action mForward_True = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 7);
-			uIEffectTweenCanvasAlpha.Play(mAlphaStart, mAlphaEnd, mLoop, mPingPong, mIsIgnoreTimescale, mForward_True);
+			System.Action forwardCallback = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 7);
+			uIEffectTweenCanvasAlpha.Play(alphaStart, alphaEnd, loop, pingPong, isIgnoreTimescale, forwardCallback);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -55,10 +55,10 @@ public class UIEffectTweenCanvasAlphaWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			// ToObject does not type-check, so both sides are compared with Unity's overloaded
 			// equality, which also treats a destroyed object as equal to null.
-			UnityEngine.Object obj = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
-			UnityEngine.Object obj2 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
-			bool b = obj == obj2;
-			LuaInterface.LuaDLL.lua_pushboolean(L, b);
+			UnityEngine.Object arg0 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 1);
+			UnityEngine.Object arg1 = (UnityEngine.Object)LuaInterface.ToLua.ToObject(L, 2);
+			bool o = arg0 == arg1;
+			LuaInterface.LuaDLL.lua_pushboolean(L, o);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -100,8 +100,8 @@ public class UIEffectTweenCanvasAlphaWrap
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
 			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
-			UnityEngine.CanvasGroup cG = uIEffectTweenCanvasAlpha.CG;
-			LuaInterface.ToLua.PushSealed(L, cG);
+			UnityEngine.CanvasGroup canvasGroup = uIEffectTweenCanvasAlpha.CG;
+			LuaInterface.ToLua.PushSealed(L, canvasGroup);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -184,8 +184,8 @@ public class UIEffectTweenCanvasAlphaWrap
 			o = LuaInterface.ToLua.ToObject(L, 1);
 			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
 			// Rejects any value that is not a CanvasGroup before the assignment happens.
-			UnityEngine.CanvasGroup cG = (UnityEngine.CanvasGroup)LuaInterface.ToLua.CheckObject(L, 2, typeof(UnityEngine.CanvasGroup));
-			uIEffectTweenCanvasAlpha.CG = cG;
+			UnityEngine.CanvasGroup canvasGroup = (UnityEngine.CanvasGroup)LuaInterface.ToLua.CheckObject(L, 2, typeof(UnityEngine.CanvasGroup));
+			uIEffectTweenCanvasAlpha.CG = canvasGroup;
 			result = 0;
 		}
 		catch (System.Exception e)
