@@ -74,9 +74,9 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the no-argument form exists. Any argument, even nil, reaches the error branch.
-			if (num == 0)
+			if (count == 0)
 			{
 				LuaMUCamera o = new LuaMUCamera();
 				ToLua.PushObject(L, o);
@@ -166,8 +166,8 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				LuaEntity entity = (LuaEntity)ToLua.CheckObject<LuaEntity>(L, 2);
@@ -175,12 +175,12 @@ public class PelvaVio_LuaMUCameraWrap
 				luaMUCamera.ChangeLookAt(entity, 0.5f);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				LuaMUCamera luaMUCamera2 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				LuaEntity entity2 = (LuaEntity)ToLua.CheckObject<LuaEntity>(L, 2);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				LuaEntity entity = (LuaEntity)ToLua.CheckObject<LuaEntity>(L, 2);
 				float durationTime = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera2.ChangeLookAt(entity2, durationTime);
+				luaMUCamera.ChangeLookAt(entity, durationTime);
 				result = 0;
 			}
 			else
@@ -236,22 +236,22 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			// The overload is chosen only by argument count, never by type. With two slots, slot 2
 			// must be an entity. With three, slots 2 and 3 are read as vectors.
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				LuaEntity entity = (LuaEntity)ToLua.CheckObject<LuaEntity>(L, 2);
 				luaMUCamera.LookAt(entity);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				LuaMUCamera luaMUCamera2 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				// The same two-slot or three-slot rule as ChangeLookAt applies. A position and
 				// offset can only be given together.
 				UnityEngine.Vector3 position = ToLua.ToVector3(L, 2);
 				UnityEngine.Vector3 offset = ToLua.ToVector3(L, 3);
-				luaMUCamera2.LookAt(position, offset);
+				luaMUCamera.LookAt(position, offset);
 				result = 0;
 			}
 			else
@@ -305,8 +305,8 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
@@ -315,12 +315,12 @@ public class PelvaVio_LuaMUCameraWrap
 				luaMUCamera.EnterZoom(distance, 2f);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				LuaMUCamera luaMUCamera2 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance2 = (float)LuaDLL.luaL_checknumber(L, 2);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
 				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera2.EnterZoom(distance2, angle);
+				luaMUCamera.EnterZoom(distance, angle);
 				result = 0;
 			}
 			else
@@ -536,8 +536,8 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 1)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 1)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				// Defaults for BeginCameraFollow are distance 25, angle 0, y 14 and look-at offset
@@ -547,40 +547,40 @@ public class PelvaVio_LuaMUCameraWrap
 				luaMUCamera.BeginCameraFollow(25f, 0f, 14f, 2f);
 				result = 0;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				LuaMUCamera luaMUCamera2 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				luaMUCamera2.BeginCameraFollow(distance, 0f, 14f, 2f);
+				luaMUCamera.BeginCameraFollow(distance, 0f, 14f, 2f);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				LuaMUCamera luaMUCamera3 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance2 = (float)LuaDLL.luaL_checknumber(L, 2);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
 				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera3.BeginCameraFollow(distance2, angle, 14f, 2f);
+				luaMUCamera.BeginCameraFollow(distance, angle, 14f, 2f);
 				result = 0;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				LuaMUCamera luaMUCamera4 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance3 = (float)LuaDLL.luaL_checknumber(L, 2);
-				float angle2 = (float)LuaDLL.luaL_checknumber(L, 3);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
+				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
 				float y = (float)LuaDLL.luaL_checknumber(L, 4);
-				luaMUCamera4.BeginCameraFollow(distance3, angle2, y, 2f);
+				luaMUCamera.BeginCameraFollow(distance, angle, y, 2f);
 				result = 0;
 			}
-			else if (num == 5)
+			else if (count == 5)
 			{
-				LuaMUCamera luaMUCamera5 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance4 = (float)LuaDLL.luaL_checknumber(L, 2);
-				float angle3 = (float)LuaDLL.luaL_checknumber(L, 3);
-				float y2 = (float)LuaDLL.luaL_checknumber(L, 4);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
+				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
+				float y = (float)LuaDLL.luaL_checknumber(L, 4);
 				// In this binding the look-at offset is a single number. The LookAtOffset property
 				// is read and written as one number as well.
 				float lookAtOffset = (float)LuaDLL.luaL_checknumber(L, 5);
-				luaMUCamera5.BeginCameraFollow(distance4, angle3, y2, lookAtOffset);
+				luaMUCamera.BeginCameraFollow(distance, angle, y, lookAtOffset);
 				result = 0;
 			}
 			else
@@ -617,21 +617,21 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				bool flag = LuaDLL.luaL_checkboolean(L, 2);
+				bool enable = LuaDLL.luaL_checkboolean(L, 2);
 				// Without an explicit smooth time, 1 is used.
-				luaMUCamera.EnableUpdate(flag, 1f);
+				luaMUCamera.EnableUpdate(enable, 1f);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				LuaMUCamera luaMUCamera2 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				bool flag2 = LuaDLL.luaL_checkboolean(L, 2);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				bool enable = LuaDLL.luaL_checkboolean(L, 2);
 				float smoothTime = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera2.EnableUpdate(flag2, smoothTime);
+				luaMUCamera.EnableUpdate(enable, smoothTime);
 				result = 0;
 			}
 			else
@@ -651,8 +651,8 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			int num = LuaDLL.lua_gettop(L);
-			if (num == 2)
+			int count = LuaDLL.lua_gettop(L);
+			if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				// The cast truncates toward zero, so a fractional stage value is not rounded. For
@@ -663,12 +663,12 @@ public class PelvaVio_LuaMUCameraWrap
 				luaMUCamera.SetCameraToStage(lev, true);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				LuaMUCamera luaMUCamera2 = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				int lev2 = (int)LuaDLL.luaL_checknumber(L, 2);
+				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
+				int lev = (int)LuaDLL.luaL_checknumber(L, 2);
 				bool needCheck = LuaDLL.luaL_checkboolean(L, 3);
-				luaMUCamera2.SetCameraToStage(lev2, needCheck);
+				luaMUCamera.SetCameraToStage(lev, needCheck);
 				result = 0;
 			}
 			else
@@ -694,10 +694,10 @@ public class PelvaVio_LuaMUCameraWrap
 			// with the nil-index message below.
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.Angle;
+			float angle = luaMUCamera.Angle;
 			// Widening float to double is exact, so a script reads back exactly the float the
 			// camera holds, such as 0.1f as 0.100000001490116.
-			LuaDLL.lua_pushnumber(L, (double)num);
+			LuaDLL.lua_pushnumber(L, (double)angle);
 			result = 1;
 		}
 		catch (Exception e)
@@ -738,8 +738,8 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.Far;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float far = luaMUCamera.Far;
+			LuaDLL.lua_pushnumber(L, (double)far);
 			result = 1;
 		}
 		catch (Exception e)
@@ -757,8 +757,8 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.Fov;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float fov = luaMUCamera.Fov;
+			LuaDLL.lua_pushnumber(L, (double)fov);
 			result = 1;
 		}
 		catch (Exception e)
@@ -776,9 +776,9 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			bool flag = luaMUCamera.IsSmooth;
+			bool isSmooth = luaMUCamera.IsSmooth;
 			// Pushed as a Lua boolean, not a number.
-			LuaDLL.lua_pushboolean(L, flag);
+			LuaDLL.lua_pushboolean(L, isSmooth);
 			result = 1;
 		}
 		catch (Exception e)
@@ -796,8 +796,8 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.LookAtOffset;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float lookAtOffset = luaMUCamera.LookAtOffset;
+			LuaDLL.lua_pushnumber(L, (double)lookAtOffset);
 			result = 1;
 		}
 		catch (Exception e)
@@ -835,8 +835,8 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.Near;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float near = luaMUCamera.Near;
+			LuaDLL.lua_pushnumber(L, (double)near);
 			result = 1;
 		}
 		catch (Exception e)
@@ -917,8 +917,8 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.Radius;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float radius = luaMUCamera.Radius;
+			LuaDLL.lua_pushnumber(L, (double)radius);
 			result = 1;
 		}
 		catch (Exception e)
@@ -936,8 +936,8 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
-			float num = luaMUCamera.Y;
-			LuaDLL.lua_pushnumber(L, (double)num);
+			float y = luaMUCamera.Y;
+			LuaDLL.lua_pushnumber(L, (double)y);
 			result = 1;
 		}
 		catch (Exception e)
