@@ -697,7 +697,7 @@ public class PelvaVio_LuaMUCameraWrap
 			float angle = luaMUCamera.Angle;
 			// Widening float to double is exact, so a script reads back exactly the float the
 			// camera holds, such as 0.1f as 0.100000001490116.
-			LuaDLL.lua_pushnumber(L, (double)angle);
+			LuaDLL.lua_pushnumber(L, angle);
 			result = 1;
 		}
 		catch (Exception e)
@@ -739,7 +739,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			float far = luaMUCamera.Far;
-			LuaDLL.lua_pushnumber(L, (double)far);
+			LuaDLL.lua_pushnumber(L, far);
 			result = 1;
 		}
 		catch (Exception e)
@@ -758,7 +758,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			float fov = luaMUCamera.Fov;
-			LuaDLL.lua_pushnumber(L, (double)fov);
+			LuaDLL.lua_pushnumber(L, fov);
 			result = 1;
 		}
 		catch (Exception e)
@@ -797,7 +797,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			float lookAtOffset = luaMUCamera.LookAtOffset;
-			LuaDLL.lua_pushnumber(L, (double)lookAtOffset);
+			LuaDLL.lua_pushnumber(L, lookAtOffset);
 			result = 1;
 		}
 		catch (Exception e)
@@ -836,7 +836,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			float near = luaMUCamera.Near;
-			LuaDLL.lua_pushnumber(L, (double)near);
+			LuaDLL.lua_pushnumber(L, near);
 			result = 1;
 		}
 		catch (Exception e)
@@ -918,7 +918,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			float radius = luaMUCamera.Radius;
-			LuaDLL.lua_pushnumber(L, (double)radius);
+			LuaDLL.lua_pushnumber(L, radius);
 			result = 1;
 		}
 		catch (Exception e)
@@ -937,7 +937,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			float y = luaMUCamera.Y;
-			LuaDLL.lua_pushnumber(L, (double)y);
+			LuaDLL.lua_pushnumber(L, y);
 			result = 1;
 		}
 		catch (Exception e)
@@ -1169,7 +1169,7 @@ public class PelvaVio_LuaMUCameraWrap
 			obj = ToLua.ToObject(L, 1);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)obj;
 			// Converts the Lua function in slot 2 into an Action<Camera> that C# can invoke later.
-			Action<UnityEngine.Camera> onMainCameraReseted = (Action<UnityEngine.Camera>)ToLua.CheckDelegate<Action<UnityEngine.Camera>>(L, 2);
+			Action<UnityEngine.Camera> onMainCameraReseted = ToLua.CheckDelegate<Action<UnityEngine.Camera>>(L, 2);
 			// Plain assignment replaces any handler already stored, so only the last
 			// script-supplied callback stays attached.
 			luaMUCamera.OnMainCameraReseted = onMainCameraReseted;
