@@ -36,8 +36,8 @@ public class PelvaVio_GameUIEffectWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 0)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 0)
 			{
 				PelvaVio.GameUIEffect o = new PelvaVio.GameUIEffect();
 				LuaInterface.ToLua.PushObject(L, o);
@@ -115,8 +115,8 @@ public class PelvaVio_GameUIEffectWrap
 			PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
 			// ToVarObject takes a Lua value of any type, nil included, so OnShow does no type
 			// check of its own on the second argument.
-			object varObject = LuaInterface.ToLua.ToVarObject(L, 2);
-			gameUIEffect.OnShow(varObject);
+			object param = LuaInterface.ToLua.ToVarObject(L, 2);
+			gameUIEffect.OnShow(param);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -225,8 +225,8 @@ public class PelvaVio_GameUIEffectWrap
 		{
 			// Overloads are chosen by the total argument count, including self: 8 means no cache
 			// duration, 9 supplies it, and any other count raises an error.
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 8)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 8)
 			{
 				PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
 				string prefab = LuaInterface.ToLua.CheckString(L, 2);
@@ -243,18 +243,18 @@ public class PelvaVio_GameUIEffectWrap
 				gameUIEffect.PlayEffect(prefab, scale, position, rotate, sortingOrder, loop, renderQueue, -1f);
 				result = 0;
 			}
-			else if (num == 9)
+			else if (count == 9)
 			{
-				PelvaVio.GameUIEffect gameUIEffect2 = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
-				string prefab2 = LuaInterface.ToLua.CheckString(L, 2);
-				float scale2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-				UnityEngine.Vector3 position2 = LuaInterface.ToLua.ToVector3(L, 4);
-				UnityEngine.Vector3 rotate2 = LuaInterface.ToLua.ToVector3(L, 5);
-				int sortingOrder2 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
-				bool loop2 = LuaInterface.LuaDLL.luaL_checkboolean(L, 7);
-				int renderQueue2 = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 8);
+				PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
+				string prefab = LuaInterface.ToLua.CheckString(L, 2);
+				float scale = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+				UnityEngine.Vector3 position = LuaInterface.ToLua.ToVector3(L, 4);
+				UnityEngine.Vector3 rotate = LuaInterface.ToLua.ToVector3(L, 5);
+				int sortingOrder = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 6);
+				bool loop = LuaInterface.LuaDLL.luaL_checkboolean(L, 7);
+				int renderQueue = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 8);
 				float cacheDuration = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 9);
-				gameUIEffect2.PlayEffect(prefab2, scale2, position2, rotate2, sortingOrder2, loop2, renderQueue2, cacheDuration);
+				gameUIEffect.PlayEffect(prefab, scale, position, rotate, sortingOrder, loop, renderQueue, cacheDuration);
 				result = 0;
 			}
 			else
@@ -276,27 +276,27 @@ public class PelvaVio_GameUIEffectWrap
 		{
 			// Three overloads are chosen by argument count. Arguments that are left out fall back
 			// to the defaults 0.5 scale and -1 render queue.
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
-			if (num == 1)
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
+			if (count == 1)
 			{
 				PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
 				// A call with only self applies a fixed scale of 0.5 and not 1.
 				gameUIEffect.SetScale(0.5f, -1);
 				result = 0;
 			}
-			else if (num == 2)
+			else if (count == 2)
 			{
-				PelvaVio.GameUIEffect gameUIEffect2 = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
+				PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
 				float scale = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-				gameUIEffect2.SetScale(scale, -1);
+				gameUIEffect.SetScale(scale, -1);
 				result = 0;
 			}
-			else if (num == 3)
+			else if (count == 3)
 			{
-				PelvaVio.GameUIEffect gameUIEffect3 = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
-				float scale2 = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+				PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
+				float scale = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 				int renderQueue = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-				gameUIEffect3.SetScale(scale2, renderQueue);
+				gameUIEffect.SetScale(scale, renderQueue);
 				result = 0;
 			}
 			else
@@ -362,7 +362,7 @@ public class PelvaVio_GameUIEffectWrap
 			PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)o;
 			// The callback must be a Lua function that can convert to a parameterless Action.
 			// CheckDelegate raises an error when it cannot.
-			Action completeCallback = (Action)LuaInterface.ToLua.CheckDelegate<Action>(L, 2);
+			Action completeCallback = LuaInterface.ToLua.CheckDelegate<Action>(L, 2);
 			gameUIEffect.CompleteCallback = completeCallback;
 			result = 0;
 		}
