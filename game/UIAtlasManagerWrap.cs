@@ -26,10 +26,10 @@ public class UIAtlasManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// The Lua constructor accepts no arguments. Any argument raises a Lua error instead of
 			// creating an object.
-			if (num == 0)
+			if (count == 0)
 			{
 				UIAtlasManager o = new UIAtlasManager();
 				LuaInterface.ToLua.PushObject(L, o);
@@ -74,26 +74,26 @@ public class UIAtlasManagerWrap
 		int result;
 		try
 		{
-			int num = LuaInterface.LuaDLL.lua_gettop(L);
+			int count = LuaInterface.LuaDLL.lua_gettop(L);
 			// Argument 1 is the manager itself, so three arguments means a colon call without
 			// needAlpha, which then defaults to false.
-			if (num == 3)
+			if (count == 3)
 			{
 				UIAtlasManager uIAtlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
 				UnityEngine.UI.Image gameImg = (UnityEngine.UI.Image)LuaInterface.ToLua.CheckObject<UnityEngine.UI.Image>(L, 2);
 				string atlasName = LuaInterface.ToLua.CheckString(L, 3);
-				bool b = uIAtlasManager.SetAtlasMaterial(gameImg, atlasName, false);
-				LuaInterface.LuaDLL.lua_pushboolean(L, b);
+				bool applied = uIAtlasManager.SetAtlasMaterial(gameImg, atlasName, false);
+				LuaInterface.LuaDLL.lua_pushboolean(L, applied);
 				result = 1;
 			}
-			else if (num == 4)
+			else if (count == 4)
 			{
-				UIAtlasManager uIAtlasManager2 = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
-				UnityEngine.UI.Image gameImg2 = (UnityEngine.UI.Image)LuaInterface.ToLua.CheckObject<UnityEngine.UI.Image>(L, 2);
-				string atlasName2 = LuaInterface.ToLua.CheckString(L, 3);
+				UIAtlasManager uIAtlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
+				UnityEngine.UI.Image gameImg = (UnityEngine.UI.Image)LuaInterface.ToLua.CheckObject<UnityEngine.UI.Image>(L, 2);
+				string atlasName = LuaInterface.ToLua.CheckString(L, 3);
 				bool needAlpha = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
-				bool b2 = uIAtlasManager2.SetAtlasMaterial(gameImg2, atlasName2, needAlpha);
-				LuaInterface.LuaDLL.lua_pushboolean(L, b2);
+				bool applied = uIAtlasManager.SetAtlasMaterial(gameImg, atlasName, needAlpha);
+				LuaInterface.LuaDLL.lua_pushboolean(L, applied);
 				result = 1;
 			}
 			else
