@@ -33,29 +33,29 @@ public class PelvaVio_GameTextComponentWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int _CreatePelvaVio_GameTextComponent(IntPtr L)
 	{
-		int num;
+		int result;
 		// An exception must not unwind into the Lua runtime, so every body turns it into a Lua
 		// error in the catch.
 		try
 		{
-			int countOfArgs = LuaDLL.lua_gettop(L);
+			int count = LuaDLL.lua_gettop(L);
 			// Only the no-argument form exists; New with any argument raises a Lua error rather
 			// than ignoring it.
-			if (countOfArgs == 0)
+			if (count == 0)
 			{
 				GameTextComponent o = new GameTextComponent();
 				ToLua.PushObject(L, o);
-				num = 1;
-				return num;
+				result = 1;
+				return result;
 			}
-			num = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: PelvaVio.GameTextComponent.New");
-			return num;
+			result = LuaDLL.luaL_throw(L, "invalid arguments to ctor method: PelvaVio.GameTextComponent.New");
+			return result;
 		}
 		catch (Exception e)
 		{
-			num = LuaDLL.toluaL_exception(L, e, null);
+			result = LuaDLL.toluaL_exception(L, e, null);
 		}
-		return num;
+		return result;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -68,7 +68,7 @@ public class PelvaVio_GameTextComponentWrap
 			ToLua.CheckArgsCount(L, 1);
 			GameTextComponent gameTextComponent = (GameTextComponent)ToLua.CheckObject<PelvaVio.GameTextComponent>(L, 1);
 			float updatedLabelHeight = gameTextComponent.GetUpdatedLabelHeight();
-			LuaDLL.lua_pushnumber(L, (double)updatedLabelHeight);
+			LuaDLL.lua_pushnumber(L, updatedLabelHeight);
 			result = 1;
 		}
 		catch (Exception e)
@@ -132,8 +132,8 @@ public class PelvaVio_GameTextComponentWrap
 			int tickCount = (int)LuaDLL.luaL_checknumber(L, 3);
 			// Lua numbers are doubles; narrowing to float keeps only about seven significant
 			// digits.
-			float num = (float)LuaDLL.luaL_checknumber(L, 4);
-			gameTextComponent.BeginTypeWriterShow(text, tickCount, num);
+			float speed = (float)LuaDLL.luaL_checknumber(L, 4);
+			gameTextComponent.BeginTypeWriterShow(text, tickCount, speed);
 			result = 0;
 		}
 		catch (Exception e)
@@ -257,7 +257,7 @@ public class PelvaVio_GameTextComponentWrap
 			obj = ToLua.ToObject(L, 1);
 			GameTextComponent gameTextComponent = (GameTextComponent)obj;
 			float alpha = gameTextComponent.alpha;
-			LuaDLL.lua_pushnumber(L, (double)alpha);
+			LuaDLL.lua_pushnumber(L, alpha);
 			result = 1;
 		}
 		catch (Exception e)
