@@ -104,11 +104,10 @@ public class PelvaVio_LuaMUCameraWrap
 			// Create is called without a receiver, so exactly one slot holds the MUCameraX to
 			// wrap.
 			ToLua.CheckArgsCount(L, 1);
-			// CheckObject raises a Lua error when slot 2 or the given slot is not of the expected
-			// type. This happens before any camera method runs, so a bad call leaves the camera
-			// untouched.
-			MUCameraX target = (MUCameraX)ToLua.CheckObject<MUCameraX>(L, 1);
-			LuaMUCamera o = LuaMUCamera.Create(target);
+			// CheckObject raises a Lua error when slot 1 is not of the expected type. This
+			// happens before any camera method runs, so a bad call leaves the camera untouched.
+			MUCameraX camera = (MUCameraX)ToLua.CheckObject<MUCameraX>(L, 1);
+			LuaMUCamera o = LuaMUCamera.Create(camera);
 			ToLua.PushObject(L, o);
 			result = 1;
 		}
@@ -124,15 +123,15 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			// Distance, angle and y are read in this fixed order after the receiver.
+			// Radius, y and angle are read in this fixed order after the receiver.
 			ToLua.CheckArgsCount(L, 4);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 			// luaL_checknumber returns a double, and the cast to float drops precision beyond
 			// about seven significant digits. For example, 16777217 arrives as 16777216.
-			float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-			float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-			float y = (float)LuaDLL.luaL_checknumber(L, 4);
-			luaMUCamera.CacheValue(distance, angle, y);
+			float radius = (float)LuaDLL.luaL_checknumber(L, 2);
+			float y = (float)LuaDLL.luaL_checknumber(L, 3);
+			float angle = (float)LuaDLL.luaL_checknumber(L, 4);
+			luaMUCamera.CacheValue(radius, y, angle);
 			result = 0;
 		}
 		catch (Exception e)
@@ -150,8 +149,8 @@ public class PelvaVio_LuaMUCameraWrap
 			ToLua.CheckArgsCount(L, 2);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 			// The offset arrives as a Lua vector, not three separate numbers.
-			UnityEngine.Vector3 lookAtOffset = ToLua.ToVector3(L, 2);
-			luaMUCamera.CacheValueOffset(lookAtOffset);
+			UnityEngine.Vector3 offset = ToLua.ToVector3(L, 2);
+			luaMUCamera.CacheValueOffset(offset);
 			result = 0;
 		}
 		catch (Exception e)
@@ -171,7 +170,7 @@ public class PelvaVio_LuaMUCameraWrap
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				LuaEntity entity = (LuaEntity)ToLua.CheckObject<LuaEntity>(L, 2);
-				// Without an explicit duration the look-at change takes 0.5.
+				// Without an explicit speed, 0.5 is passed as the speed.
 				luaMUCamera.ChangeLookAt(entity, 0.5f);
 				result = 0;
 			}
@@ -179,8 +178,8 @@ public class PelvaVio_LuaMUCameraWrap
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				LuaEntity entity = (LuaEntity)ToLua.CheckObject<LuaEntity>(L, 2);
-				float durationTime = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera.ChangeLookAt(entity, durationTime);
+				float speed = (float)LuaDLL.luaL_checknumber(L, 3);
+				luaMUCamera.ChangeLookAt(entity, speed);
 				result = 0;
 			}
 			else
@@ -248,10 +247,10 @@ public class PelvaVio_LuaMUCameraWrap
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				// The same two-slot or three-slot rule as ChangeLookAt applies. A position and
-				// offset can only be given together.
-				UnityEngine.Vector3 position = ToLua.ToVector3(L, 2);
-				UnityEngine.Vector3 offset = ToLua.ToVector3(L, 3);
-				luaMUCamera.LookAt(position, offset);
+				// up vector can only be given together.
+				UnityEngine.Vector3 pos = ToLua.ToVector3(L, 2);
+				UnityEngine.Vector3 up = ToLua.ToVector3(L, 3);
+				luaMUCamera.LookAt(pos, up);
 				result = 0;
 			}
 			else
@@ -309,18 +308,18 @@ public class PelvaVio_LuaMUCameraWrap
 			if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				// With only a distance, the second argument to EnterZoom is 2. Pass a third value
+				float time = (float)LuaDLL.luaL_checknumber(L, 2);
+				// With only a time, the second argument to EnterZoom, dis, is 2. Pass a third value
 				// to override it.
-				luaMUCamera.EnterZoom(distance, 2f);
+				luaMUCamera.EnterZoom(time, 2f);
 				result = 0;
 			}
 			else if (count == 3)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera.EnterZoom(distance, angle);
+				float time = (float)LuaDLL.luaL_checknumber(L, 2);
+				float dis = (float)LuaDLL.luaL_checknumber(L, 3);
+				luaMUCamera.EnterZoom(time, dis);
 				result = 0;
 			}
 			else
@@ -343,9 +342,9 @@ public class PelvaVio_LuaMUCameraWrap
 			// Both flags must be Lua booleans, and neither has a default here.
 			ToLua.CheckArgsCount(L, 3);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			bool needSmooth = LuaDLL.luaL_checkboolean(L, 2);
-			bool needRevert = LuaDLL.luaL_checkboolean(L, 3);
-			luaMUCamera.ForceSetEnterSceneParam(needSmooth, needRevert);
+			bool isBattle = LuaDLL.luaL_checkboolean(L, 2);
+			bool isSmooth = LuaDLL.luaL_checkboolean(L, 3);
+			luaMUCamera.ForceSetEnterSceneParam(isBattle, isSmooth);
 			result = 0;
 		}
 		catch (Exception e)
@@ -364,10 +363,10 @@ public class PelvaVio_LuaMUCameraWrap
 			// vector.
 			ToLua.CheckArgsCount(L, 4);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			float shiftX = (float)LuaDLL.luaL_checknumber(L, 2);
-			float shiftY = (float)LuaDLL.luaL_checknumber(L, 3);
-			float shiftZ = (float)LuaDLL.luaL_checknumber(L, 4);
-			luaMUCamera.SetShift(shiftX, shiftY, shiftZ);
+			float radius = (float)LuaDLL.luaL_checknumber(L, 2);
+			float y = (float)LuaDLL.luaL_checknumber(L, 3);
+			float angle = (float)LuaDLL.luaL_checknumber(L, 4);
+			luaMUCamera.SetShift(radius, y, angle);
 			result = 0;
 		}
 		catch (Exception e)
@@ -382,15 +381,15 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			// Arguments are read in order: intensity on x, intensity on y, period, then duration.
+			// Arguments are read in order: force, spring, attenuation, then existTime.
 			// All five slots are required.
 			ToLua.CheckArgsCount(L, 5);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			float intensityX = (float)LuaDLL.luaL_checknumber(L, 2);
-			float intensityY = (float)LuaDLL.luaL_checknumber(L, 3);
-			float period = (float)LuaDLL.luaL_checknumber(L, 4);
-			float duration = (float)LuaDLL.luaL_checknumber(L, 5);
-			luaMUCamera.Shake(intensityX, intensityY, period, duration);
+			float force = (float)LuaDLL.luaL_checknumber(L, 2);
+			float spring = (float)LuaDLL.luaL_checknumber(L, 3);
+			float attenuation = (float)LuaDLL.luaL_checknumber(L, 4);
+			float existTime = (float)LuaDLL.luaL_checknumber(L, 5);
+			luaMUCamera.Shake(force, spring, attenuation, existTime);
 			result = 0;
 		}
 		catch (Exception e)
@@ -405,14 +404,14 @@ public class PelvaVio_LuaMUCameraWrap
 		int result;
 		try
 		{
-			// From, to and duration are all required. No form of this call starts from the current
+			// Value, begin and time are all required. No form of this call starts from the current
 			// angle.
 			ToLua.CheckArgsCount(L, 4);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			float from = (float)LuaDLL.luaL_checknumber(L, 2);
-			float to = (float)LuaDLL.luaL_checknumber(L, 3);
-			float duration = (float)LuaDLL.luaL_checknumber(L, 4);
-			luaMUCamera.SmoothAngle(from, to, duration);
+			float value = (float)LuaDLL.luaL_checknumber(L, 2);
+			float begin = (float)LuaDLL.luaL_checknumber(L, 3);
+			float time = (float)LuaDLL.luaL_checknumber(L, 4);
+			luaMUCamera.SmoothAngle(value, begin, time);
 			result = 0;
 		}
 		catch (Exception e)
@@ -429,11 +428,11 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			// Both endpoints are vectors, and the duration is a number.
-			UnityEngine.Vector3 from = ToLua.ToVector3(L, 2);
-			UnityEngine.Vector3 to = ToLua.ToVector3(L, 3);
-			float duration = (float)LuaDLL.luaL_checknumber(L, 4);
-			luaMUCamera.SmoothOffset(from, to, duration);
+			// Both endpoints, value and begin, are vectors, and time is a number.
+			UnityEngine.Vector3 value = ToLua.ToVector3(L, 2);
+			UnityEngine.Vector3 begin = ToLua.ToVector3(L, 3);
+			float time = (float)LuaDLL.luaL_checknumber(L, 4);
+			luaMUCamera.SmoothOffset(value, begin, time);
 			result = 0;
 		}
 		catch (Exception e)
@@ -450,10 +449,10 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			float from = (float)LuaDLL.luaL_checknumber(L, 2);
-			float to = (float)LuaDLL.luaL_checknumber(L, 3);
-			float duration = (float)LuaDLL.luaL_checknumber(L, 4);
-			luaMUCamera.SmoothRadius(from, to, duration);
+			float value = (float)LuaDLL.luaL_checknumber(L, 2);
+			float begin = (float)LuaDLL.luaL_checknumber(L, 3);
+			float time = (float)LuaDLL.luaL_checknumber(L, 4);
+			luaMUCamera.SmoothRadius(value, begin, time);
 			result = 0;
 		}
 		catch (Exception e)
@@ -470,10 +469,10 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			ToLua.CheckArgsCount(L, 4);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			float from = (float)LuaDLL.luaL_checknumber(L, 2);
-			float to = (float)LuaDLL.luaL_checknumber(L, 3);
-			float duration = (float)LuaDLL.luaL_checknumber(L, 4);
-			luaMUCamera.SmoothY(from, to, duration);
+			float value = (float)LuaDLL.luaL_checknumber(L, 2);
+			float begin = (float)LuaDLL.luaL_checknumber(L, 3);
+			float time = (float)LuaDLL.luaL_checknumber(L, 4);
+			luaMUCamera.SmoothY(value, begin, time);
 			result = 0;
 		}
 		catch (Exception e)
@@ -490,9 +489,9 @@ public class PelvaVio_LuaMUCameraWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			// timeLev is read as a float and passed through without range checks.
-			float timeLev = (float)LuaDLL.luaL_checknumber(L, 2);
-			luaMUCamera.RevertCameraParam(timeLev);
+			// smoothTime is read as a float and passed through without range checks.
+			float smoothTime = (float)LuaDLL.luaL_checknumber(L, 2);
+			luaMUCamera.RevertCameraParam(smoothTime);
 			result = 0;
 		}
 		catch (Exception e)
@@ -508,20 +507,20 @@ public class PelvaVio_LuaMUCameraWrap
 		try
 		{
 			// All nine slots are required and are read strictly by position. Slot 5 is a vector
-			// and every other value is a number. Swapping near and far, or fov and roted, is not
-			// detected here.
+			// and every other value is a number. Swapping effectiveTime and revertTime, or
+			// acceleration and smoothTime, is not detected here.
 			ToLua.CheckArgsCount(L, 9);
 			LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-			float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-			float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-			float y = (float)LuaDLL.luaL_checknumber(L, 4);
+			float camX = (float)LuaDLL.luaL_checknumber(L, 2);
+			float camY = (float)LuaDLL.luaL_checknumber(L, 3);
+			float distance = (float)LuaDLL.luaL_checknumber(L, 4);
 			UnityEngine.Vector3 offset = ToLua.ToVector3(L, 5);
-			float fov = (float)LuaDLL.luaL_checknumber(L, 6);
-			// roted is passed through under its existing name. This wrapper gives it no meaning.
-			float roted = (float)LuaDLL.luaL_checknumber(L, 7);
-			float near = (float)LuaDLL.luaL_checknumber(L, 8);
-			float far = (float)LuaDLL.luaL_checknumber(L, 9);
-			luaMUCamera.SetCameraParam(distance, angle, y, offset, fov, roted, near, far);
+			float acceleration = (float)LuaDLL.luaL_checknumber(L, 6);
+			// smoothTime is passed through unchanged. This wrapper gives it no meaning.
+			float smoothTime = (float)LuaDLL.luaL_checknumber(L, 7);
+			float effectiveTime = (float)LuaDLL.luaL_checknumber(L, 8);
+			float revertTime = (float)LuaDLL.luaL_checknumber(L, 9);
+			luaMUCamera.SetCameraParam(camX, camY, distance, offset, acceleration, smoothTime, effectiveTime, revertTime);
 			result = 0;
 		}
 		catch (Exception e)
@@ -540,9 +539,9 @@ public class PelvaVio_LuaMUCameraWrap
 			if (count == 1)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				// Defaults for BeginCameraFollow are distance 25, angle 0, y 14 and look-at offset
-				// 2. Each extra argument replaces the next default in that order. An angle
-				// therefore cannot be given without a distance. For example,
+				// Defaults for BeginCameraFollow are camX 25, camY 0, distance 14 and followSpeed
+				// 2. Each extra argument replaces the next default in that order. A camY
+				// therefore cannot be given without a camX. For example,
 				// cam:BeginCameraFollow(30) follows at 30, 0, 14, 2.
 				luaMUCamera.BeginCameraFollow(25f, 0f, 14f, 2f);
 				result = 0;
@@ -550,37 +549,37 @@ public class PelvaVio_LuaMUCameraWrap
 			else if (count == 2)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				luaMUCamera.BeginCameraFollow(distance, 0f, 14f, 2f);
+				float camX = (float)LuaDLL.luaL_checknumber(L, 2);
+				luaMUCamera.BeginCameraFollow(camX, 0f, 14f, 2f);
 				result = 0;
 			}
 			else if (count == 3)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-				luaMUCamera.BeginCameraFollow(distance, angle, 14f, 2f);
+				float camX = (float)LuaDLL.luaL_checknumber(L, 2);
+				float camY = (float)LuaDLL.luaL_checknumber(L, 3);
+				luaMUCamera.BeginCameraFollow(camX, camY, 14f, 2f);
 				result = 0;
 			}
 			else if (count == 4)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-				float y = (float)LuaDLL.luaL_checknumber(L, 4);
-				luaMUCamera.BeginCameraFollow(distance, angle, y, 2f);
+				float camX = (float)LuaDLL.luaL_checknumber(L, 2);
+				float camY = (float)LuaDLL.luaL_checknumber(L, 3);
+				float distance = (float)LuaDLL.luaL_checknumber(L, 4);
+				luaMUCamera.BeginCameraFollow(camX, camY, distance, 2f);
 				result = 0;
 			}
 			else if (count == 5)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				float distance = (float)LuaDLL.luaL_checknumber(L, 2);
-				float angle = (float)LuaDLL.luaL_checknumber(L, 3);
-				float y = (float)LuaDLL.luaL_checknumber(L, 4);
-				// In this binding the look-at offset is a single number. The LookAtOffset property
-				// is read and written as one number as well.
-				float lookAtOffset = (float)LuaDLL.luaL_checknumber(L, 5);
-				luaMUCamera.BeginCameraFollow(distance, angle, y, lookAtOffset);
+				float camX = (float)LuaDLL.luaL_checknumber(L, 2);
+				float camY = (float)LuaDLL.luaL_checknumber(L, 3);
+				float distance = (float)LuaDLL.luaL_checknumber(L, 4);
+				// Slot 5 is followSpeed, a single number, not the look-at offset that the
+				// LookAtOffset property reads and writes.
+				float followSpeed = (float)LuaDLL.luaL_checknumber(L, 5);
+				luaMUCamera.BeginCameraFollow(camX, camY, distance, followSpeed);
 				result = 0;
 			}
 			else
@@ -656,19 +655,19 @@ public class PelvaVio_LuaMUCameraWrap
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
 				// The cast truncates toward zero, so a fractional stage value is not rounded. For
-				// example, 2.7 selects stage 2 and -1.5 selects -1.
-				int lev = (int)LuaDLL.luaL_checknumber(L, 2);
-				// A two-argument call always runs with needCheck set to true. Pass false
-				// explicitly to skip the check.
-				luaMUCamera.SetCameraToStage(lev, true);
+				// example, 2.7 selects stage 2 and -1.5 is passed as -1.
+				int stage = (int)LuaDLL.luaL_checknumber(L, 2);
+				// A two-argument call always runs with smooth set to true. Pass false
+				// explicitly to move the camera to the stage at once.
+				luaMUCamera.SetCameraToStage(stage, true);
 				result = 0;
 			}
 			else if (count == 3)
 			{
 				LuaMUCamera luaMUCamera = (LuaMUCamera)ToLua.CheckObject<LuaMUCamera>(L, 1);
-				int lev = (int)LuaDLL.luaL_checknumber(L, 2);
-				bool needCheck = LuaDLL.luaL_checkboolean(L, 3);
-				luaMUCamera.SetCameraToStage(lev, needCheck);
+				int stage = (int)LuaDLL.luaL_checknumber(L, 2);
+				bool smooth = LuaDLL.luaL_checkboolean(L, 3);
+				luaMUCamera.SetCameraToStage(stage, smooth);
 				result = 0;
 			}
 			else
