@@ -153,11 +153,11 @@ public class PelvaVio_GameUIEffectWrap
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 3);
 			PelvaVio.GameUIEffect gameUIEffect = (PelvaVio.GameUIEffect)LuaInterface.ToLua.CheckObject<PelvaVio.GameUIEffect>(L, 1);
-			// The count is truncated to int and the length is narrowed to float, so for example
+			// The type is truncated to int and the speed is narrowed to float, so for example
 			// 4.9 and 1.25 arrive as 4 and 1.25f.
-			int cnt = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
-			float length = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
-			gameUIEffect.SetEdgeMove(cnt, length);
+			int type = (int)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			float speed = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
+			gameUIEffect.SetEdgeMove(type, speed);
 			result = 0;
 		}
 		catch (System.Exception e)
