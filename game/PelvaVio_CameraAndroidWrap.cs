@@ -44,8 +44,8 @@ public class PelvaVio_CameraAndroidWrap
 			// The picture callback, then the video callback; each gets the file name under AssistManager's path.
 			ToLua.CheckArgsCount(L, 3);
 			PelvaVio.CameraAndroid obj = (PelvaVio.CameraAndroid)ToLua.CheckObject<PelvaVio.CameraAndroid>(L, 1);
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
-			UnityEngine.Events.UnityAction<string> arg1 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 3);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg1 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 3);
 			obj.Init(arg0, arg1);
 			return 0;
 		}

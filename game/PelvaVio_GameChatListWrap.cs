@@ -185,7 +185,7 @@ public class PelvaVio_GameChatListWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameChatList obj = (PelvaVio.GameChatList)ToLua.CheckObject<PelvaVio.GameChatList>(L, 1);
-			UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI> arg0 = (UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI>>(L, 2);
+			UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI>>(L, 2);
 			obj.SetUICreateListener(arg0);
 			return 0;
 		}

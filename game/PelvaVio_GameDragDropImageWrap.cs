@@ -112,7 +112,7 @@ public class PelvaVio_GameDragDropImageWrap
 			// Lua numbers are doubles; narrowing to float drops precision beyond about 7
 			// significant digits.
 			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
-			CALTATRA.EventDelegate.Callback arg1 = (CALTATRA.EventDelegate.Callback)ToLua.CheckDelegate<CALTATRA.EventDelegate.Callback>(L, 3);
+			CALTATRA.EventDelegate.Callback arg1 = ToLua.CheckDelegate<CALTATRA.EventDelegate.Callback>(L, 3);
 			obj.TweenPosEffectToBegin(arg0, arg1);
 			return 0;
 		}
@@ -132,7 +132,7 @@ public class PelvaVio_GameDragDropImageWrap
 			PelvaVio.GameDragDropImage obj = (PelvaVio.GameDragDropImage)ToLua.CheckObject<PelvaVio.GameDragDropImage>(L, 1);
 			float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
 			UnityEngine.Vector3 arg1 = ToLua.ToVector3(L, 3);
-			CALTATRA.EventDelegate.Callback arg2 = (CALTATRA.EventDelegate.Callback)ToLua.CheckDelegate<CALTATRA.EventDelegate.Callback>(L, 4);
+			CALTATRA.EventDelegate.Callback arg2 = ToLua.CheckDelegate<CALTATRA.EventDelegate.Callback>(L, 4);
 			obj.TweenPosEffectToEnd(arg0, arg1, arg2);
 			return 0;
 		}
@@ -151,7 +151,7 @@ public class PelvaVio_GameDragDropImageWrap
 			PelvaVio.GameDragDropImage obj = (PelvaVio.GameDragDropImage)ToLua.CheckObject<PelvaVio.GameDragDropImage>(L, 1);
 			// The second argument must convert to OneDataDelegate; a function of the wrong
 			// delegate type is rejected here.
-			PelvaVio.GameDragDropImage.OneDataDelegate arg0 = (PelvaVio.GameDragDropImage.OneDataDelegate)ToLua.CheckDelegate<PelvaVio.GameDragDropImage.OneDataDelegate>(L, 2);
+			PelvaVio.GameDragDropImage.OneDataDelegate arg0 = ToLua.CheckDelegate<PelvaVio.GameDragDropImage.OneDataDelegate>(L, 2);
 			obj.AddBeginDragCallBack(arg0);
 			return 0;
 		}
@@ -168,7 +168,7 @@ public class PelvaVio_GameDragDropImageWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameDragDropImage obj = (PelvaVio.GameDragDropImage)ToLua.CheckObject<PelvaVio.GameDragDropImage>(L, 1);
-			PelvaVio.GameDragDropImage.OneDataDelegate arg0 = (PelvaVio.GameDragDropImage.OneDataDelegate)ToLua.CheckDelegate<PelvaVio.GameDragDropImage.OneDataDelegate>(L, 2);
+			PelvaVio.GameDragDropImage.OneDataDelegate arg0 = ToLua.CheckDelegate<PelvaVio.GameDragDropImage.OneDataDelegate>(L, 2);
 			obj.AddEndDragCallBack(arg0);
 			return 0;
 		}
@@ -186,7 +186,7 @@ public class PelvaVio_GameDragDropImageWrap
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameDragDropImage obj = (PelvaVio.GameDragDropImage)ToLua.CheckObject<PelvaVio.GameDragDropImage>(L, 1);
 			// Drop callbacks take the two-argument TwoDataDelegate, unlike the drag callbacks.
-			PelvaVio.GameDragDropImage.TwoDataDelegate arg0 = (PelvaVio.GameDragDropImage.TwoDataDelegate)ToLua.CheckDelegate<PelvaVio.GameDragDropImage.TwoDataDelegate>(L, 2);
+			PelvaVio.GameDragDropImage.TwoDataDelegate arg0 = ToLua.CheckDelegate<PelvaVio.GameDragDropImage.TwoDataDelegate>(L, 2);
 			obj.AddDropCallBack(arg0);
 			return 0;
 		}
@@ -203,7 +203,7 @@ public class PelvaVio_GameDragDropImageWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameDragDropImage obj = (PelvaVio.GameDragDropImage)ToLua.CheckObject<PelvaVio.GameDragDropImage>(L, 1);
-			PelvaVio.GameDragDropImage.TwoDataDelegate arg0 = (PelvaVio.GameDragDropImage.TwoDataDelegate)ToLua.CheckDelegate<PelvaVio.GameDragDropImage.TwoDataDelegate>(L, 2);
+			PelvaVio.GameDragDropImage.TwoDataDelegate arg0 = ToLua.CheckDelegate<PelvaVio.GameDragDropImage.TwoDataDelegate>(L, 2);
 			obj.AddDropPointerCallBack(arg0);
 			return 0;
 		}

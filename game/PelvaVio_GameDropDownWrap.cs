@@ -62,7 +62,7 @@ public class PelvaVio_GameDropDownWrap
 			// The handler gets the drop-down's GameObject each time the user picks another option.
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameDropDown obj = (PelvaVio.GameDropDown)ToLua.CheckObject<PelvaVio.GameDropDown>(L, 1);
-			CALTATRA.EventTriggerListener.VoidDelegate arg0 = (CALTATRA.EventTriggerListener.VoidDelegate)ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(L, 2);
+			CALTATRA.EventTriggerListener.VoidDelegate arg0 = ToLua.CheckDelegate<CALTATRA.EventTriggerListener.VoidDelegate>(L, 2);
 			obj.AddValueChangedCallBack(arg0);
 			return 0;
 		}
@@ -321,7 +321,7 @@ public class PelvaVio_GameDropDownWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.GameDropDown obj = (PelvaVio.GameDropDown)o;
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.onSpriteOptionsLoadDone = arg0;
 			return 0;
 		}

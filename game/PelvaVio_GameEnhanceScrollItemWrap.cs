@@ -54,7 +54,7 @@ public class PelvaVio_GameEnhanceScrollItemWrap
 			PelvaVio.GameEnhanceScrollItem obj = (PelvaVio.GameEnhanceScrollItem)ToLua.CheckObject<PelvaVio.GameEnhanceScrollItem>(L, 1);
 			// CheckDelegate turns the Lua function into a UnityAction<bool>, and a non-function
 			// argument raises a Lua error. The callback receives one boolean per change.
-			UnityEngine.Events.UnityAction<bool> arg0 = (UnityEngine.Events.UnityAction<bool>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 2);
+			UnityEngine.Events.UnityAction<bool> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool>>(L, 2);
 			obj.SetChangeCallBack(arg0);
 			return 0;
 		}

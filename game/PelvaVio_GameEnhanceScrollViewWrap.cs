@@ -52,7 +52,7 @@ public class PelvaVio_GameEnhanceScrollViewWrap
 			PelvaVio.GameEnhanceScrollView obj = (PelvaVio.GameEnhanceScrollView)ToLua.CheckObject<PelvaVio.GameEnhanceScrollView>(L, 1);
 			// The Lua function becomes a UnityAction<int> taking one integer argument. A
 			// non-function argument raises a Lua error before SetSelectedCallBack is called.
-			UnityEngine.Events.UnityAction<int> arg0 = (UnityEngine.Events.UnityAction<int>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int>>(L, 2);
+			UnityEngine.Events.UnityAction<int> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int>>(L, 2);
 			obj.SetSelectedCallBack(arg0);
 			return 0;
 		}

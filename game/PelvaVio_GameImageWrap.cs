@@ -77,7 +77,7 @@ public class PelvaVio_GameImageWrap
 			GameImage gameImage = (GameImage)ToLua.CheckObject<GameImage>(L, 1);
 			// A parameterless Action is stored on the image. The Lua function runs with no
 			// arguments once the sprite finishes loading.
-			Action act = (Action)ToLua.CheckDelegate<Action>(L, 2);
+			Action act = ToLua.CheckDelegate<Action>(L, 2);
 			gameImage.SetSpriteLoadDoneCallBack(act);
 			result = 0;
 		}

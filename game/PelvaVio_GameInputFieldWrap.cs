@@ -170,7 +170,7 @@ public class PelvaVio_GameInputFieldWrap
 		    PelvaVio.GameInputField obj = (PelvaVio.GameInputField)ToLua.CheckObject<PelvaVio.GameInputField>(L, 1);
 		    // The Lua function is converted to a UnityAction<string> before it reaches the
 		    // instance, so the callback always receives the text as a string.
-		    UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+		    UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 		    obj.AddChangeCallBack(arg0);
 		    return 0;
 		}
@@ -187,7 +187,7 @@ public class PelvaVio_GameInputFieldWrap
 		{
 		    ToLua.CheckArgsCount(L, 2);
 		    PelvaVio.GameInputField obj = (PelvaVio.GameInputField)ToLua.CheckObject<PelvaVio.GameInputField>(L, 1);
-		    UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+		    UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 		    obj.RemoveChangeCallBack(arg0);
 		    return 0;
 		}
@@ -204,7 +204,7 @@ public class PelvaVio_GameInputFieldWrap
 		{
 		    ToLua.CheckArgsCount(L, 2);
 		    PelvaVio.GameInputField obj = (PelvaVio.GameInputField)ToLua.CheckObject<PelvaVio.GameInputField>(L, 1);
-		    UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+		    UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 		    obj.AddOnEditEndCallBack(arg0);
 		    return 0;
 		}
@@ -221,7 +221,7 @@ public class PelvaVio_GameInputFieldWrap
 		{
 		    ToLua.CheckArgsCount(L, 2);
 		    PelvaVio.GameInputField obj = (PelvaVio.GameInputField)ToLua.CheckObject<PelvaVio.GameInputField>(L, 1);
-		    UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+		    UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 		    obj.RemoveOnEditEndCallBack(arg0);
 		    return 0;
 		}

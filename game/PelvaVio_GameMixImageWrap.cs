@@ -145,7 +145,7 @@ public class PelvaVio_GameMixImageWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.GameMixImage obj = (PelvaVio.GameMixImage)o;
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.onReady = arg0;
 			return 0;
 		}

@@ -74,7 +74,7 @@ public class PelvaVio_GamePhotoEditWrap
 			// The handler gets (show, font size, font colour) when a sticker enters or leaves edit mode.
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GamePhotoEdit obj = (PelvaVio.GamePhotoEdit)ToLua.CheckObject<PelvaVio.GamePhotoEdit>(L, 1);
-			System.Action<bool, int, UnityEngine.Color> arg0 = (System.Action<bool, int, UnityEngine.Color>)ToLua.CheckDelegate<System.Action<bool, int, UnityEngine.Color>>(L, 2);
+			System.Action<bool, int, UnityEngine.Color> arg0 = ToLua.CheckDelegate<System.Action<bool, int, UnityEngine.Color>>(L, 2);
 			obj.AddOnShowTool(arg0);
 			return 0;
 		}

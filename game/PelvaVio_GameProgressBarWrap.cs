@@ -135,7 +135,7 @@ public class PelvaVio_GameProgressBarWrap
 			PelvaVio.GameProgressBar obj = (PelvaVio.GameProgressBar)ToLua.CheckObject<PelvaVio.GameProgressBar>(L, 1);
 			// CheckDelegate wraps the Lua function as an Action<Single>. The handler receives the
 			// new value as a float each time the bar reports a change.
-			System.Action<System.Single> arg0 = (System.Action<System.Single>)ToLua.CheckDelegate<System.Action<System.Single>>(L, 2);
+			System.Action<System.Single> arg0 = ToLua.CheckDelegate<System.Action<System.Single>>(L, 2);
 			obj.AddValueChangeHandler(arg0);
 			return 0;
 		}
@@ -152,7 +152,7 @@ public class PelvaVio_GameProgressBarWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.GameProgressBar obj = (PelvaVio.GameProgressBar)ToLua.CheckObject<PelvaVio.GameProgressBar>(L, 1);
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.AddTweenDoneCallBack(arg0);
 			return 0;
 		}
@@ -171,7 +171,7 @@ public class PelvaVio_GameProgressBarWrap
 			PelvaVio.GameProgressBar obj = (PelvaVio.GameProgressBar)ToLua.CheckObject<PelvaVio.GameProgressBar>(L, 1);
 			// Removal gets a delegate built from the Lua function at index 2. Whether it matches
 			// an earlier Add depends on ToLua producing an equal delegate for the same function.
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.RemoveTweenDoneCallBack(arg0);
 			return 0;
 		}
@@ -392,7 +392,7 @@ public class PelvaVio_GameProgressBarWrap
 			PelvaVio.GameProgressBar obj = (PelvaVio.GameProgressBar)o;
 			// Assigning replaces whatever onTweenDone held before, unlike AddTweenDoneCallBack,
 			// which is a separate call that takes a handler.
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.onTweenDone = arg0;
 			return 0;
 		}

@@ -79,7 +79,7 @@ public class PelvaVio_GameVideoUIWrap
             PelvaVio.GameVideoUI obj = (PelvaVio.GameVideoUI)ToLua.CheckObject<PelvaVio.GameVideoUI>(L, 1);
             // CheckDelegate wraps the Lua function as an Action<int>, so the callback runs later
             // in C# with one integer argument.
-            System.Action<int> arg0 = (System.Action<int>)ToLua.CheckDelegate<System.Action<int>>(L, 2);
+            System.Action<int> arg0 = ToLua.CheckDelegate<System.Action<int>>(L, 2);
             obj.SetEventCallBack(arg0);
             return 0;
         }
@@ -130,7 +130,7 @@ public class PelvaVio_GameVideoUIWrap
 			PelvaVio.GameVideoUI obj = (PelvaVio.GameVideoUI)ToLua.CheckObject<PelvaVio.GameVideoUI>(L, 1);
 			// The Lua function becomes a parameterless UnityAction, so the script receives no
 			// arguments when it is invoked.
-			UnityEngine.Events.UnityAction arg0 = (UnityEngine.Events.UnityAction)ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
+			UnityEngine.Events.UnityAction arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
 			obj.SetEventPlayCGEnd(arg0);
 			return 0;
 		}

@@ -88,7 +88,7 @@ public class PelvaVio_IGameChatUIWrap
             // CheckDelegate accepts a Lua function or delegate at argument 2 and converts it to
             // UnityAction<int>; a value of any other type raises a Lua error and leaves the field
             // unchanged.
-            UnityEngine.Events.UnityAction<int> arg0 = (UnityEngine.Events.UnityAction<int>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int>>(L, 2);
+            UnityEngine.Events.UnityAction<int> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int>>(L, 2);
             // Plain assignment replaces any earlier callback rather than adding to it.
             obj._Bind = arg0;
             return 0;
@@ -107,7 +107,7 @@ public class PelvaVio_IGameChatUIWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.IGameChatUI obj = (PelvaVio.IGameChatUI)o;
-            UnityEngine.Events.UnityAction<int> arg0 = (UnityEngine.Events.UnityAction<int>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int>>(L, 2);
+            UnityEngine.Events.UnityAction<int> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int>>(L, 2);
             obj._Unbind = arg0;
             return 0;
 		}

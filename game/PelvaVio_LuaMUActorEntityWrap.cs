@@ -454,7 +454,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 				PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 				float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
 				float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
-				System.Action arg2 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 4);
+				System.Action arg2 = ToLua.CheckDelegate<System.Action>(L, 4);
 				UnityEngine.Vector3[] o = obj.MoveToScreen(arg0, arg1, arg2);
 				ToLua.Push(L, o);
 				return 1;
@@ -491,7 +491,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 				PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 				float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
 				float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
-				System.Action arg2 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 4);
+				System.Action arg2 = ToLua.CheckDelegate<System.Action>(L, 4);
 				UnityEngine.Vector3[] o = obj.MoveToScreenAndGetNear(arg0, arg1, arg2);
 				ToLua.Push(L, o);
 				return 1;
@@ -577,7 +577,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 			{
 				PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 				UnityEngine.Vector3[] arg0 = ToLua.CheckObjectArray<UnityEngine.Vector3>(L, 2);
-				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 3);
 				obj.MoveTo(arg0, arg1);
 				return 0;
 			}
@@ -597,7 +597,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 				float arg0 = (float)LuaDLL.luaL_checknumber(L, 2);
 				float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
 				float arg2 = (float)LuaDLL.luaL_checknumber(L, 4);
-				System.Action arg3 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 5);
+				System.Action arg3 = ToLua.CheckDelegate<System.Action>(L, 5);
 				UnityEngine.Vector3[] o = obj.MoveTo(arg0, arg1, arg2, arg3);
 				ToLua.Push(L, o);
 				return 1;
@@ -656,7 +656,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 			{
 				PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 				UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
-				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 3);
 				System.Collections.Generic.List<UnityEngine.Vector3> o = obj.MoveClose(arg0, arg1);
 				ToLua.Push(L, o);
 				return 1;
@@ -665,7 +665,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 			{
 				PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 				UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
-				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 3);
 				float arg2 = (float)LuaDLL.luaL_checknumber(L, 4);
 				System.Collections.Generic.List<UnityEngine.Vector3> o = obj.MoveClose(arg0, arg1, arg2);
 				ToLua.Push(L, o);
@@ -692,7 +692,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
 			UnityEngine.Vector3 arg1 = ToLua.ToVector3(L, 3);
 			float arg2 = (float)LuaDLL.luaL_checknumber(L, 4);
-			System.Action arg3 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 5);
+			System.Action arg3 = ToLua.CheckDelegate<System.Action>(L, 5);
 			obj.MoveCurve(arg0, arg1, arg2, arg3);
 			return 0;
 		}
@@ -711,7 +711,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
 			float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
-			System.Action arg2 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 4);
+			System.Action arg2 = ToLua.CheckDelegate<System.Action>(L, 4);
 			obj.MoveLinear(arg0, arg1, arg2);
 			return 0;
 		}
@@ -730,7 +730,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 1);
 			UnityEngine.Vector3 arg0 = ToLua.ToVector3(L, 2);
 			float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
-			System.Action arg2 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 4);
+			System.Action arg2 = ToLua.CheckDelegate<System.Action>(L, 4);
 			obj.MoveSlerp(arg0, arg1, arg2);
 			return 0;
 		}
@@ -826,7 +826,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 				float arg1 = (float)LuaDLL.luaL_checknumber(L, 3);
 				bool arg2 = LuaDLL.luaL_checkboolean(L, 4);
 				bool arg3 = LuaDLL.luaL_checkboolean(L, 5);
-				System.Action arg4 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 6);
+				System.Action arg4 = ToLua.CheckDelegate<System.Action>(L, 6);
 				obj.MoveStraight(arg0, arg1, arg2, arg3, arg4);
 				return 0;
 			}
@@ -901,7 +901,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 				string arg0 = ToLua.CheckString(L, 2);
 				MUEngine.ActType arg1 = (MUEngine.ActType)ToLua.CheckObject(L, 3, typeof(MUEngine.ActType));
 				float arg2 = (float)LuaDLL.luaL_checknumber(L, 4);
-				System.Action<int, string, PelvaVio.LuaMUEntityAct, int> arg3 = (System.Action<int, string, PelvaVio.LuaMUEntityAct, int>)ToLua.CheckDelegate<System.Action<int, string, PelvaVio.LuaMUEntityAct, int>>(L, 5);
+				System.Action<int, string, PelvaVio.LuaMUEntityAct, int> arg3 = ToLua.CheckDelegate<System.Action<int, string, PelvaVio.LuaMUEntityAct, int>>(L, 5);
 				PelvaVio.LuaMUEntityAct o = obj.PlayAct(arg0, arg1, arg2, arg3);
 				ToLua.Push(L, o);
 				return 1;
@@ -3104,7 +3104,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.OnLoadedAllElements = arg0;
 			return 0;
 		}
@@ -3427,7 +3427,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<System.Collections.Generic.List<UnityEngine.Vector3>, UnityEngine.Vector3, UnityEngine.Vector3> arg0 = (System.Action<System.Collections.Generic.List<UnityEngine.Vector3>, UnityEngine.Vector3, UnityEngine.Vector3>)ToLua.CheckDelegate<System.Action<System.Collections.Generic.List<UnityEngine.Vector3>, UnityEngine.Vector3, UnityEngine.Vector3>>(L, 2);
+			System.Action<System.Collections.Generic.List<UnityEngine.Vector3>, UnityEngine.Vector3, UnityEngine.Vector3> arg0 = ToLua.CheckDelegate<System.Action<System.Collections.Generic.List<UnityEngine.Vector3>, UnityEngine.Vector3, UnityEngine.Vector3>>(L, 2);
 			obj.OnUserMoveCurve = arg0;
 			return 0;
 		}
@@ -3446,7 +3446,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<UnityEngine.Vector3> arg0 = (System.Action<UnityEngine.Vector3>)ToLua.CheckDelegate<System.Action<UnityEngine.Vector3>>(L, 2);
+			System.Action<UnityEngine.Vector3> arg0 = ToLua.CheckDelegate<System.Action<UnityEngine.Vector3>>(L, 2);
 			obj.OnUserStopCurve = arg0;
 			return 0;
 		}
@@ -3465,7 +3465,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<float> arg0 = (System.Action<float>)ToLua.CheckDelegate<System.Action<float>>(L, 2);
+			System.Action<float> arg0 = ToLua.CheckDelegate<System.Action<float>>(L, 2);
 			obj.OnCloseToGround = arg0;
 			return 0;
 		}
@@ -3484,7 +3484,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<UnityEngine.Vector3, UnityEngine.Vector3> arg0 = (System.Action<UnityEngine.Vector3, UnityEngine.Vector3>)ToLua.CheckDelegate<System.Action<UnityEngine.Vector3, UnityEngine.Vector3>>(L, 2);
+			System.Action<UnityEngine.Vector3, UnityEngine.Vector3> arg0 = ToLua.CheckDelegate<System.Action<UnityEngine.Vector3, UnityEngine.Vector3>>(L, 2);
 			obj.OnUserMoveTo = arg0;
 			return 0;
 		}
@@ -3503,7 +3503,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.OnUserStopMove = arg0;
 			return 0;
 		}
@@ -3522,7 +3522,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 2);
 			obj.OnUserBeginMove = arg0;
 			return 0;
 		}
@@ -3541,7 +3541,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<int> arg0 = (System.Action<int>)ToLua.CheckDelegate<System.Action<int>>(L, 2);
+			System.Action<int> arg0 = ToLua.CheckDelegate<System.Action<int>>(L, 2);
 			obj.OnUserPosFlagsChange = arg0;
 			return 0;
 		}
@@ -3560,7 +3560,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<UnityEngine.Vector3, UnityEngine.Vector3> arg0 = (System.Action<UnityEngine.Vector3, UnityEngine.Vector3>)ToLua.CheckDelegate<System.Action<UnityEngine.Vector3, UnityEngine.Vector3>>(L, 2);
+			System.Action<UnityEngine.Vector3, UnityEngine.Vector3> arg0 = ToLua.CheckDelegate<System.Action<UnityEngine.Vector3, UnityEngine.Vector3>>(L, 2);
 			obj.OnUserJumpTo = arg0;
 			return 0;
 		}
@@ -3579,7 +3579,7 @@ public class PelvaVio_LuaMUActorEntityWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.LuaMUActorEntity obj = (PelvaVio.LuaMUActorEntity)o;
-			System.Action<PelvaVio.LuaEntity> arg0 = (System.Action<PelvaVio.LuaEntity>)ToLua.CheckDelegate<System.Action<PelvaVio.LuaEntity>>(L, 2);
+			System.Action<PelvaVio.LuaEntity> arg0 = ToLua.CheckDelegate<System.Action<PelvaVio.LuaEntity>>(L, 2);
 			obj.OnCollision = arg0;
 			return 0;
 		}

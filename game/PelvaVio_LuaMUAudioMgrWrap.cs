@@ -157,7 +157,7 @@ public class PelvaVio_LuaMUAudioMgrWrap
 				MUEngine.AudioType arg4 = (MUEngine.AudioType)ToLua.CheckObject(L, 6, typeof(MUEngine.AudioType));
 				bool arg5 = LuaDLL.luaL_checkboolean(L, 7);
 				bool arg6 = LuaDLL.luaL_checkboolean(L, 8);
-				System.Action arg7 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 9);
+				System.Action arg7 = ToLua.CheckDelegate<System.Action>(L, 9);
 				UnityEngine.AudioSource o = obj.AddSound(arg0, arg1, arg2, arg3, arg4, arg5, arg6, arg7);
 				ToLua.Push(L, o);
 				return 1;
@@ -252,7 +252,7 @@ public class PelvaVio_LuaMUAudioMgrWrap
 				MUEngine.AudioType arg3 = (MUEngine.AudioType)ToLua.CheckObject(L, 5, typeof(MUEngine.AudioType));
 				bool arg4 = LuaDLL.luaL_checkboolean(L, 6);
 				bool arg5 = LuaDLL.luaL_checkboolean(L, 7);
-				System.Action arg6 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 8);
+				System.Action arg6 = ToLua.CheckDelegate<System.Action>(L, 8);
 				UnityEngine.AudioSource o = obj.AddMainSound(arg0, arg1, arg2, arg3, arg4, arg5, arg6);
 				ToLua.Push(L, o);
 				return 1;

@@ -74,7 +74,7 @@ public class PelvaVio_LuaMap2DInterfaceWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			string arg0 = ToLua.CheckString(L, 1);
-			System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+			System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 2);
 			PelvaVio.LuaMap2DInterface.ShowMap2D(arg0, arg1);
 			return 0;
 		}

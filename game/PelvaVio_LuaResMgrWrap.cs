@@ -95,14 +95,14 @@ public class PelvaVio_LuaResMgrWrap
 				// The Lua function is converted into a C# delegate. The manager calls it later
 				// with the asset name and the loaded object, so the load completes asynchronously
 				// after this call returns.
-				System.Action<System.String, UnityEngine.Object> arg1 = (System.Action<System.String, UnityEngine.Object>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
+				System.Action<System.String, UnityEngine.Object> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
 				PelvaVio.LuaResMgr.GetAsset(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, UnityEngine.Object> arg1 = (System.Action<System.String, UnityEngine.Object>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
+				System.Action<System.String, UnityEngine.Object> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
 				// The priority must arrive as a boxed LoadPriority enum value pushed from C#. A
 				// plain Lua number fails this check.
 				MUEngine.LoadPriority arg2 = (MUEngine.LoadPriority)ToLua.CheckObject(L, 3, typeof(MUEngine.LoadPriority));
@@ -112,7 +112,7 @@ public class PelvaVio_LuaResMgrWrap
 			else if (count == 4)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, UnityEngine.Object> arg1 = (System.Action<System.String, UnityEngine.Object>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
+				System.Action<System.String, UnityEngine.Object> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
 				MUEngine.LoadPriority arg2 = (MUEngine.LoadPriority)ToLua.CheckObject(L, 3, typeof(MUEngine.LoadPriority));
 				// The cache type is checked the same way as the priority and must be an ECacheType
 				// value.
@@ -184,14 +184,14 @@ public class PelvaVio_LuaResMgrWrap
 			else if (count == 2)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+				System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 2);
 				PelvaVio.LuaResMgr.GetScene(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 2);
+				System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 2);
 				MUEngine.LoadPriority arg2 = (MUEngine.LoadPriority)ToLua.CheckObject(L, 3, typeof(MUEngine.LoadPriority));
 				PelvaVio.LuaResMgr.GetScene(arg0, arg1, arg2);
 				return 0;
@@ -216,7 +216,7 @@ public class PelvaVio_LuaResMgrWrap
 			// with the resulting string.
 			ToLua.CheckArgsCount(L, 2);
 			System.String arg0 = ToLua.CheckString(L, 1);
-			System.Action<System.String, System.String> arg1 = (System.Action<System.String, System.String>)ToLua.CheckDelegate<System.Action<System.String, System.String>>(L, 2);
+			System.Action<System.String, System.String> arg1 = ToLua.CheckDelegate<System.Action<System.String, System.String>>(L, 2);
 			PelvaVio.LuaResMgr.GetString(arg0, arg1);
 			return 0;
 		}
@@ -236,14 +236,14 @@ public class PelvaVio_LuaResMgrWrap
 			if (count == 2)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, System.String> arg1 = (System.Action<System.String, System.String>)ToLua.CheckDelegate<System.Action<System.String, System.String>>(L, 2);
+				System.Action<System.String, System.String> arg1 = ToLua.CheckDelegate<System.Action<System.String, System.String>>(L, 2);
 				PelvaVio.LuaResMgr.GetText(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, System.String> arg1 = (System.Action<System.String, System.String>)ToLua.CheckDelegate<System.Action<System.String, System.String>>(L, 2);
+				System.Action<System.String, System.String> arg1 = ToLua.CheckDelegate<System.Action<System.String, System.String>>(L, 2);
 				// The third argument is read as a strict boolean. A number or nil at this position
 				// raises an error.
 				bool arg2 = LuaDLL.luaL_checkboolean(L, 3);
@@ -271,14 +271,14 @@ public class PelvaVio_LuaResMgrWrap
 			if (count == 2)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, System.Byte[]> arg1 = (System.Action<System.String, System.Byte[]>)ToLua.CheckDelegate<System.Action<System.String, System.Byte[]>>(L, 2);
+				System.Action<System.String, System.Byte[]> arg1 = ToLua.CheckDelegate<System.Action<System.String, System.Byte[]>>(L, 2);
 				PelvaVio.LuaResMgr.GetBytes(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, System.Byte[]> arg1 = (System.Action<System.String, System.Byte[]>)ToLua.CheckDelegate<System.Action<System.String, System.Byte[]>>(L, 2);
+				System.Action<System.String, System.Byte[]> arg1 = ToLua.CheckDelegate<System.Action<System.String, System.Byte[]>>(L, 2);
 				// The boolean flag is only available in the three-argument form. Two arguments use
 				// the manager's default.
 				bool arg2 = LuaDLL.luaL_checkboolean(L, 3);
@@ -306,14 +306,14 @@ public class PelvaVio_LuaResMgrWrap
 			if (count == 2)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, UnityEngine.AssetBundle> arg1 = (System.Action<System.String, UnityEngine.AssetBundle>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.AssetBundle>>(L, 2);
+				System.Action<System.String, UnityEngine.AssetBundle> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.AssetBundle>>(L, 2);
 				PelvaVio.LuaResMgr.PreloadBundle(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, UnityEngine.AssetBundle> arg1 = (System.Action<System.String, UnityEngine.AssetBundle>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.AssetBundle>>(L, 2);
+				System.Action<System.String, UnityEngine.AssetBundle> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.AssetBundle>>(L, 2);
 				MUEngine.LoadPriority arg2 = (MUEngine.LoadPriority)ToLua.CheckObject(L, 3, typeof(MUEngine.LoadPriority));
 				PelvaVio.LuaResMgr.PreloadBundle(arg0, arg1, arg2);
 				return 0;
@@ -321,7 +321,7 @@ public class PelvaVio_LuaResMgrWrap
 			else if (count == 4)
 			{
 				System.String arg0 = ToLua.CheckString(L, 1);
-				System.Action<System.String, UnityEngine.AssetBundle> arg1 = (System.Action<System.String, UnityEngine.AssetBundle>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.AssetBundle>>(L, 2);
+				System.Action<System.String, UnityEngine.AssetBundle> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.AssetBundle>>(L, 2);
 				MUEngine.LoadPriority arg2 = (MUEngine.LoadPriority)ToLua.CheckObject(L, 3, typeof(MUEngine.LoadPriority));
 				// The boolean flag can only be passed together with an explicit priority, because
 				// overloads are matched by count and not by name.
@@ -383,7 +383,7 @@ public class PelvaVio_LuaResMgrWrap
 			ToLua.CheckArgsCount(L, 1);
 			// The callback takes no arguments and is handed to the manager to signal completion of
 			// the bundle map load.
-			System.Action arg0 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 1);
+			System.Action arg0 = ToLua.CheckDelegate<System.Action>(L, 1);
 			PelvaVio.LuaResMgr.LoadBundleMap(arg0);
 			return 0;
 		}
@@ -435,7 +435,7 @@ public class PelvaVio_LuaResMgrWrap
 			System.String arg0 = ToLua.CheckString(L, 1);
 			// The callback passed here is given to the manager with the asset name. Its relation
 			// to GetAsset callbacks is decided by LuaResMgr.
-			System.Action<System.String, UnityEngine.Object> arg1 = (System.Action<System.String, UnityEngine.Object>)ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
+			System.Action<System.String, UnityEngine.Object> arg1 = ToLua.CheckDelegate<System.Action<System.String, UnityEngine.Object>>(L, 2);
 			PelvaVio.LuaResMgr.ReleaseAssetCallback(arg0, arg1);
 			return 0;
 		}
@@ -456,18 +456,18 @@ public class PelvaVio_LuaResMgrWrap
 			{
 				// The first callback receives an integer and a float, and the second receives a
 				// string and a float. Their order must match the C# signature.
-				System.Action<System.Int32,System.Single> arg0 = (System.Action<System.Int32,System.Single>)ToLua.CheckDelegate<System.Action<System.Int32,System.Single>>(L, 1);
-				System.Action<System.String,System.Single> arg1 = (System.Action<System.String,System.Single>)ToLua.CheckDelegate<System.Action<System.String,System.Single>>(L, 2);
+				System.Action<System.Int32,System.Single> arg0 = ToLua.CheckDelegate<System.Action<System.Int32,System.Single>>(L, 1);
+				System.Action<System.String,System.Single> arg1 = ToLua.CheckDelegate<System.Action<System.String,System.Single>>(L, 2);
 				PelvaVio.LuaResMgr.InitProgress(arg0, arg1);
 				return 0;
 			}
 			else if (count == 3)
 			{
-				System.Action<System.Int32,System.Single> arg0 = (System.Action<System.Int32,System.Single>)ToLua.CheckDelegate<System.Action<System.Int32,System.Single>>(L, 1);
-				System.Action<System.String,System.Single> arg1 = (System.Action<System.String,System.Single>)ToLua.CheckDelegate<System.Action<System.String,System.Single>>(L, 2);
+				System.Action<System.Int32,System.Single> arg0 = ToLua.CheckDelegate<System.Action<System.Int32,System.Single>>(L, 1);
+				System.Action<System.String,System.Single> arg1 = ToLua.CheckDelegate<System.Action<System.String,System.Single>>(L, 2);
 				// The optional third callback takes no arguments and can only be supplied together
 				// with the two progress callbacks.
-				System.Action arg2 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+				System.Action arg2 = ToLua.CheckDelegate<System.Action>(L, 3);
 				PelvaVio.LuaResMgr.InitProgress(arg0, arg1, arg2);
 				return 0;
 			}

@@ -283,7 +283,7 @@ public class PelvaVio_NewGameChatListWrap
 		{
 			ToLua.CheckArgsCount(L, 2);
 			PelvaVio.NewGameChatList obj = (PelvaVio.NewGameChatList)ToLua.CheckObject<PelvaVio.NewGameChatList>(L, 1);
-			UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI> arg0 = (UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI>>(L, 2);
+			UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<int, string, PelvaVio.IGameChatUI>>(L, 2);
 			obj.SetUICreateListener(arg0);
 			return 0;
 		}

@@ -393,7 +393,7 @@ public class PelvaVio_PCScanCodeLoginWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PCScanCodeLogin obj = (PelvaVio.PCScanCodeLogin)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_GetCode = arg0;
 			return 0;
 		}
@@ -412,7 +412,7 @@ public class PelvaVio_PCScanCodeLoginWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PCScanCodeLogin obj = (PelvaVio.PCScanCodeLogin)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_GetScanResult = arg0;
 			return 0;
 		}
@@ -431,7 +431,7 @@ public class PelvaVio_PCScanCodeLoginWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PCScanCodeLogin obj = (PelvaVio.PCScanCodeLogin)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_ChangeToken = arg0;
 			return 0;
 		}
@@ -450,7 +450,7 @@ public class PelvaVio_PCScanCodeLoginWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PCScanCodeLogin obj = (PelvaVio.PCScanCodeLogin)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_GetPayCode = arg0;
 			return 0;
 		}
@@ -469,7 +469,7 @@ public class PelvaVio_PCScanCodeLoginWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PCScanCodeLogin obj = (PelvaVio.PCScanCodeLogin)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_GetPayResult = arg0;
 			return 0;
 		}

@@ -1668,7 +1668,7 @@ public class PelvaVio_PlatformSDKWrap
 			// CheckDelegate converts the script value at index 2 into a delegate of exactly this
 			// signature. The assignment replaces any earlier callback rather than adding to it, so
 			// only the last script to set it is called.
-			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = (UnityEngine.Events.UnityAction<string, string, string, string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
+			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
 			obj.LuaCallback_Login = arg0;
 			return 0;
 		}
@@ -1687,7 +1687,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = (UnityEngine.Events.UnityAction<string, string, string, string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
+			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
 			obj.LuaCallback_Userinfo = arg0;
 			return 0;
 		}
@@ -1706,7 +1706,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = (UnityEngine.Events.UnityAction<string, string, string, string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
+			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
 			obj.LuaCallback_Userinfo2 = arg0;
 			return 0;
 		}
@@ -1725,7 +1725,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = (UnityEngine.Events.UnityAction<string, string, string, string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
+			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
 			obj.LuaCallback_Userinfo3 = arg0;
 			return 0;
 		}
@@ -1745,7 +1745,7 @@ public class PelvaVio_PlatformSDKWrap
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
 			// Replaces the stored single-string callback with the script function at index 2.
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_Logout = arg0;
 			return 0;
 		}
@@ -1764,7 +1764,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_Logcancel = arg0;
 			return 0;
 		}
@@ -1784,7 +1784,7 @@ public class PelvaVio_PlatformSDKWrap
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
 			// The script function must fit the parameterless UnityAction signature.
-			UnityEngine.Events.UnityAction arg0 = (UnityEngine.Events.UnityAction)ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
+			UnityEngine.Events.UnityAction arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
 			obj.LuaCallback_KeycodeBack = arg0;
 			return 0;
 		}
@@ -1803,7 +1803,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_BatteryReceiver = arg0;
 			return 0;
 		}
@@ -1824,7 +1824,7 @@ public class PelvaVio_PlatformSDKWrap
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
 			// The script function is wrapped as an Aliyun OSS OnPutObject delegate, so its
 			// parameters follow that delegate's signature.
-			Aliyun.OSS.Helper.OnPutObject arg0 = (Aliyun.OSS.Helper.OnPutObject)ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 2);
+			Aliyun.OSS.Helper.OnPutObject arg0 = ToLua.CheckDelegate<Aliyun.OSS.Helper.OnPutObject>(L, 2);
 			obj.Callback_UploadFile = arg0;
 			return 0;
 		}
@@ -1843,7 +1843,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_IsShowQrCodeScan = arg0;
 			return 0;
 		}
@@ -1863,7 +1863,7 @@ public class PelvaVio_PlatformSDKWrap
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
 			// Four-string signature, matching the getter.
-			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = (UnityEngine.Events.UnityAction<string, string, string, string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
+			UnityEngine.Events.UnityAction<string, string, string, string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string, string, string>>(L, 2);
 			obj.LuaCallback_Memory = arg0;
 			return 0;
 		}
@@ -1882,7 +1882,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_OnTrimMemory = arg0;
 			return 0;
 		}
@@ -1901,7 +1901,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction arg0 = (UnityEngine.Events.UnityAction)ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
+			UnityEngine.Events.UnityAction arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction>(L, 2);
 			obj.LuaCallback_OnLowMemory = arg0;
 			return 0;
 		}
@@ -1921,7 +1921,7 @@ public class PelvaVio_PlatformSDKWrap
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
 			// Two-string signature, matching the getter.
-			UnityEngine.Events.UnityAction<string, string> arg0 = (UnityEngine.Events.UnityAction<string, string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string>>(L, 2);
+			UnityEngine.Events.UnityAction<string, string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string, string>>(L, 2);
 			obj.LuaCallback_OnShowSDKInfo = arg0;
 			return 0;
 		}
@@ -1940,7 +1940,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_OnShowSDKRoomlist = arg0;
 			return 0;
 		}
@@ -1959,7 +1959,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_OnShowSDKArtist = arg0;
 			return 0;
 		}
@@ -1978,7 +1978,7 @@ public class PelvaVio_PlatformSDKWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
-			UnityEngine.Events.UnityAction<string> arg0 = (UnityEngine.Events.UnityAction<string>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
+			UnityEngine.Events.UnityAction<string> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<string>>(L, 2);
 			obj.LuaCallback_OnShowSDKSchedule = arg0;
 			return 0;
 		}
@@ -1998,7 +1998,7 @@ public class PelvaVio_PlatformSDKWrap
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.PlatformSDK obj = (PelvaVio.PlatformSDK)o;
 			// The script function is wrapped as UnityAction<bool, int>.
-			UnityEngine.Events.UnityAction<bool, int> arg0 = (UnityEngine.Events.UnityAction<bool, int>)ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool, int>>(L, 2);
+			UnityEngine.Events.UnityAction<bool, int> arg0 = ToLua.CheckDelegate<UnityEngine.Events.UnityAction<bool, int>>(L, 2);
 			obj.LuaCallback_OnKeyBoardChange = arg0;
 			return 0;
 		}

@@ -332,7 +332,7 @@ public class PelvaVio_ScrathGameTextureWrap
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)o;
 			// The Lua function is wrapped as an Action. Assigning it replaces any earlier handler
 			// rather than adding to it.
-			Action onLoaded = (Action)ToLua.CheckDelegate<Action>(L, 2);
+			Action onLoaded = ToLua.CheckDelegate<Action>(L, 2);
 			scrathGameTexture.OnLoaded = onLoaded;
 			result = 0;
 		}
@@ -352,7 +352,7 @@ public class PelvaVio_ScrathGameTextureWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)o;
-			Action<int> onScrathState = (Action<int>)ToLua.CheckDelegate<Action<int>>(L, 2);
+			Action<int> onScrathState = ToLua.CheckDelegate<Action<int>>(L, 2);
 			scrathGameTexture.OnScrathState = onScrathState;
 			result = 0;
 		}

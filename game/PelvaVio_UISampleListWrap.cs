@@ -150,7 +150,7 @@ public class PelvaVio_UISampleListWrap
             int arg0 = (int)LuaDLL.luaL_checknumber(L, 2);
             // The third argument must be a function convertible to System.Action; a missing
             // callback fails the count check above rather than defaulting.
-            System.Action arg1 = (System.Action)ToLua.CheckDelegate<System.Action>(L, 3);
+            System.Action arg1 = ToLua.CheckDelegate<System.Action>(L, 3);
             obj.MovePanelToItem(arg0, arg1);
 			return 0;
 		}

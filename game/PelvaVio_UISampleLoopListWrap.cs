@@ -134,8 +134,8 @@ public class PelvaVio_UISampleLoopListWrap
 			int arg2 = (int)LuaDLL.luaL_checknumber(L, 4);
 			// The Lua functions are wrapped as C# delegates that the list invokes later, possibly
 			// after this call returns.
-			System.Action<PelvaVio.UISampleLoopListItem> arg3 = (System.Action<PelvaVio.UISampleLoopListItem>)ToLua.CheckDelegate<System.Action<PelvaVio.UISampleLoopListItem>>(L, 5);
-			System.Action<System.Int32, System.Int32> arg4 = (System.Action<System.Int32, System.Int32>)ToLua.CheckDelegate<System.Action<System.Int32, System.Int32>>(L, 6);
+			System.Action<PelvaVio.UISampleLoopListItem> arg3 = ToLua.CheckDelegate<System.Action<PelvaVio.UISampleLoopListItem>>(L, 5);
+			System.Action<System.Int32, System.Int32> arg4 = ToLua.CheckDelegate<System.Action<System.Int32, System.Int32>>(L, 6);
 
 			obj.InitListView(arg0, arg1, arg2, arg3, arg4);
 			return 0;
