@@ -327,7 +327,7 @@ public class PelvaVio_GameImageWrap
 			float fillAmmount = gameImage.FillAmmount;
 			// The value is widened to double because Lua numbers are doubles. The setter narrows
 			// it back to float.
-			LuaDLL.lua_pushnumber(L, (double)fillAmmount);
+			LuaDLL.lua_pushnumber(L, fillAmmount);
 			result = 1;
 		}
 		catch (Exception e)

@@ -347,7 +347,7 @@ public class PelvaVio_GamePanelWrap
 			float canvasAlpha = gamePanel.GetCanvasAlpha();
 			// The float is widened to double because Lua numbers are doubles; the value is
 			// unchanged.
-			LuaInterface.LuaDLL.lua_pushnumber(L, (double)canvasAlpha);
+			LuaInterface.LuaDLL.lua_pushnumber(L, canvasAlpha);
 			result = 1;
 		}
 		catch (System.Exception e)

@@ -165,7 +165,7 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 			float fFromX = labelAnimEffectConfigData.fFromX;
 			// Widening float to double is exact, so Lua receives exactly the stored float value,
 			// such as 0.100000001490116 for 0.1f.
-			LuaDLL.lua_pushnumber(L, (double)fFromX);
+			LuaDLL.lua_pushnumber(L, fFromX);
 			result = 1;
 		}
 		catch (Exception e)
@@ -185,7 +185,7 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LabelAnimEffectConfigData labelAnimEffectConfigData = (PelvaVio.LabelAnimEffectConfigData)obj;
 			float fFromY = labelAnimEffectConfigData.fFromY;
-			LuaDLL.lua_pushnumber(L, (double)fFromY);
+			LuaDLL.lua_pushnumber(L, fFromY);
 			result = 1;
 		}
 		catch (Exception e)
@@ -205,7 +205,7 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LabelAnimEffectConfigData labelAnimEffectConfigData = (PelvaVio.LabelAnimEffectConfigData)obj;
 			float fToX = labelAnimEffectConfigData.fToX;
-			LuaDLL.lua_pushnumber(L, (double)fToX);
+			LuaDLL.lua_pushnumber(L, fToX);
 			result = 1;
 		}
 		catch (Exception e)
@@ -225,7 +225,7 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LabelAnimEffectConfigData labelAnimEffectConfigData = (PelvaVio.LabelAnimEffectConfigData)obj;
 			float fToY = labelAnimEffectConfigData.fToY;
-			LuaDLL.lua_pushnumber(L, (double)fToY);
+			LuaDLL.lua_pushnumber(L, fToY);
 			result = 1;
 		}
 		catch (Exception e)
@@ -245,7 +245,7 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LabelAnimEffectConfigData labelAnimEffectConfigData = (PelvaVio.LabelAnimEffectConfigData)obj;
 			float fDuration = labelAnimEffectConfigData.fDuration;
-			LuaDLL.lua_pushnumber(L, (double)fDuration);
+			LuaDLL.lua_pushnumber(L, fDuration);
 			result = 1;
 		}
 		catch (Exception e)
@@ -265,7 +265,7 @@ public class PelvaVio_LabelAnimEffectConfigDataWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LabelAnimEffectConfigData labelAnimEffectConfigData = (PelvaVio.LabelAnimEffectConfigData)obj;
 			float fDelay = labelAnimEffectConfigData.fDelay;
-			LuaDLL.lua_pushnumber(L, (double)fDelay);
+			LuaDLL.lua_pushnumber(L, fDelay);
 			result = 1;
 		}
 		catch (Exception e)

@@ -481,7 +481,7 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			float height = luaPelvaVioScene.GetHeight(x, y, z);
 			// The float result is widened to double for Lua, so no precision is lost on the way
 			// back.
-			LuaDLL.lua_pushnumber(L, (double)height);
+			LuaDLL.lua_pushnumber(L, height);
 			result = 1;
 		}
 		catch (Exception e)
@@ -502,7 +502,7 @@ public class PelvaVio_LuaPelvaVioSceneWrap
 			PelvaVio.LuaMUActorEntity actorEntity = (PelvaVio.LuaMUActorEntity)ToLua.CheckObject<PelvaVio.LuaMUActorEntity>(L, 2);
 			Vector3 pos = ToLua.ToVector3(L, 3);
 			float detourHeight = luaPelvaVioScene.GetDetourHeight(actorEntity, pos);
-			LuaDLL.lua_pushnumber(L, (double)detourHeight);
+			LuaDLL.lua_pushnumber(L, detourHeight);
 			result = 1;
 		}
 		catch (Exception e)

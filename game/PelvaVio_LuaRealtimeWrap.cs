@@ -77,7 +77,7 @@ public class PelvaVio_LuaRealtimeWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LuaRealtime luaRealtime = (PelvaVio.LuaRealtime)obj;
 			float value = luaRealtime.DeltaTime;
-			LuaDLL.lua_pushnumber(L, (double)value);
+			LuaDLL.lua_pushnumber(L, value);
 			result = 1;
 		}
 		catch (Exception e)
@@ -97,7 +97,7 @@ public class PelvaVio_LuaRealtimeWrap
 			obj = ToLua.ToObject(L, 1);
 			PelvaVio.LuaRealtime luaRealtime = (PelvaVio.LuaRealtime)obj;
 			float value = luaRealtime.RealTime;
-			LuaDLL.lua_pushnumber(L, (double)value);
+			LuaDLL.lua_pushnumber(L, value);
 			result = 1;
 		}
 		catch (Exception e)

@@ -370,7 +370,7 @@ public class PelvaVio_LuaRootWrap
 		{
 			// The float value is widened to double because Lua numbers are doubles; no precision
 			// is lost.
-			LuaInterface.LuaDLL.lua_pushnumber(L, (double)PelvaVio.LuaRoot.RealTime_SinceStartup);
+			LuaInterface.LuaDLL.lua_pushnumber(L, PelvaVio.LuaRoot.RealTime_SinceStartup);
 			result = 1;
 		}
 		catch (System.Exception e)
@@ -402,7 +402,7 @@ public class PelvaVio_LuaRootWrap
 		int result;
 		try
 		{
-			LuaInterface.LuaDLL.lua_pushnumber(L, (double)PelvaVio.LuaRoot.RealTime_DeltaTime);
+			LuaInterface.LuaDLL.lua_pushnumber(L, PelvaVio.LuaRoot.RealTime_DeltaTime);
 			result = 1;
 		}
 		catch (System.Exception e)

@@ -269,7 +269,7 @@ public class PelvaVio_ScrathGameTextureWrap
 			PelvaVio.ScrathGameTexture scrathGameTexture = (PelvaVio.ScrathGameTexture)o;
 			float brush = scrathGameTexture.Brush;
 			// The float is widened to a Lua number (double).
-			LuaDLL.lua_pushnumber(L, (double)brush);
+			LuaDLL.lua_pushnumber(L, brush);
 			result = 1;
 		}
 		catch (Exception e)
@@ -311,7 +311,7 @@ public class PelvaVio_ScrathGameTextureWrap
 			float percent = scrathGameTexture.Percent;
 			// Percent is widened from float. The getter passes it through without scaling or
 			// clamping.
-			LuaDLL.lua_pushnumber(L, (double)percent);
+			LuaDLL.lua_pushnumber(L, percent);
 			result = 1;
 		}
 		catch (Exception e)
