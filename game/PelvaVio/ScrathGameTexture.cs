@@ -31,7 +31,7 @@ namespace PelvaVio
 		private struct RectData
 		{
 			public int index;
-			public int flag;
+			public int scratched;
 			public Rect rect;
 		}
 
@@ -104,7 +104,7 @@ namespace PelvaVio
 				{
 					data = new RectData();
 					data.rect = new Rect(xi * unitXPixel, yi * unitYPixel, unitXPixel, unitYPixel);
-					data.flag = 0;
+					data.scratched = 0;
 					data.index = rects.Count;
 					rects.Add(data);
 				}
@@ -116,7 +116,7 @@ namespace PelvaVio
 			{
 				data = new RectData();
 				data.rect = new Rect(0, 0, unitXPixel, unitYPixel);
-				data.flag = 0;
+				data.scratched = 0;
 				data.index = rects.Count;
 				rects.Add(data);
 			}
@@ -244,10 +244,10 @@ namespace PelvaVio
 			// test stops a clamped point from marking the wrong cell.
 			index = Mathf.Clamp(index, 0, rects.Count - 1);
 			RectData rectData = rects[index];
-			if (rectData.flag == 0 && rectData.rect.Contains(pVector))
+			if (rectData.scratched == 0 && rectData.rect.Contains(pVector))
 			{
 				percent ++;
-				rectData.flag = 1;
+				rectData.scratched = 1;
 				rects[index] = rectData;
 			}						
 		}
@@ -351,10 +351,10 @@ namespace PelvaVio
 			autoDelay = 0.01f;
 			InitRects();
 			RectData rectData = rects[autoPos];
-			if (rectData.flag == 0)
+			if (rectData.scratched == 0)
 			{
 				percent ++;
-				rectData.flag = 1;
+				rectData.scratched = 1;
 				rects[autoPos] = rectData;
 			}
 			aVector2.x = rectData.rect.x;
