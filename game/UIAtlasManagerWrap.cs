@@ -79,20 +79,20 @@ public class UIAtlasManagerWrap
 			// needAlpha, which then defaults to false.
 			if (count == 3)
 			{
-				UIAtlasManager uIAtlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
+				UIAtlasManager atlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
 				UnityEngine.UI.Image gameImg = (UnityEngine.UI.Image)LuaInterface.ToLua.CheckObject<UnityEngine.UI.Image>(L, 2);
 				string atlasName = LuaInterface.ToLua.CheckString(L, 3);
-				bool applied = uIAtlasManager.SetAtlasMaterial(gameImg, atlasName, false);
+				bool applied = atlasManager.SetAtlasMaterial(gameImg, atlasName, false);
 				LuaInterface.LuaDLL.lua_pushboolean(L, applied);
 				result = 1;
 			}
 			else if (count == 4)
 			{
-				UIAtlasManager uIAtlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
+				UIAtlasManager atlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
 				UnityEngine.UI.Image gameImg = (UnityEngine.UI.Image)LuaInterface.ToLua.CheckObject<UnityEngine.UI.Image>(L, 2);
 				string atlasName = LuaInterface.ToLua.CheckString(L, 3);
 				bool needAlpha = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
-				bool applied = uIAtlasManager.SetAtlasMaterial(gameImg, atlasName, needAlpha);
+				bool applied = atlasManager.SetAtlasMaterial(gameImg, atlasName, needAlpha);
 				LuaInterface.LuaDLL.lua_pushboolean(L, applied);
 				result = 1;
 			}
@@ -115,9 +115,9 @@ public class UIAtlasManagerWrap
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
-			UIAtlasManager uIAtlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
+			UIAtlasManager atlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
 			string atlasName = LuaInterface.ToLua.CheckString(L, 2);
-			uIAtlasManager.PreLoadAlphaTexture(atlasName);
+			atlasManager.PreLoadAlphaTexture(atlasName);
 			// Nothing is pushed, so Lua receives no return value.
 			result = 0;
 		}
@@ -135,8 +135,8 @@ public class UIAtlasManagerWrap
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 1);
-			UIAtlasManager uIAtlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
-			uIAtlasManager.OnEnterScene();
+			UIAtlasManager atlasManager = (UIAtlasManager)LuaInterface.ToLua.CheckObject<UIAtlasManager>(L, 1);
+			atlasManager.OnEnterScene();
 			result = 0;
 		}
 		catch (System.Exception e)

@@ -28,7 +28,7 @@ public class UIEffectTweenCanvasAlphaWrap
 			// default. The order is start alpha, end alpha, loop, ping-pong, ignore time scale,
 			// callback.
 			LuaInterface.ToLua.CheckArgsCount(L, 7);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)LuaInterface.ToLua.CheckObject<UIEffectTweenCanvasAlpha>(L, 1);
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)LuaInterface.ToLua.CheckObject<UIEffectTweenCanvasAlpha>(L, 1);
 			float alphaStart = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			float alphaEnd = (float)LuaInterface.LuaDLL.luaL_checknumber(L, 3);
 			bool loop = LuaInterface.LuaDLL.luaL_checkboolean(L, 4);
@@ -36,7 +36,7 @@ public class UIEffectTweenCanvasAlphaWrap
 			bool isIgnoreTimescale = LuaInterface.LuaDLL.luaL_checkboolean(L, 6);
 			// The Lua function is wrapped as a System.Action before being handed to Play.
 			System.Action forwardCallback = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 7);
-			uIEffectTweenCanvasAlpha.Play(alphaStart, alphaEnd, loop, pingPong, isIgnoreTimescale, forwardCallback);
+			tweenCanvasAlpha.Play(alphaStart, alphaEnd, loop, pingPong, isIgnoreTimescale, forwardCallback);
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -79,8 +79,8 @@ public class UIEffectTweenCanvasAlphaWrap
 		try
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
-			System.Action mCompleteCallback = uIEffectTweenCanvasAlpha.mCompleteCallback;
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
+			System.Action mCompleteCallback = tweenCanvasAlpha.mCompleteCallback;
 			LuaInterface.ToLua.Push(L, (System.Delegate)mCompleteCallback);
 			result = 1;
 		}
@@ -99,8 +99,8 @@ public class UIEffectTweenCanvasAlphaWrap
 		try
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
-			UnityEngine.CanvasGroup canvasGroup = uIEffectTweenCanvasAlpha.CG;
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
+			UnityEngine.CanvasGroup canvasGroup = tweenCanvasAlpha.CG;
 			LuaInterface.ToLua.PushSealed(L, canvasGroup);
 			result = 1;
 		}
@@ -119,8 +119,8 @@ public class UIEffectTweenCanvasAlphaWrap
 		try
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
-			bool isPlaying = uIEffectTweenCanvasAlpha.IsPlaying;
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
+			bool isPlaying = tweenCanvasAlpha.IsPlaying;
 			LuaInterface.LuaDLL.lua_pushboolean(L, isPlaying);
 			result = 1;
 		}
@@ -139,8 +139,8 @@ public class UIEffectTweenCanvasAlphaWrap
 		try
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
-			float canvasAlpha = uIEffectTweenCanvasAlpha.CanvasAlpha;
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
+			float canvasAlpha = tweenCanvasAlpha.CanvasAlpha;
 			// The float is widened to a Lua number on push.
 			LuaInterface.LuaDLL.lua_pushnumber(L, canvasAlpha);
 			result = 1;
@@ -160,11 +160,11 @@ public class UIEffectTweenCanvasAlphaWrap
 		try
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
 			// Plain assignment, so a new callback replaces the previous one rather than being
 			// added to it.
 			System.Action mCompleteCallback = (System.Action)LuaInterface.ToLua.CheckDelegate<System.Action>(L, 2);
-			uIEffectTweenCanvasAlpha.mCompleteCallback = mCompleteCallback;
+			tweenCanvasAlpha.mCompleteCallback = mCompleteCallback;
 			result = 0;
 		}
 		catch (System.Exception e)
@@ -182,10 +182,10 @@ public class UIEffectTweenCanvasAlphaWrap
 		try
 		{
 			o = LuaInterface.ToLua.ToObject(L, 1);
-			UIEffectTweenCanvasAlpha uIEffectTweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
+			UIEffectTweenCanvasAlpha tweenCanvasAlpha = (UIEffectTweenCanvasAlpha)o;
 			// Rejects any value that is not a CanvasGroup before the assignment happens.
 			UnityEngine.CanvasGroup canvasGroup = (UnityEngine.CanvasGroup)LuaInterface.ToLua.CheckObject(L, 2, typeof(UnityEngine.CanvasGroup));
-			uIEffectTweenCanvasAlpha.CG = canvasGroup;
+			tweenCanvasAlpha.CG = canvasGroup;
 			result = 0;
 		}
 		catch (System.Exception e)
