@@ -161,6 +161,13 @@ public class StoryTests : IDisposable
 		Lua("StoryManager.Skip()");
 		Idle();
 		Assert.Equal("OnPlayFinished 2002|OnPrePlayFinished 1001|OnPlayFinished 1001 skipped|actor Destroy", Log);
+
+		// A skip asked for while a file that never comes was loading ends with the 30 s timeout, not with the next story.
+		Play("missing", 3003);
+		Lua("StoryManager.Skip()");
+		Assert.True(GameHost.Until(() => !StoryModule.IsLoading, 1000));
+		Play("sample", 1001);
+		Assert.True(GameHost.Until(() => Seq != null && Seq.IsPlaying, 60));
 	}
 
 	[Fact]
@@ -271,8 +278,16 @@ public class StoryTests : IDisposable
 		Assert.Equal(240, back.FirstSequence.Length);
 		Assert.Equal(9, StoryUtility.GetAllTracks(back.FirstSequence).Sum(t => t.Events.Count));
 		Assert.Contains("\"DialogText\" : \"I did. Tell me what happened here.\"", saved);
+		// A head turn on the actor keeps its blend rate through a save and a load.
+		string turned = file.Replace("{ \"ID\" : 9,", "{ \"$type\" : \"PrilaTia.Story.JsonKeyFrameTrack\", \"ID\" : 10, \"Enabled\" : true, \"Events\" : [ "
+			+ "{ \"$type\" : \"PrilaTia.Story.JsonActorPartRotationEvent\", \"Start\" : 0, \"End\" : 30, \"BoneName\" : \"Head\", \"BlendRate\" : 0.5 } ] }, { \"ID\" : 9,");
+		MUStory turnedStory = MUStory.Unserialize(turned, EStoryMode.Game);
+		MUStory turnedBack = MUStory.Unserialize(turnedStory.Serialize(), EStoryMode.Game);
+		Assert.Equal(0.5f, StoryUtility.GetAllTracks(turnedBack.FirstSequence).SelectMany(t => t.Events).OfType<FActorPartRotationEvent>().Single().BlendRate);
 		Object.Destroy(story.gameObject);
 		Object.Destroy(back.gameObject);
+		Object.Destroy(turnedStory.gameObject);
+		Object.Destroy(turnedBack.gameObject);
 		EngineLoop.Step();
 	}
 

@@ -367,6 +367,7 @@ namespace PrilaTia.Story
 			JsonActorPartRotationEvent json = target as JsonActorPartRotationEvent;
             
             json.BoneName = this.BoneName;
+		    json.BlendRate = this.BlendRate;
 		    json.FadeInTime = this.FadeInTime;
 		    json.FadeOutTime = this.FadeOutTime;
 		    //Record KeyFrames
@@ -382,6 +383,7 @@ namespace PrilaTia.Story
 			JsonActorPartRotationEvent json = source as JsonActorPartRotationEvent;
 
             BoneName = json.BoneName;
+		    BlendRate = json.BlendRate;
 		    FadeInTime = json.FadeInTime;
 		    FadeOutTime = json.FadeOutTime;
 

@@ -66,7 +66,8 @@ namespace PrilaTia.Story
         public static bool HasPrePlayExecuted { get; private set; }
 
         /// <summary>
-        /// Seconds spent loading; Update clears IsLoading once this passes 30 s.
+        /// Seconds spent loading; once this passes 30 s, Update clears IsLoading and any skip or abort
+        /// waiting for the load.
         /// </summary>
         static float loadingTimeSpan = 0;
         /// <summary>
@@ -286,6 +287,7 @@ namespace PrilaTia.Story
                 if (loadingTimeSpan > 30)
                 {
                     IsLoading = false;
+                    isWaitingForAbort = isWaitingForSkip = false;
                     loadingTimeSpan = 0;
                 }
             }
