@@ -232,6 +232,20 @@ public class UIListTests : IDisposable
 	}
 
 	[Fact]
+	public void APagedContainerGlidesToThePageThatHoldsAnElement()
+	{
+		view = UIView.Open("UI-Lists.prefab", @"
+			UIT.pages = panel:LMake('GameUIContainer', 'Pages:Container')
+			UIT.items = UIT.pages:LEnsureSize(20)");
+		var rect = view.transform.Find("Pages").GetComponent<ScrollRect>();
+		// Eight elements a page, so three pages: the ninth element opens page 1, the first is on page 0.
+		UIView.Lua("UIT.pages:SetTargetElementIdx(UIT.items[9])");
+		Assert.True(GameHost.Until(() => Mathf.Abs(rect.normalizedPosition.x - 0.5f) < 0.01f, 120));
+		UIView.Lua("UIT.pages:SetTargetElementIdx(UIT.items[1])");
+		Assert.True(GameHost.Until(() => rect.normalizedPosition.x < 0.01f, 120));
+	}
+
+	[Fact]
 	public void ALoopListReusesItsRowsAsTheWheelScrollsAndReportsTheRowsInView()
 	{
 		view = UIView.Open("UI-Lists.prefab", @"

@@ -132,10 +132,10 @@ namespace PelvaVio
 		public void SetTargetElementIdx(GameUIComponent ui)
 		{
 			int idx = elementList1.IndexOf (ui.gameObject);
-			// Index 0 and "not found" (-1) leave the page unchanged. With MaxCount 8, index 9
-			// gives (9 - 1) / 8 = page 1.
-			if (idx > 0) {
-				idx = (idx - 1 ) / MaxCount ;
+			// "Not found" (-1) leaves the page unchanged. With MaxCount 8, indices 8 to 15 give
+			// page 1.
+			if (idx >= 0) {
+				idx = idx / MaxCount ;
 				if (scrollPage != null) {
 					scrollPage.SetTarget (idx);
 				}
