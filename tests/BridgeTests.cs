@@ -192,6 +192,13 @@ public class BridgeTests
 		Assert.Equal(new Vector3(2, 0, 6), gate.transform.position);
 		MeshFilter sector = actor.GameObject.GetComponentsInChildren<MeshFilter>().Single(m => m.gameObject.layer == 28);
 		Assert.Equal(8, sector.mesh.vertices.Length);
+		// A warning circle of radius 2 is a square 4 across, whether on the actor or by id.
+		Lua("BO:CreateWarnCircleObject(2)");
+		MeshFilter circle = actor.GameObject.GetComponentsInChildren<MeshFilter>().Single(m => m.gameObject.layer == 28 && m != sector);
+		Assert.Equal(2f, circle.mesh.vertices.Max(v => v.x));
+		WarningObjManager.Inst.CreateWarnCircleObject(77, 2);
+		Assert.Equal(2f, UnityEngine.Object.FindObjectsOfType<MeshFilter>().Where(m => m.gameObject.layer == 28 && m != sector && m != circle).Single().mesh.vertices.Max(v => v.x));
+		WarningObjManager.Inst.RemoveObject(77);
 		Lua("BO:addMoveFlags(1); PelvaVio.ObstacleLua2CS.ChangePlayerFlag(BO)");
 		Assert.False(gate.activeSelf, "hidden once the hero's flags pass it");
 		Lua("PelvaVio.ObstacleLua2CS.RemoveAllObstacles(); PelvaVio.LuaRoot.Scene:DelEntity(BO)");

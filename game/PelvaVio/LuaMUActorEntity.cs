@@ -1912,7 +1912,7 @@ namespace PelvaVio
         {
             if (warningCricleObj == null && CSEntity != null)
             {
-                warningCricleObj = WarnObjFactory.CreateCenterSquareObject(fRadius);
+                warningCricleObj = WarnObjFactory.CreateCenterSquareObject(fRadius * 2);
                 warningCricleObj.transform.parent = CSEntity.Transform;
                 warningCricleObj.transform.localPosition = new Vector3(0f, 0.2f, 0f);
                 warningCricleObj.transform.rotation = CSEntity.Rotation;

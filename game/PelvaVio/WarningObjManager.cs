@@ -47,7 +47,7 @@ namespace PelvaVio
             // An id already in use is ignored, and the existing object is kept.
             if (!objectDic.ContainsKey(id))
             {
-                objectDic[id] = WarnObjFactory.CreateCenterSquareObject(fRadius);
+                objectDic[id] = WarnObjFactory.CreateCenterSquareObject(fRadius * 2);
             }
         }
         
