@@ -91,6 +91,11 @@ public class ServicesTests
 		Assert.Equal((int)OssAssistErrorCode.OK, Convert.ToInt32(R("one")));
 		Assert.Empty((List<string>)R("many"));
 		Assert.Empty(list());
+		// A batch the bucket refuses (a name it does not take) reports every key as failed.
+		List<string> failed = null;
+		mgr.StartDeleteObjects("Not_A_Bucket", new List<string> { prefix + 3 }, f => failed = f);
+		Assert.True(Wait(() => failed != null));
+		Assert.Equal(new[] { prefix + 3 }, failed);
 	}
 
 	[Fact]

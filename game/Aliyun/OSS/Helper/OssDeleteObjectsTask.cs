@@ -107,6 +107,10 @@ namespace Aliyun.OSS.Helper
                         yield return req.Send();
 
                         this.Status = OssTaskStatus.Callback;
+                        if (!req.isError && req.responseCode == 200)
+                        {
+                            err = OssAssistErrorCode.OK;
+                        }
                     }
                 }
             }
@@ -114,8 +118,9 @@ namespace Aliyun.OSS.Helper
             {
                 if (this.OnDeleteObjects != null)
                 {
-                    // The callback is always given an empty list, whatever the outcome.
-                    this.OnDeleteObjects(new List<string>());
+                    // Only a 200 answer counts as success; any other outcome reports every key as
+                    // failed.
+                    this.OnDeleteObjects(err == OssAssistErrorCode.OK ? new List<string>() : new List<string>(this.Keys));
                 }
 
                 this.request = null;
