@@ -103,17 +103,25 @@ namespace Aliyun.OSS.Helper
                 var ar = client.BeginPutObject(putObjectRequest, new AsyncCallback(PutObjectAsyncCallback), null);
                 // Blocks the calling thread until the callback signals, so this call is
                 // effectively synchronous and must not run on the main thread if that would stall
-                // a frame.
+                // a frame. A failure the callback met is thrown here, as PutObject throws it.
                 _putEvent.WaitOne();
+                Exception putError = _putError;
+                _putError = null;
+                if (putError != null)
+                {
+                    throw putError;
+                }
             }
             catch (OssException ex)
             {
                 Debug.LogErrorFormat("Failed with error code: {0}; Error info: {1}. \nRequestID:{2}\tHostID:{3}",
                                    ex.ErrorCode, ex.Message, ex.RequestId, ex.HostId);
+                throw;
             }
             catch (Exception ex)
             {
                 Debug.LogErrorFormat("Failed with error info: {0}", ex.Message);
+                throw;
             }
         }
 
@@ -126,6 +134,7 @@ namespace Aliyun.OSS.Helper
             catch (Exception ex)
             {
                 Debug.Log(string.Format(ex.Message));
+                _putError = ex;
             }
             finally
             {
@@ -171,14 +180,16 @@ namespace Aliyun.OSS.Helper
             {
                 Debug.LogErrorFormat("Failed with error code: {0}; Error info: {1}. \nRequestID:{2}\tHostID:{3}",
                                    ex.ErrorCode, ex.Message, ex.RequestId, ex.HostId);
+                throw;
             }
             catch (Exception ex)
             {
                 Debug.LogErrorFormat("Failed with error info: {0}", ex.Message);
+                throw;
             }
         }
 
-        public void AsyncGetObject(string keyName, OnPutObject onGetObject, EventHandler<StreamTransferProgressArgs> progressHandler = null)
+        public void AsyncGetObject(string keyName, OnGetObject onGetObject, EventHandler<StreamTransferProgressArgs> progressHandler = null)
         {
             try
             {
@@ -207,7 +218,12 @@ namespace Aliyun.OSS.Helper
                 OnGetObject onGetObject = ar.AsyncState as OnGetObject;
                 if (onGetObject != null)
                 {
-
+                    using (var content = result.Content)
+                    using (var bytes = new MemoryStream())
+                    {
+                        content.CopyTo(bytes);
+                        onGetObject(result.Key, OssAssistErrorCode.OK, bytes.ToArray());
+                    }
                 }
             }
             catch (Exception ex)
@@ -330,5 +346,7 @@ namespace Aliyun.OSS.Helper
         private static AutoResetEvent _listEvent = new AutoResetEvent(false);
         private static AutoResetEvent _putEvent = new AutoResetEvent(false);
         private static AutoResetEvent _getEvent = new AutoResetEvent(true);
+        // The failure PutObjectAsyncCallback met, taken up by the waiting AsyncPutObject.
+        private static Exception _putError;
     }
 }
