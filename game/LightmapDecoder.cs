@@ -66,7 +66,7 @@ internal class LightmapDecoder
                 if (activeColorSpace != ColorSpace.Linear)
                 {
                     exponent = 2.2f;
-                    usageMultiplier = Mathf.Pow(usageMultiplier, exponent) * GammaToLinearSpace(gammaSpaceIntensityMultiplier);
+                    usageMultiplier = Mathf.Pow(usageMultiplier, exponent) * intensityMultiplier;
                 }
                 else
                     usageMultiplier *= intensityMultiplier;
