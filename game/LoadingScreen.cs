@@ -326,12 +326,13 @@ public class LoadingScreen : GamePanel
     }
 
     /// <summary>
-    /// Inst must exist; unlike the other static helpers there is no null check here.
+    /// The current phase's percent (0 to 100) while the screen is visible, else 0. Inst must exist;
+    /// unlike the other static helpers there is no null check here.
     /// </summary>
     public static int GetProgressValue()
     {
         if (Inst.Visible)
-            return (int)Inst.loadPercent;
+            return (int)(Inst.loadPercent * 100);
         return  0;
     }
 
