@@ -1661,8 +1661,9 @@ public class Const
 
 			int _grabLastTexture = Shader.PropertyToID ("_grabLastTexture");
 
-			// The screen is copied before transparent objects are drawn. The temporary is released
-			// in the same buffer, so the copy only lasts while the camera event runs.
+			// The screen is copied before transparent objects are drawn. The buffer does not release
+			// the temporary: Unity frees it once the camera has rendered, so the transparent shaders
+			// drawn after this event can still sample it.
 			grabCBTex.GetTemporaryRT(_grabLastTexture, Screen.width, Screen.height, 16, FilterMode.Point);
 
 
@@ -1671,7 +1672,6 @@ public class Const
 
 
 
-			grabCBTex.ReleaseTemporaryRT(_grabLastTexture);
 
 
 
